@@ -204,11 +204,11 @@ internal partial class Module1
 
     internal static unsafe void KeyBtn_PreSubclassWindow(CKeyBtn* a)
     {
-        uint b = oka((CButton*)a);
+        uint b = Button_GetButtonStyle((CButton*)a);
         // OR-ing 11 into the button style gives BS_OWNERDRAW. That only works here because the low
         // style bits of ordinary push buttons are zero. For example, BS_PUSHBUTTON is 0, and 0 |
         // 11 = 11. The button then draws its own bitmaps.
-        ojz((CButton*)a, b | 11u, 1);
+        Button_SetButtonStyle((CButton*)a, b | 11u, 1);
         sht((CWnd*)a);
     }
 
@@ -506,7 +506,7 @@ internal partial class Module1
         int b = 0;
         if (pei((CPrepertyDlgBase*)a, pView, iPage) != 0 && *(int*)((nint)a + 196) != 0)
         {
-            if (qmp(rdd(*(int*)((nint)a + 196))) == 0)
+            if (CHuaBu_IsWeiTiao(rdd(*(int*)((nint)a + 196))) == 0)
             {
                 if (iPage == 1)
                 {
@@ -533,7 +533,7 @@ internal partial class Module1
 
         // The current selection read here is stored in b but not used afterwards.
         b = oba((CComboBox*)((nint)a + 1220));
-        mgh(*(int*)((nint)a + 188));
+        mgh((CNetSeal3View*)*(int*)((nint)a + 188));
     }
 
     internal static unsafe int ComboBox_DeleteString(CComboBox* a, uint nIndex)

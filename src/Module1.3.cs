@@ -127,7 +127,7 @@ internal partial class Module1 {
   internal static unsafe void owf(CSeal* self) {
     int state;
     // Only a check state of exactly 1 counts as checked; other states are treated as unchecked.
-    if (onu((CButton*)((nint)self + 0x850)) == 1) {
+    if (Button_GetCheck((CButton*)((nint)self + 0x850)) == 1) {
       state = 1;
     } else {
       state = 0;
@@ -135,7 +135,7 @@ internal partial class Module1 {
     int isChecked = state;
     // The state is written to the seal object before the command is posted, so the handler already
     // sees the new value.
-    qmq(*(int*)((nint)self + 0xc0), isChecked);
+    CHuaBu_SetWeiTiao((CHuaBu*)*(int*)((nint)self + 0xc0), isChecked);
     if (isChecked != 0) {
       // The follow-up command 0x9cbd is sent only when the box becomes checked, never when it is
       // cleared.
@@ -391,7 +391,7 @@ internal partial class Module1 {
       int enable;
       // The control is enabled whenever the check box is not exactly checked, and disabled only
       // when it is checked.
-      if (onu((CButton*)((nint)self + 0xb34)) != 1) {
+      if (Button_GetCheck((CButton*)((nint)self + 0xb34)) != 1) {
         enable = 1;
       } else {
         enable = 0;
@@ -514,7 +514,7 @@ internal partial class Module1 {
   internal static unsafe int pdc(CZiSizeDlg* self, CNetSeal3View* pView, int iPage) {
     int result = 0;
     // The object at 0xc4 must be set and qmp of its rdd value must be 0 before any type test runs.
-    if (pei((CPrepertyDlgBase*)self, pView, iPage) != 0 && *(int*)((nint)self + 0xc4) != 0 && qmp(rdd(*(int*)((nint)self + 0xc4))) == 0) {
+    if (pei((CPrepertyDlgBase*)self, pView, iPage) != 0 && *(int*)((nint)self + 0xc4) != 0 && CHuaBu_IsWeiTiao(rdd(*(int*)((nint)self + 0xc4))) == 0) {
       // Either type test lets the object in. One that also matches qrc is limited to page 1; any
       // other passing type is accepted on every page.
       if (ryb(*(int*)((nint)self + 0xc4), qzq()) != 0 || ryb(*(int*)((nint)self + 0xc4), rdt()) != 0) {

@@ -12,7 +12,7 @@ internal partial class Module1 {
         // Notifies the parent with the control ID in the low word and a zero notify code, so the
         // parent handles it like a plain button click. The state is flipped first so the parent
         // already reads the new value.
-        CWnd_SendMessage(CWnd_GetParent((CWnd*)a), 273u, (ushort)(CWnd_GetDlgCtrlID((CWnd*)a) & 65535), 0);
+        lvp(lvi((CWnd*)a), 273u, (ushort)(sib((CWnd*)a) & 65535), 0);
     }
     /// <summary>
     /// The base handler runs first. Then the check-set and check-get messages are answered from the
@@ -60,7 +60,7 @@ internal partial class Module1 {
         return b;
     }
     internal static unsafe Gdiplus.Status Graphics_DrawLine(Gdiplus.Graphics* a, Gdiplus.Pen* pen, float x1, float y1, float x2, float y2) {
-        Gdiplus.Status b = Graphics_SetStatus(a, GdipDrawLine(*(Gdiplus.GpGraphics**)a, *(Gdiplus.GpPen**)pen, x1, y1, x2, y2));
+        Gdiplus.Status b = mnq(a, GdipDrawLine(*(Gdiplus.GpGraphics**)a, *(Gdiplus.GpPen**)pen, x1, y1, x2, y2));
         return b;
     }
     internal static unsafe void Pen_Destroy(Gdiplus.Pen* a) {
@@ -73,7 +73,7 @@ internal partial class Module1 {
     internal static unsafe Gdiplus.Pen* Pen_Construct(Gdiplus.Pen* a, Gdiplus.Color* color, float width) {
         Gdiplus.Unit b = Gdiplus.Unit.UnitWorld;
         *(int*)a = 0;
-        *(int*)((nint)a + 4) = (int)GdipCreatePen1(Color_GetValue(color), width, b, (Gdiplus.GpPen**)a);
+        *(int*)((nint)a + 4) = (int)GdipCreatePen1(ntw(color), width, b, (Gdiplus.GpPen**)a);
         return a;
     }
     internal static unsafe Gdiplus.RectF* RectF_Construct(Gdiplus.RectF* a) {
@@ -84,11 +84,11 @@ internal partial class Module1 {
         return a;
     }
     internal static unsafe CFont* CDC_GetCurrentFont(CDC* a) {
-        CFont* b = CFont_FromHandle((HFONT__*)GetCurrentObject(*(HDC__**)((nint)a + 8), 6u));
+        CFont* b = nxu((HFONT__*)GetCurrentObject(*(HDC__**)((nint)a + 8), 6u));
         return b;
     }
     internal static unsafe Gdiplus.Status Graphics_FillPolygon(Gdiplus.Graphics* a, Gdiplus.Brush* brush, Gdiplus.PointF* points, int count, Gdiplus.FillMode fillMode) {
-        Gdiplus.Status b = Graphics_SetStatus(a, GdipFillPolygon(*(Gdiplus.GpGraphics**)a, *(Gdiplus.GpBrush**)((nint)brush + 4), points, count, fillMode));
+        Gdiplus.Status b = mnq(a, GdipFillPolygon(*(Gdiplus.GpGraphics**)a, *(Gdiplus.GpBrush**)((nint)brush + 4), points, count, fillMode));
         return b;
     }
     internal static unsafe Gdiplus.Status Graphics_FillPolygon(Gdiplus.Graphics* a, Gdiplus.Brush* brush, Gdiplus.PointF* points, int count) {
@@ -129,9 +129,9 @@ internal partial class Module1 {
     /// Index -1 sets the height of the selection field and index 0 the height of the list items.
     /// </summary>
     internal static unsafe void CPropStyleComBox_PreSubclassWindow(CPropStyleComBox* a) {
-        CComboBox_SetItemHeight((CComboBox*)a, -1, 16u);
-        CComboBox_SetItemHeight((CComboBox*)a, 0, 20u);
-        CWnd_Invalidate((CWnd*)a);
+        oax((CComboBox*)a, -1, 16u);
+        oax((CComboBox*)a, 0, 20u);
+        lro((CWnd*)a, 1);
     }
     internal static unsafe void CPropStyleComBox_SetColor(CPropStyleComBox* a, uint clr) {
         *(int*)((nint)a + 116) = (int)clr;
@@ -144,8 +144,8 @@ internal partial class Module1 {
     internal static unsafe int CPropStyleComBox_SetCurSel(CPropStyleComBox* a, int nSelect) {
         int b;
         if (CComboBox_GetDroppedState((CComboBox*)a) == 0) {
-            if (CComboBox_GetCurSel((CComboBox*)a) != nSelect) {
-                b = CComboBox_SetCurSel((CComboBox*)a, nSelect);
+            if (oba((CComboBox*)a) != nSelect) {
+                b = oaz((CComboBox*)a, nSelect);
             } else {
                 b = nSelect;
             }
@@ -163,7 +163,7 @@ internal partial class Module1 {
         return a;
     }
     internal static unsafe void CUserInfoDlg_DoDataExchange(CUserInfoDlg* a, CDataExchange* pDX) {
-        CWnd_DoDataExchange((CWnd*)a, pDX);
+        lrf((CWnd*)a, pDX);
         DDX_Text(pDX, 1022, (ATL.cj*)((nint)a + 176));
         DDX_Text(pDX, 1023, (ATL.cj*)((nint)a + 180));
         DDX_Control(pDX, 1024, (CWnd*)((nint)a + 184));
@@ -174,7 +174,7 @@ internal partial class Module1 {
         return b;
     }
     internal static unsafe void CUserInfoDlg_ShowDialog(CUserInfoDlg* a) {
-        CWnd_ShowWindow((CWnd*)a, 1);
+        rxo((CWnd*)a, 1);
         CWnd_UpdateWindow((CWnd*)a);
     }
     internal static unsafe CRuntimeClass* CExportComBox_GetBaseClass() {
@@ -202,9 +202,9 @@ internal partial class Module1 {
     /// must match that size.
     /// </summary>
     internal static unsafe void CExportComBox_PreSubclassWindow(CExportComBox* a) {
-        CWnd_Invalidate((CWnd*)a);
-        CComboBox_SetItemHeight((CComboBox*)a, -1, 16u);
-        CComboBox_SetItemHeight((CComboBox*)a, 0, 18u);
+        lro((CWnd*)a, 1);
+        oax((CComboBox*)a, -1, 16u);
+        oax((CComboBox*)a, 0, 18u);
         CImageList_Create((CImageList*)((nint)a + 116), 16, 14, 25u, 6, 6);
     }
     /// <summary>
@@ -228,7 +228,7 @@ internal partial class Module1 {
     /// window with the wrong control class.
     /// </summary>
     internal static unsafe void CExportDlg_DoDataExchange(CExportDlg* a, CDataExchange* pDX) {
-        CWnd_DoDataExchange((CWnd*)a, pDX);
+        lrf((CWnd*)a, pDX);
         DDX_Control(pDX, 1010, (CWnd*)((nint)a + 200));
         DDX_Control(pDX, 1011, (CWnd*)((nint)a + 320));
         DDX_Control(pDX, 332, (CWnd*)((nint)a + 676));
@@ -260,9 +260,9 @@ internal partial class Module1 {
     /// as they are.
     /// </summary>
     internal static unsafe void CExportDlg_EnableControls(CExportDlg* a, int bEnable) {
-        CWnd_EnableWindow((CWnd*)((nint)a + 1388), bEnable);
-        CWnd_EnableWindow((CWnd*)((nint)a + 1228), bEnable);
-        CPropertyBiaoQian_EnableWindow((CPropertyBiaoQian*)((nint)a + 560), bEnable);
+        shd((CWnd*)((nint)a + 1388), bEnable);
+        shd((CWnd*)((nint)a + 1228), bEnable);
+        qbg((CPropertyBiaoQian*)((nint)a + 560), bEnable);
     }
     /// <summary>
     /// Copies the checkbox into the flag at offset 196. Only an exact checked state (1) counts, so
@@ -270,7 +270,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void CExportDlg_OnCheckSignatureData(CExportDlg* a) {
         int b;
-        if (CButton_GetCheck((CButton*)((nint)a + 1784)) == 1) {
+        if (Button_GetCheck((CButton*)((nint)a + 1784)) == 1) {
             b = 1;
         } else {
             b = 0;
@@ -313,7 +313,7 @@ internal partial class Module1 {
     internal static unsafe void CMyPreviewView_OnMouseMove(CMyPreviewView* a, uint nFlags, CPoint point) {
         *(int*)((nint)a + 348) = 0;
         CMyPreviewView_OnSetCursor(a, (CWnd*)a, 0u, 0u);
-        CWnd_OnMouseMove((CWnd*)a, nFlags, point);
+        mmg((CWnd*)a, nFlags, point);
     }
     internal static unsafe void CRect_SetRect(CRect* a, int x1, int y1, int x2, int y2) {
         SetRect((tagRECT*)a, x1, y1, x2, y2);
@@ -344,7 +344,7 @@ internal partial class Module1 {
         return b;
     }
     internal static unsafe Gdiplus.Status Graphics_FillPath(Gdiplus.Graphics* a, Gdiplus.Brush* brush, Gdiplus.GraphicsPath* path) {
-        Gdiplus.Status b = Graphics_SetStatus(a, GdipFillPath(*(Gdiplus.GpGraphics**)a, *(Gdiplus.GpBrush**)((nint)brush + 4), *(Gdiplus.GpPath**)path));
+        Gdiplus.Status b = mnq(a, GdipFillPath(*(Gdiplus.GpGraphics**)a, *(Gdiplus.GpBrush**)((nint)brush + 4), *(Gdiplus.GpPath**)path));
         return b;
     }
     /// <summary>
@@ -364,7 +364,7 @@ internal partial class Module1 {
         } else {
             b = null;
         }
-        Gdiplus.Status d = Graphics_SetStatus(a, GdipDrawPath(*(Gdiplus.GpGraphics**)a, b, c));
+        Gdiplus.Status d = mnq(a, GdipDrawPath(*(Gdiplus.GpGraphics**)a, b, c));
         return d;
     }
     /// <summary>
@@ -460,10 +460,10 @@ internal partial class Module1 {
     /// assumes at least one point.
     /// </summary>
     internal static unsafe void CBrokenLine_AddToPath(CBrokenLine* a, Gdiplus.GraphicsPath* path) {
-        Gdiplus.Point* b = CSealLineBase_GetPixelPoints((CSealLineBase*)a);
-        int c = CSealLineBase_GetPointCount((CSealLineBase*)a);
+        Gdiplus.Point* b = riw((CSealLineBase*)a);
+        int c = rjg((CSealLineBase*)a);
         GraphicsPath_AddLines(path, b, c);
-        if (CSealLineBase_IsClosed((CSealLineBase*)a) != 0) {
+        if (riz((CSealLineBase*)a) != 0) {
             GraphicsPath_AddLine(path, (Gdiplus.Point*)((nint)b + (c - 1) * 8), b);
         }
         delete((void*)b);
@@ -494,10 +494,10 @@ internal partial class Module1 {
     /// the point buffer it receives.
     /// </summary>
     internal static unsafe void CBrokenLineCharacter_AddToPath(CBrokenLineCharacter* a, Gdiplus.GraphicsPath* path) {
-        Gdiplus.Point* b = CLineCharacterBase_GetPixelPoints((CLineCharacterBase*)a);
-        int c = CLineCharacterBase_GetPointCount((CLineCharacterBase*)a);
+        Gdiplus.Point* b = rdy((CLineCharacterBase*)a);
+        int c = reb((CLineCharacterBase*)a);
         GraphicsPath_AddLines(path, b, c);
-        if (CLineCharacterBase_IsClosed((CLineCharacterBase*)a) != 0) {
+        if (ozl((CLineCharacterBase*)a) != 0) {
             GraphicsPath_AddLine(path, (Gdiplus.Point*)((nint)b + (c - 1) * 8), b);
         }
         delete((void*)b);
@@ -541,7 +541,7 @@ internal partial class Module1 {
     /// order.
     /// </summary>
     internal static unsafe void CCutRectangle_Serialize(CCutRectangle* a, CArchive* ar) {
-        CHasEdgeStyleGraph_Serialize((CHasEdgeStyleGraph*)a, ar);
+        rbk((CHasEdgeStyleGraph*)a, ar);
         if (CArchive_IsStoring(ar) != 0) {
             CArchive_WriteUInt(ar, (uint)(*(int*)((nint)a + 120)));
         } else {
@@ -716,8 +716,8 @@ internal partial class Module1 {
     /// ignored without notice. Setting the current style again is also a no-op.
     /// </summary>
     internal static unsafe void CHoriVertText_SetCharStyle(CHoriVertText* a, CCharacterBase.CharStyle eCharStyle) {
-        if (eCharStyle != CCharacterBase_GetCharStyle((CCharacterBase*)a)) {
-            CCharacterBase.LanguageStyle b = CCharacterBase_GetLanguageStyle((CCharacterBase*)a);
+        if (eCharStyle != ozj((CCharacterBase*)a)) {
+            CCharacterBase.LanguageStyle b = ozk((CCharacterBase*)a);
             if (b != CCharacterBase.LanguageStyle.Chinese) {
                 CCharacterBase_ChangeCharStyle((CCharacterBase*)a, eCharStyle);
             } else {
@@ -740,11 +740,11 @@ internal partial class Module1 {
     internal static unsafe void CHoriVertText_Serialize(CHoriVertText* a, CArchive* ar) {
         CCommonText_Serialize((CCommonText*)a, ar);
         if (CArchive_IsStoring(ar) != 0) {
-            CArchive_WriteInt(ar, *(int*)((nint)a + 196));
-            CArchive_WriteInt(ar, *(int*)((nint)a + 200));
+            slg(ar, *(int*)((nint)a + 196));
+            slg(ar, *(int*)((nint)a + 200));
         } else {
-            CArchive_ReadInt(ar, (int*)((nint)a + 196));
-            CArchive_ReadInt(ar, (int*)((nint)a + 200));
+            sli(ar, (int*)((nint)a + 196));
+            sli(ar, (int*)((nint)a + 200));
         }
     }
     internal static unsafe int CStringArray_GetSize(CStringArray* a) {
@@ -782,21 +782,21 @@ internal partial class Module1 {
     /// Always resyncs, even when the same bitmap is set again.
     /// </summary>
     internal static unsafe void CHuaBu_SetBitmap(CHuaBu* a, Gdiplus.Bitmap* pImage) {
-        CMapImage_SetBitmap((CMapImage*)((nint)a + 48), pImage);
+        rfj((CMapImage*)((nint)a + 48), pImage);
         CSealBase_SynchSealBaseObject((CSealBase*)a);
     }
     internal static unsafe Gdiplus.Bitmap* CHuaBu_GetBitmap(CHuaBu* a) {
-        Gdiplus.Bitmap* b = CMapImage_GetBitmap((CMapImage*)((nint)a + 48));
+        Gdiplus.Bitmap* b = rfm((CMapImage*)((nint)a + 48));
         return b;
     }
     internal static unsafe void CHuaBu_SetZuoSe(CHuaBu* a, int bZuoSe) {
-        if (CMapImage_IsSetToDest((CMapImage*)((nint)a + 48)) != bZuoSe) {
-            CMapImage_SetToDest((CMapImage*)((nint)a + 48), bZuoSe);
+        if (rfl((CMapImage*)((nint)a + 48)) != bZuoSe) {
+            rfk((CMapImage*)((nint)a + 48), bZuoSe);
             CSealBase_SynchSealBaseObject((CSealBase*)a);
         }
     }
     internal static unsafe int CHuaBu_IsZuoSe(CHuaBu* a) {
-        int b = CMapImage_IsSetToDest((CMapImage*)((nint)a + 48));
+        int b = rfl((CMapImage*)((nint)a + 48));
         return b;
     }
     internal static unsafe uint CHuaBu_GetImageKey(CHuaBu* a) {
@@ -814,13 +814,13 @@ internal partial class Module1 {
         *(int*)((nint)a + 44) = bWeiTiao;
     }
     internal static unsafe void CHuaBu_SetMiDu(CHuaBu* a, int iMiDu) {
-        if (CMapImage_GetTransparency((CMapImage*)((nint)a + 48)) != iMiDu) {
-            CMapImage_SetTransparency((CMapImage*)((nint)a + 48), iMiDu);
+        if (rfo((CMapImage*)((nint)a + 48)) != iMiDu) {
+            rfn((CMapImage*)((nint)a + 48), iMiDu);
             CSealBase_SynchSealBaseObject((CSealBase*)a);
         }
     }
     internal static unsafe int CHuaBu_GetMiDu(CHuaBu* a) {
-        int b = CMapImage_GetTransparency((CMapImage*)((nint)a + 48));
+        int b = rfo((CMapImage*)((nint)a + 48));
         return b;
     }
     internal static unsafe __POSITION* CHuaBu_GetWitnessHeadPosition(CHuaBu* a) {

@@ -885,7 +885,7 @@ internal unsafe partial class Module1
 
     internal static Gdiplus.Status rhq(Gdiplus.Pen* a, Gdiplus.LineCap startCap, Gdiplus.LineCap endCap, Gdiplus.DashCap dashCap)
     {
-        Gdiplus.Status result = qgw(a, GdipSetPenLineCap197819(*((int*)a), startCap, endCap, dashCap));
+        Gdiplus.Status result = Pen_SetStatus(a, GdipSetPenLineCap197819(*((int*)a), startCap, endCap, dashCap));
         return result;
     }
 
@@ -1143,7 +1143,7 @@ internal unsafe partial class Module1
 
     internal static void rjl(CSealLineBase* a)
     {
-        qhc((Gdiplus.GraphicsPath*)((IntPtr)a + 76));
+        GraphicsPath_Reset((Gdiplus.GraphicsPath*)((IntPtr)a + 76));
         rde((CItemBase*)(a));
     }
 
@@ -1154,7 +1154,7 @@ internal unsafe partial class Module1
 
     internal static CPoint* slu(an* a, int nIndex)
     {
-        CPoint* result = rer(a, nIndex);
+        CPoint* result = rfa(a, nIndex);
         return result;
     }
 

@@ -183,7 +183,7 @@ internal partial class Module1
             {
                 // Each output FontFamily is 8 bytes, with the native handle first, so the clone is
                 // written at index * 8. The status word at +4 is not touched here.
-                GdipCloneFontFamily(nativeFamilies[index], (Gdiplus.GpFontFamily**)((nint)gpfamilies + index * 8));
+                GdipCloneFontFamily(((int*)nativeFamilies)[index], (Gdiplus.GpFontFamily**)((nint)gpfamilies + index * 8));
             }
         }
         // The temporary pointer array is freed on both the success and failure paths. The clones
@@ -947,7 +947,7 @@ internal partial class Module1
 
     internal static unsafe void EnableWeiTiaoDlg_UpdateControls(CEnableWeiTiaoDlg* dialog)
     {
-        CObject* graph = *(CObject**)((nint)dialog + 192);
+        CObject* graph = (CObject*)*(int*)((nint)dialog + 192);
         if (graph == null)
         {
             return;
@@ -955,7 +955,7 @@ internal partial class Module1
         if (ryb(graph, qmb()) != 0)
         {
             // Normalises any non-zero value to 1 before it is passed to the check.
-            int isEnabled = qmp(graph) != 0 ? 1 : 0;
+            int isEnabled = CHuaBu_IsWeiTiao((CHuaBu*)graph) != 0 ? 1 : 0;
             qce((CPropertyCheck*)((nint)dialog + 320), isEnabled);
         }
     }

@@ -557,7 +557,7 @@ unsafe partial class Module1
 
     internal static int moi(CEllipseSeal* a, CWenZi* wenzi)
     {
-        // Each accessor copies the given text through ncx into one fixed slot (1 to 4) and always
+        // Each accessor copies one fixed slot (1 to 4) out into the given text through ncx and always
         // reports success.
         ncx(wenzi, &a->m_WenZi1);
         return 1;

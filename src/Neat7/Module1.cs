@@ -1,7 +1,5 @@
 using System;
 
-namespace Neat7
-{
     unsafe partial class Module1
     {
         /// <summary>
@@ -72,7 +70,7 @@ namespace Neat7
         {
             *(int*)stuWenXianParam = *(int*)((nint)item + 68);
             *(int*)((nint)stuWenXianParam + 4) = *(int*)((nint)item + 72);
-            *(int*)((nint)stuWenXianParam + 8) = ogw((Gdiplus.Color*)((nint)item + 76)) | ogu((Gdiplus.Color*)((nint)item + 76)) << 8 | ogs((Gdiplus.Color*)((nint)item + 76)) << 16;
+            *(int*)((nint)stuWenXianParam + 8) = Color_GetRed((Gdiplus.Color*)((nint)item + 76)) | Color_GetGreen((Gdiplus.Color*)((nint)item + 76)) << 8 | Color_GetBlue((Gdiplus.Color*)((nint)item + 76)) << 16;
             *(byte*)((nint)stuWenXianParam + 12) = *(byte*)((nint)item + 80);
             *(byte*)((nint)stuWenXianParam + 13) = *(byte*)((nint)item + 81);
         }
@@ -131,8 +129,8 @@ namespace Neat7
 
         internal static Gdiplus.ColorMap* ColorMapInit(Gdiplus.ColorMap* map)
         {
-            nto((Gdiplus.Color*)map);
-            nto((Gdiplus.Color*)((nint)map + 4));
+            Color_Construct((Gdiplus.Color*)map);
+            Color_Construct((Gdiplus.Color*)((nint)map + 4));
             return map;
         }
 
@@ -268,7 +266,7 @@ namespace Neat7
 
         internal static Gdiplus.Status PrivateFontCollectionAddFontFile(Gdiplus.PrivateFontCollection* collection, char* filename)
         {
-            Gdiplus.Status result = odm((Gdiplus.FontCollection*)collection, GdipPrivateAddFontFile(*(int*)((nint)collection + 4), filename));
+            Gdiplus.Status result = FontCollection_SetStatus((Gdiplus.FontCollection*)collection, GdipPrivateAddFontFile(*(int*)((nint)collection + 4), filename));
             return result;
         }
 
@@ -611,7 +609,7 @@ namespace Neat7
         {
             *(int*)stuWenXianParam = *(int*)((nint)star + 56);
             *(int*)((nint)stuWenXianParam + 4) = *(int*)((nint)star + 60);
-            *(int*)((nint)stuWenXianParam + 8) = ogw((Gdiplus.Color*)((nint)star + 64)) | ogu((Gdiplus.Color*)((nint)star + 64)) << 8 | ogs((Gdiplus.Color*)((nint)star + 64)) << 16;
+            *(int*)((nint)stuWenXianParam + 8) = Color_GetRed((Gdiplus.Color*)((nint)star + 64)) | Color_GetGreen((Gdiplus.Color*)((nint)star + 64)) << 8 | Color_GetBlue((Gdiplus.Color*)((nint)star + 64)) << 16;
             *(byte*)((nint)stuWenXianParam + 12) = *(byte*)((nint)star + 68);
             *(byte*)((nint)stuWenXianParam + 13) = *(byte*)((nint)star + 69);
         }
@@ -886,7 +884,7 @@ namespace Neat7
         {
             *(int*)stuWenXianParam = *(int*)((nint)character + 156);
             *(int*)((nint)stuWenXianParam + 4) = *(int*)((nint)character + 160);
-            *(int*)((nint)stuWenXianParam + 8) = ogw((Gdiplus.Color*)((nint)character + 164)) | ogu((Gdiplus.Color*)((nint)character + 164)) << 8 | ogs((Gdiplus.Color*)((nint)character + 164)) << 16;
+            *(int*)((nint)stuWenXianParam + 8) = Color_GetRed((Gdiplus.Color*)((nint)character + 164)) | Color_GetGreen((Gdiplus.Color*)((nint)character + 164)) << 8 | Color_GetBlue((Gdiplus.Color*)((nint)character + 164)) << 16;
             *(byte*)((nint)stuWenXianParam + 12) = *(byte*)((nint)character + 168);
             *(byte*)((nint)stuWenXianParam + 13) = *(byte*)((nint)character + 169);
         }
@@ -912,7 +910,7 @@ namespace Neat7
         internal static int CharacterIsCutCharacter(CCharacterBase* character)
         {
             int isCut;
-            if (*(int*)((nint)character + 184) >= 0 && qmp(rdd((CItemBase*)character)) != 0)
+            if (*(int*)((nint)character + 184) >= 0 && CHuaBu_IsWeiTiao(rdd((CItemBase*)character)) != 0)
             {
                 isCut = 1;
             }
@@ -992,7 +990,7 @@ namespace Neat7
 
         internal static void PathArrayRemoveAll(am* array)
         {
-            qkc(array, 0, -1);
+            PathArray_SetSize(array, 0, -1);
         }
 
         /// <summary>
@@ -1041,7 +1039,7 @@ namespace Neat7
             else
             {
                 uint count = sdu(ar);
-                qkc(array, (int)count, -1);
+                PathArray_SetSize(array, (int)count, -1);
             }
             // The array's data pointer and size are read again here, after the resize, because the
             // resize may have moved the buffer.
@@ -1153,4 +1151,3 @@ namespace Neat7
             }
         }
     }
-}

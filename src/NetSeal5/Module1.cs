@@ -1,8 +1,6 @@
 using System;
 
 
-namespace NetSeal5
-{
     internal unsafe partial class Module1
     {
         /// <summary>
@@ -406,7 +404,7 @@ namespace NetSeal5
         internal static uint nvd(CReBarCtrl* a)
         {
             int result;
-            result = SendMessage(*(int*)((long)a + 0x20), 0x40d, 0, 0);
+            result = SendMessage(*(int*)((long)a + 0x20), 0x41b, 0, 0);
             return (uint)(result);
         }
         /// <summary>
@@ -432,7 +430,7 @@ namespace NetSeal5
         internal static int nvg(CReBarCtrl* a, uint uBand, tagREBARBANDINFOW* prbbi)
         {
             int result;
-            result = SendMessage(*(int*)((long)a + 0x20), 1035, uBand, prbbi);
+            result = SendMessage(*(int*)((long)a + 0x20), 1052, uBand, prbbi);
             return result;
         }
         /// <summary>
@@ -441,7 +439,7 @@ namespace NetSeal5
         internal static int nvh(CReBarCtrl* a, uint uBand, tagREBARBANDINFOW* prbbi)
         {
             int result;
-            result = SendMessage(*(int*)((long)a + 0x20), 1052, uBand, prbbi);
+            result = SendMessage(*(int*)((long)a + 0x20), 1035, uBand, prbbi);
             return result;
         }
         /// <summary>
@@ -800,7 +798,7 @@ namespace NetSeal5
             uint* result;
             if (nIndex < 0 || nIndex >= *(int*)((long)a + 8))
                 AfxThrowInvalidArgException();
-            result = *(uint**)((long)a + 4) + nIndex;
+            result = (uint*)*(int*)((long)a + 4) + nIndex;
             return result;
         }
         internal static uint* nxr(CUIntArray* a, int nIndex)
@@ -1246,4 +1244,3 @@ namespace NetSeal5
             return result;
         }
     }
-}

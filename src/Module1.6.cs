@@ -1,0 +1,365 @@
+// The program's own missing members of the view, the selection, the undo/redo record control, the
+// document, the seals and the items, with their storage (issue 7).
+unsafe partial class Module1
+{
+    // ---- the view (CNetSeal3View) and its frame ----
+
+    internal static CNetSeal3Doc* lrs(CNetSeal3View* a) => (CNetSeal3Doc*)(int)(nint)((CView*)a)->m_pDocument;
+
+    internal static CNetSeal3Doc* lrs(int view) => lrs((CNetSeal3View*)view);
+
+    /// <summary>Leaves a running node edit (window state 3); any other state is kept.</summary>
+    internal static void mcj(CNetSeal3View* a)
+    {
+        if (a->m_nWindowState == 3) { a->m_nWindowState = 0; lro((CWnd*)a, 1); }
+    }
+
+    /// <summary>Before node editing starts, the tracking frame gives way to the node marks.</summary>
+    internal static void miz(CNetSeal3View* a)
+    {
+        mlf(&a->m_TrackRect);
+    }
+
+    /// <summary>Starts node editing of pObj: it becomes the active item; bRedraw redraws the view.</summary>
+    internal static void mgj(CNetSeal3View* a, CObject* pObj, int bRedraw)
+    {
+        mhz(a, null, (CItemBase*)pObj);
+        if (bRedraw != 0) lro((CWnd*)a, 1);
+    }
+
+    /// <summary>Copies the selection onto the document's clipboard (mke then deletes it: a cut).</summary>
+    internal static void mkf(CNetSeal3View* a)
+    {
+        lzi(lrs(a), mbr(&a->m_actSeal));
+    }
+
+    /// <summary>Deletes the selection: its items leave the document, the selection and tracking frame are cleared.</summary>
+    internal static void mhn(CNetSeal3View* a)
+    {
+        CObList* list = mbr(&a->m_actSeal);
+        if (mnu(list) != 0) return;
+        var doc = lrs(a);
+        if (a->m_pActZi != null && CObList_Find(list, (CObject*)a->m_pActZi) != null) a->m_pActZi = null;
+        DocTakeOut(doc, list);
+        pse(&a->m_actSeal, null);
+        mlf(&a->m_TrackRect);
+        rwy((CDocument*)doc, 0, 0, (CObject*)null);
+    }
+
+    /// <summary>The frame keeps the cursor's last device point (for its position display) and redraws.</summary>
+    internal static void lqw(CChildFrame* a, CPoint ptDev)
+    {
+        a->m_ptCursor = ptDev;
+        lro((CWnd*)a, 0);
+    }
+
+    // ---- undo and redo: the record control at view+0xe0 and the edit records ----
+    // A record holds the edited object, the place and size of the edited state in it, copies of that
+    // state from before (old) and after (new) the edit (arena memory), and the seal to resync.
+
+    internal static void ppl(int recordCtrl, CEditRecord* pRecord)
+    {
+        var c = (CRecordCtrl*)recordCtrl;
+        // A new edit drops the records that could still be redone.
+        while (c->m_nCount > c->m_nPos) EditRecordDelete((CEditRecord*)((int*)c->m_pRecords)[--c->m_nCount]);
+        if (c->m_nCount == c->m_nCapacity)
+        {
+            int n = c->m_nCapacity == 0 ? 16 : c->m_nCapacity * 2;
+            var p = (int*)ArenaAlloc(n * 4);
+            for (int i = 0; i < c->m_nCount; i++) p[i] = ((int*)c->m_pRecords)[i];
+            ArenaFree((void*)c->m_pRecords);
+            c->m_pRecords = (int)p;
+            c->m_nCapacity = n;
+        }
+        ((int*)c->m_pRecords)[c->m_nCount++] = (int)pRecord;
+        c->m_nPos = c->m_nCount;
+    }
+
+    /// <summary>Undo: the last done record puts its old state back.</summary>
+    internal static void ppo(CRecordCtrl* a)
+    {
+        if (a->m_nPos > 0) EditRecordApply(a, (CEditRecord*)((int*)a->m_pRecords)[--a->m_nPos], 0);
+    }
+
+    /// <summary>Redo: the next undone record puts its new state back.</summary>
+    internal static void ppp(CRecordCtrl* a)
+    {
+        if (a->m_nPos < a->m_nCount) EditRecordApply(a, (CEditRecord*)((int*)a->m_pRecords)[a->m_nPos++], 1);
+    }
+
+    /// <summary>CEditRecord's destructor: frees the two state copies.</summary>
+    internal static void ppe(CEditRecord* a)
+    {
+        ArenaFree((void*)a->m_pOld);
+        ArenaFree((void*)a->m_pNew);
+        a->m_pOld = a->m_pNew = 0;
+    }
+
+    static void EditRecordApply(CRecordCtrl* c, CEditRecord* r, int bNew)
+    {
+        var src = (byte*)(bNew != 0 ? r->m_pNew : r->m_pOld);
+        var dst = (byte*)r->m_pTarget + r->m_nOffset;
+        for (int i = 0; i < r->m_nSize; i++) dst[i] = src[i];
+        var target = (CObject*)r->m_pTarget;
+        if (r->m_pSeal != 0) CSealBase_SynchSealBaseObject((CSealBase*)r->m_pSeal);
+        // The record control sits in the view at +0xe0: its document redraws the object (hint 4).
+        var doc = lrs((CNetSeal3View*)((byte*)c - 0xe0));
+        if (doc != null) rwy((CDocument*)doc, 0, 4, target);
+    }
+
+    // Every edit record's destructor only runs the base cleanup (peq…pkj), so ppe stands for them all.
+    static void EditRecordDelete(CEditRecord* r)
+    {
+        ppe(r);
+        ArenaFree(r);
+    }
+
+    // ---- the selection (CSelectedObj): the list of selected objects at +0 ----
+
+    internal static CObList* mbr(CSelectedObj* a) => (CObList*)a;
+
+    internal static int pru(CSelectedObj* a) => ((CObList*)a)->m_nCount;
+
+    /// <summary>The selected object (the first one), seal or item; null when nothing is selected.</summary>
+    internal static CObject* prz(CSelectedObj* a) => ((CObList*)a)->m_nCount != 0 ? *CObList_GetHead((CObList*)a) : null;
+
+    internal static CObject* prz(int a) => prz((CSelectedObj*)a);
+
+    /// <summary>The selected item (the selected object as an item).</summary>
+    internal static CItemBase* psa(CSelectedObj* a) => (CItemBase*)prz(a);
+
+    /// <summary>Selects pObj alone; null clears the selection.</summary>
+    internal static void pse(CSelectedObj* a, CObject* pObj)
+    {
+        CObList_RemoveAll((CObList*)a);
+        if (pObj != null) CObList_AddTail((CObList*)a, pObj);
+    }
+
+    // ---- the document: its clipboard and its canvas seal m_actSeal (items at CHuaBu+68) ----
+
+    /// <summary>Copy: the document's clipboard holds the listed objects.</summary>
+    internal static void lzi(CNetSeal3Doc* a, CObList* list)
+    {
+        CObList_RemoveAll(&a->m_clipboard);
+        for (var pos = CObList_GetHeadPosition(list); pos != null;) CObList_AddTail(&a->m_clipboard, *CObList_GetNext(list, &pos));
+    }
+
+    /// <summary>Cut: the listed objects go onto the clipboard and out of the document.</summary>
+    internal static void lzh(CNetSeal3Doc* a, CObList* list)
+    {
+        lzi(a, list);
+        DocTakeOut(a, list);
+        rwy((CDocument*)a, 0, 0, (CObject*)null);
+    }
+
+    static void DocTakeOut(CNetSeal3Doc* a, CObList* list)
+    {
+        var items = (CObList*)((byte*)&a->m_actSeal + 68);
+        for (var pos = CObList_GetHeadPosition(list); pos != null;)
+        {
+            var at = CObList_Find(items, *CObList_GetNext(list, &pos));
+            if (at != null) CObList_RemoveAt(items, at);
+        }
+        CSealBase_SynchSealBaseObject((CSealBase*)&a->m_actSeal);
+    }
+
+    // ---- seals ----
+
+    /// <summary>CWenZi::operator=: a copies wenzi (this is the first argument).</summary>
+    internal static CWenZi* ncx(CWenZi* a, CWenZi* wenzi)
+    {
+        *a = *wenzi;
+        return a;
+    }
+
+    /// <summary>CSealBaseO::Serialize: position and view, then the CSealBase part (as muc does).</summary>
+    internal static void mzl(CSealBaseO* a, CArchive* ar)
+    {
+        if (muf(ar) != 0) sli(sli(ar, &a->m_position), &a->m_view);
+        else slg(slg(ar, a->m_position), a->m_view);
+        rii((CSealBase*)a, ar);
+    }
+
+    /// <summary>The seal's selection mark: a focus frame round its rect (+12), XOR, so drawing it again erases it.</summary>
+    internal static void rim(CSealBase* a, CDC* dc)
+    {
+        mmi(dc, (tagRECT*)((byte*)a + 12));
+    }
+
+    /// <summary>After a change the seal drops its cached drawing object (+28), so the next draw rebuilds it.</summary>
+    internal static void CSealBase_SynchSealBaseObject(CSealBase* a) => rih(a);
+
+    /// <summary>Sets an item's size (cx, cy) in the fields its class keeps it in, then resyncs it.</summary>
+    internal static int SealAfx_SetSize(int item, CSize size)
+    {
+        int h, w;
+        if (ryb(item, qnu()) != 0) { h = 40; w = 44; }                           // CImageItem
+        else if (ryb(item, qzq()) != 0 || ryb(item, rdt()) != 0) { h = 92; w = 96; } // characters
+        else if (ryb(item, qth()) != 0 || ryb(item, rah()) != 0) { h = 48; w = 52; } // star, edge shapes
+        else return 0;
+        *(int*)(item + h) = size.cy;
+        *(int*)(item + w) = size.cx;
+        rde((CItemBase*)item);
+        return 1;
+    }
+
+    /// <summary>The line-pattern (WenXian) parameters changed: the item resyncs, so its seal redraws it.</summary>
+    internal static void SealAfx_WenXianReDraw(int item) => rde((CItemBase*)item);
+
+    // ---- items (CItemBase: +4 owner seal, +8 colour, +12/+16 centre; CLineBase adds +36..+47) ----
+
+    internal static uint rci(CItemBase* a) => *(uint*)((byte*)a + 8);
+
+    /// <summary>SetColor: a real change, or bForce, stores the colour and resyncs the item.</summary>
+    internal static void rck(CItemBase* a, uint clr, int bForce)
+    {
+        if (bForce == 0 && *(uint*)((byte*)a + 8) == clr) return;
+        *(uint*)((byte*)a + 8) = clr;
+        rde(a);
+    }
+
+    internal static int rct(CItemBase* a) => *(int*)((byte*)a + 12);
+
+    internal static int rcv(CItemBase* a) => *(int*)((byte*)a + 16);
+
+    internal static CHuaBu* rdd(CItemBase* a) => (CHuaBu*)*(int*)((byte*)a + 4);
+
+    internal static CHuaBu* rdd(int item) => rdd((CItemBase*)item);
+
+    /// <summary>The item changed: its seal drops its cached drawing.</summary>
+    internal static void rde(CItemBase* a)
+    {
+        var seal = rdd(a);
+        if (seal != null) CSealBase_SynchSealBaseObject((CSealBase*)seal);
+    }
+
+    /// <summary>CItemBase::Serialize: the owner seal (as an object reference), the colour, the centre and the rest up to +36.</summary>
+    internal static void rdf(CItemBase* a, CArchive* ar)
+    {
+        lri((CObject*)a, ar);
+        if (maz(ar) != 0) CArchive_WriteObject(ar, (CObject*)*(int*)((byte*)a + 4));
+        else *(int*)((byte*)a + 4) = sdn(ar, qmb());
+        ArInts(ar, (byte*)a, 8, 36);
+    }
+
+    /// <summary>CLineBase::Serialize: the item part, then the line's fields +36..+47.</summary>
+    internal static void rdj(CLineBase* a, CArchive* ar)
+    {
+        rdf((CItemBase*)a, ar);
+        ArInts(ar, (byte*)a, 36, 48);
+    }
+
+    /// <summary>CHasEdgeStyleGraph::Serialize: the line part, then the shape's fields +48..+119 (edge style at +56).</summary>
+    internal static void rbk(CHasEdgeStyleGraph* a, CArchive* ar)
+    {
+        rdj((CLineBase*)a, ar);
+        ArInts(ar, (byte*)a, 48, 120);
+    }
+
+    /// <summary>
+    /// CCommonText::Serialize with its CCharacterBase part: the line part, the style ints +48..+64, the
+    /// text lines (+68), the sizes and styles +92..+112, the ridge (+156), +176..+184, then +188, +192.
+    /// The path cache (+116) and the glyph records (+136) are rebuilt from these, not stored.
+    /// </summary>
+    internal static void CCommonText_Serialize(CCommonText* a, CArchive* ar)
+    {
+        var p = (byte*)a;
+        rdj((CLineBase*)a, ar);
+        ArInts(ar, p, 48, 68);
+        var strs = (CStringArray*)(p + 68);
+        if (maz(ar) != 0)
+        {
+            int n = StringArray_GetSize(strs);
+            slg(ar, n);
+            for (int i = 0; i < n; i++)
+            {
+                char* s = rxc((ATL.cv*)StringArray_GetAt(strs, i));
+                int len = 0;
+                while (s[len] != 0) len++;
+                slg(ar, len);
+                sds(ar, s, (uint)(len * 2));
+            }
+        }
+        else
+        {
+            int n, len;
+            StringArray_RemoveAll(strs);
+            sli(ar, &n);
+            for (int i = 0; i < n; i++)
+            {
+                sli(ar, &len);
+                var s = (char*)ArenaAlloc((len + 1) * 2);
+                ndk(ar, s, (uint)(len * 2));
+                sci(strs, i, s);
+                ArenaFree(s);
+            }
+        }
+        ArInts(ar, p, 92, 116);
+        rhb((CRidge*)(p + 156), ar);
+        ArInts(ar, p, 176, 196);
+    }
+
+    /// <summary>CRidge::Serialize: two ints, the colour (ARGB) and two bytes; the cached path (+16) is not stored.</summary>
+    internal static void rhb(CRidge* a, CArchive* ar)
+    {
+        var p = (byte*)a;
+        ArInts(ar, p, 0, 12);
+        if (maz(ar) != 0) sds(ar, p + 12, 2); else ndk(ar, p + 12, 2);
+    }
+
+    /// <summary>CCharInfo::operator=: the whole glyph record after the object slot.</summary>
+    internal static CCharInfo* qyz(CCharInfo* a, CCharInfo* src)
+    {
+        for (int i = 4; i < sizeof(CCharInfo); i++) ((byte*)a)[i] = ((byte*)src)[i];
+        return a;
+    }
+
+    /// <summary>Switches the character style (+112) and drops the glyph paths, so they are rebuilt in it.</summary>
+    internal static void CCharacterBase_ChangeCharStyle(CCharacterBase* a, CCharacterBase.CharStyle eCharStyle)
+    {
+        *(int*)((byte*)a + 112) = (int)eCharStyle;
+        CharacterInitAll(a);
+    }
+
+    // ---- bitmaps in an archive: width, height (0, 0 for none), then the 32-bit ARGB pixels row by row ----
+
+    internal static void SaveBmp(int bitmap, CArchive* ar)
+    {
+        uint w = 0, h = 0;
+        int img = bitmap == 0 ? 0 : *(int*)(bitmap + 4);
+        if (img != 0) { GdipGetImageWidth(img, &w); GdipGetImageHeight(img, &h); }
+        slg(slg(ar, (int)w), (int)h);
+        if (w == 0 || h == 0) return;
+        var row = (uint*)ArenaAlloc(w * 4);
+        for (int y = 0; y < h; y++)
+        {
+            for (int x = 0; x < w; x++) GdipBitmapGetPixel(img, x, y, row + x);
+            sds(ar, row, w * 4);
+        }
+        ArenaFree(row);
+    }
+
+    /// <summary>A new Bitmap over the stored pixels (kept in the arena as its scan lines), or 0 for none.</summary>
+    internal static int ReadBmp(CArchive* ar)
+    {
+        int w, h, img = 0;
+        sli(sli(ar, &w), &h);
+        if (w == 0 || h == 0) return 0;
+        var bits = (byte*)ArenaAlloc((long)w * h * 4);
+        ndk(ar, bits, (uint)(w * h * 4));
+        GdipCreateBitmapFromScan0(w, h, w * 4, PixelFormat32bppARGB, bits, &img);
+        var bmp = (Gdiplus.Bitmap*)ArenaAlloc(sizeof(Gdiplus.Bitmap));
+        *(int*)((byte*)bmp + 4) = img; // nativeImage
+        return (int)bmp;
+    }
+
+    // ---- small shared helpers ----
+
+    /// <summary>Stores or loads the ints of p from offset `from` up to `to`.</summary>
+    static void ArInts(CArchive* ar, byte* p, int from, int to)
+    {
+        bool storing = maz(ar) != 0;
+        for (int o = from; o < to; o += 4)
+            if (storing) slg(ar, *(int*)(p + o)); else sli(ar, (int*)(p + o));
+    }
+}
