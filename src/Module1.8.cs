@@ -324,8 +324,8 @@ internal unsafe partial class Module1
     /// <summary>
     /// Re-layout after a resize: as many items to a row as the width holds (an item is as wide as
     /// it is high), the row count at 132 and at 136 the largest scroll position, the height of all
-    /// rows less the visible height (negative when all fit; the wheel handler clamps to it). A
-    /// position past it is pulled back.
+    /// rows less the visible height, 0 when all fit (the wheel handler clamps to it). A position
+    /// past it is pulled back.
     /// </summary>
     internal static void ogb(CImgListBase* a)
     {
@@ -335,10 +335,10 @@ internal unsafe partial class Module1
         int height = ImgListBase_GetItemHeight(a), count = nse((CImageList*)((nint)a + 116));
         int perRow = Math.Max(1, (rc->right - rc->left) / height);
         int rows = (count + perRow - 1) / perRow;
-        int max = rows * height - (rc->bottom - rc->top);
+        int max = Math.Max(0, rows * height - (rc->bottom - rc->top));
         *(int*)((nint)a + 132) = rows;
         *(int*)((nint)a + 136) = max;
-        if (*(int*)((nint)a + 140) > max) *(int*)((nint)a + 140) = Math.Max(max, 0);
+        if (*(int*)((nint)a + 140) > max) *(int*)((nint)a + 140) = max;
     }
 
     /// <summary>Refresh after the list style changed: back to the top, no hot item, re-laid out, repainted.</summary>

@@ -882,9 +882,11 @@ internal partial class Module1
 
     internal static unsafe int DrawModeDlg_CanShow(CDrawModeDlg* dialog, CNetSeal3View* pView, int iPage)
     {
+        // The base check stores the graph at 196, so it is read after it. Shows only on page 1,
+        // and only for the qgf class and when the base check passes.
+        int shown = pei((CPrepertyDlgBase*)dialog, pView, iPage);
         CObject* graph = *(CObject**)((nint)dialog + 196);
-        // Shows only on page 1, and only for the qgf class and when the base check passes.
-        if (pei((CPrepertyDlgBase*)dialog, pView, iPage) != 0 && graph != null && ryb(graph, qgf()) != 0 && iPage == 1)
+        if (shown != 0 && graph != null && ryb(graph, qgf()) != 0 && iPage == 1)
         {
             return 1;
         }
@@ -1000,9 +1002,10 @@ internal partial class Module1
 
     internal static unsafe int ExtendStyleDlg_CanShow(CExtendStyleDlg* dialog, CNetSeal3View* pView, int iPage)
     {
-        CObject* graph = *(CObject**)((nint)dialog + 196);
         // Page 1 accepts either of two classes, and every other page needs the qug class.
-        if (pei((CPrepertyDlgBase*)dialog, pView, iPage) == 0 || graph == null)
+        int shown = pei((CPrepertyDlgBase*)dialog, pView, iPage);
+        CObject* graph = *(CObject**)((nint)dialog + 196);
+        if (shown == 0 || graph == null)
         {
             return 0;
         }

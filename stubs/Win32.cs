@@ -247,7 +247,7 @@ internal unsafe partial class Module1
                 *(tagRECT*)lp = new tagRECT { left = x, top = 2, right = x + TabW(w, i), bottom = 22 };
                 return 1;
             case 0x130B: return w.Sel;                                                // TCM_GETCURSEL
-            case 0x130C: if ((uint)i >= n) return -1; int o = w.Sel; w.Sel = i; return o; // TCM_SETCURSEL
+            case 0x130C: if (i >= n) return -1; int o = w.Sel; w.Sel = Math.Max(i, -1); return o; // TCM_SETCURSEL (-1: none selected)
             case 0x133C:                                                              // TCM_GETITEMW
                 if ((uint)i >= n) return 0;
                 if ((ti->mask & 1) != 0) Put(w.Items[i], ti->pszText, ti->cchTextMax);

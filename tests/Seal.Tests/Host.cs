@@ -40,4 +40,38 @@ static unsafe class Host
 
     public static int Int(void* p, int off) => *(int*)((byte*)p + off);
     public static void Set(void* p, int off, int v) => *(int*)((byte*)p + off) = v;
+
+    /// <summary>Messages sent to Spy windows (hwnd, message, wParam, lParam), recorded before a CFrameWnd handles them.</summary>
+    public static readonly System.Collections.Generic.List<(int h, uint m, uint w, int l)> Sent = new();
+    static int SpyMsg(CWnd* o, uint m, uint w, int l, int* r) { Sent.Add((o->m_hWnd, m, w, l)); return Module1.CWnd_OnWndMsg(o, m, w, l, r); }
+
+    public static CWnd* Spy()
+    {
+        var rc = Module1.RuntimeClass("HostSpy", 272, 0xFFFF, &Module1.CFrameWnd_GetThisClass);
+        rc->Vt[Module1.VtOnWndMsg] = (long)(delegate*<CWnd*, uint, uint, int, int*, int>)&SpyMsg;
+        return Make<CWnd>(rc, "Spy");
+    }
+
+    public static bool Got(CWnd* spy, uint m, uint w, int l) => Sent.Contains((spy->m_hWnd, m, w, l));
+
+    /// <summary>Gives a seal a cached drawing object (+28, a CGdiObject); a resync (rih) drops it.</summary>
+    public static void Cache(void* seal) => Set(seal, 32, (int)(nint)Module1.CreateSolidBrush(0));
+
+    /// <summary>A new empty GDI+ path in the arena.</summary>
+    public static Gdiplus.GraphicsPath* Path()
+    {
+        var p = (Gdiplus.GraphicsPath*)Module1.ArenaAlloc(8);
+        Module1.GdipCreatePath(Gdiplus.FillMode.FillModeAlternate, p);
+        return p;
+    }
+
+    /// <summary>The path's points, read back through the code's GraphicsPath wrapper.</summary>
+    public static Gdiplus.PointF[] Points(Gdiplus.GraphicsPath* p)
+    {
+        int n;
+        Module1.GdipGetPointCount(*(int*)p, &n);
+        var a = new Gdiplus.PointF[n];
+        fixed (Gdiplus.PointF* q = a) Module1.GraphicsPathGetPathPoints(p, q, n);
+        return a;
+    }
 }
