@@ -87,7 +87,6 @@ internal unsafe partial class Module1
     /// <summary>A bitmap handle for a GDI+ bitmap that helper H4 made (GdipCreateHBITMAPFromBitmap).</summary>
     internal static int GdiNewBitmap(int width, int height, nint gpBitmap) => NewGdi(new Gdi { Type = 7, W = width, H = height, Gp = gpBitmap });
 
-    internal static int SetBkColor(int hdc, uint color) { var g = G(hdc); if (g == null) return -1; uint o = g.BkColor; g.BkColor = color; return (int)o; }
     internal static uint GetBkColor(int hdc) => G(hdc)?.BkColor ?? 0xFFFFFFFF;
     internal static uint SetTextColor(int hdc, uint color) { var g = G(hdc); if (g == null) return 0xFFFFFFFF; uint o = g.TextColor; g.TextColor = color; return o; }
     internal static int SetBkMode(int hdc, int mode) { var g = G(hdc); if (g == null) return 0; int o = g.BkMode; g.BkMode = mode; return o; }

@@ -156,7 +156,6 @@ internal unsafe partial class Module1
     internal static CRuntimeClass* CDocument_GetThisClass() => Mfc("CDocument", 96, &CCmdTarget_GetThisClass);
 
     // GetThisMessageMap of MFC's classes: the base maps of the program's maps.
-    internal static AFX_MSGMAP* CCmdTarget_GetThisMessageMap() => CCmdTarget_GetThisClass()->m_pMessageMap;
     internal static AFX_MSGMAP* CWnd_GetThisMessageMap() => sfn()->m_pMessageMap;
     internal static AFX_MSGMAP* CDialog_GetThisMessageMap() => sii()->m_pMessageMap;
     internal static AFX_MSGMAP* CDialogEx_GetThisMessageMap() => siq()->m_pMessageMap;
@@ -164,17 +163,11 @@ internal unsafe partial class Module1
     internal static AFX_MSGMAP* CComboBox_GetThisMessageMap() => sgq()->m_pMessageMap;
     internal static AFX_MSGMAP* CStatic_GetThisMessageMap() => shu()->m_pMessageMap;
     internal static AFX_MSGMAP* CTabCtrl_GetThisMessageMap() => shj()->m_pMessageMap;
-    internal static AFX_MSGMAP* CControlBar_GetThisMessageMap() => CControlBar_GetThisClass()->m_pMessageMap;
     internal static AFX_MSGMAP* CToolBar_GetThisMessageMap() => shb()->m_pMessageMap;
     internal static AFX_MSGMAP* CReBar_GetThisMessageMap() => sft()->m_pMessageMap;
     internal static AFX_MSGMAP* CDialogBar_GetThisMessageMap() => shy()->m_pMessageMap;
     internal static AFX_MSGMAP* CView_GetThisMessageMap() => CView_GetThisClass()->m_pMessageMap;
-    internal static AFX_MSGMAP* CScrollView_GetThisMessageMap() => CScrollView_GetThisClass()->m_pMessageMap;
     internal static AFX_MSGMAP* CPreviewView_GetThisMessageMap() => CPreviewView_GetThisClass()->m_pMessageMap;
-    internal static AFX_MSGMAP* CFrameWnd_GetThisMessageMap() => CFrameWnd_GetThisClass()->m_pMessageMap;
-    internal static AFX_MSGMAP* CMDIFrameWnd_GetThisMessageMap() => CMDIFrameWnd_GetThisClass()->m_pMessageMap;
-    internal static AFX_MSGMAP* CMDIChildWnd_GetThisMessageMap() => CMDIChildWnd_GetThisClass()->m_pMessageMap;
-    internal static AFX_MSGMAP* CDocument_GetThisMessageMap() => CDocument_GetThisClass()->m_pMessageMap;
 
     // ---- message dispatch ----
     /// <summary>The object's map: its GetMessageMap virtual, else its class's m_pMessageMap (nearest class first).</summary>
@@ -567,7 +560,6 @@ internal unsafe partial class Module1
         return (__POSITION*)n;
     }
     internal static __POSITION* CObList_AddTail(CObList* l, CObject* ob) => ListInsert(l, l->m_pNodeTail, 0, ob);
-    internal static __POSITION* CObList_AddHead(CObList* l, CObject* ob) => ListInsert(l, 0, l->m_pNodeHead, ob);
 
     internal static void CObList_RemoveAt(CObList* l, __POSITION* pos)
     {

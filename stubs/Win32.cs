@@ -104,7 +104,6 @@ internal unsafe partial class Module1
     internal static string WndText(int hwnd) => W(hwnd)?.Text;
     internal static bool WndIsVisible(int hwnd) => W(hwnd) is { } w && (w.Style & WS_VISIBLE) != 0;
     internal static int WndInvalidCount(int hwnd) => W(hwnd)?.Invalid ?? 0;
-    internal static List<string> WndItems(int hwnd) => W(hwnd)?.Items;
 
     internal static int GetDlgItem(int hDlg, int nIDDlgItem)
     {
@@ -713,7 +712,6 @@ internal unsafe partial class Module1
     // ---- clipboard ----
     static int clipOwner = -1;
     internal static int OpenClipboard(int hWndNewOwner) { if (clipOwner != -1 && clipOwner != hWndNewOwner) return 0; clipOwner = hWndNewOwner; return 1; }
-    internal static int CloseClipboard() { int was = clipOwner != -1 ? 1 : 0; clipOwner = -1; return was; }
 
     // ---- kernel32 ----
     static bool codePages;
@@ -763,7 +761,6 @@ internal unsafe partial class Module1
         return old;
     }
 
-    internal static uint ImageList_GetBkColor(int himl) => IL(himl)?.Bk ?? 0xFFFFFFFF;
 
     /// <summary>A strip bitmap adds width / cx images; returns the first new index.</summary>
     internal static int ImageList_Add(int himl, HBITMAP__* hbmImage, HBITMAP__* hbmMask)
