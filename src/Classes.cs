@@ -14,12 +14,9 @@ unsafe partial class Module1
     static CRuntimeClass* Cls(string name, int size, delegate*<CRuntimeClass*> getBase, int k, params long[] vt)
     {
         if (!ownClassesInit) AfxInitOwnClasses();
-        bool isNew;
-        lock (ClassesByName) isNew = !ClassesByName.ContainsKey(name);
-        delegate*<void*, void> ctor = null;
-        if (Embeds.ContainsKey(name)) ctor = &EmbedCtor;
-        var rc = RuntimeClass(name, size, k == 2 ? 1u : 0xFFFFu, getBase, k > 0, ctor);
-        if (isNew) for (int i = 0; i + 1 < vt.Length; i += 2) rc->Vt[vt[i]] = vt[i + 1];
+        lock (ClassesByName) if (ClassesByName.TryGetValue(name, out nint got)) return (CRuntimeClass*)got;
+        var rc = RuntimeClass(name, size, k == 2 ? 1u : 0xFFFFu, getBase, Embeds.ContainsKey(name) ? &EmbedCtor : null);
+        for (int i = 0; i + 1 < vt.Length; i += 2) rc->Vt[vt[i]] = vt[i + 1];
         return rc;
     }
 

@@ -38,12 +38,10 @@ unsafe partial class Module1
     {
         CObList* list = mbr(&a->m_actSeal);
         if (mnu(list) != 0) return;
-        var doc = lrs(a);
         if (a->m_pActZi != null && CObList_Find(list, (CObject*)a->m_pActZi) != null) a->m_pActZi = null;
-        DocTakeOut(doc, list);
+        DocTakeOut(lrs(a), list);
         pse(&a->m_actSeal, null);
         mlf(&a->m_TrackRect);
-        rwy((CDocument*)doc, 0, 0, (CObject*)null);
     }
 
     /// <summary>The frame keeps the cursor's last device point (for its position display) and redraws.</summary>
@@ -60,31 +58,28 @@ unsafe partial class Module1
     internal static void ppl(int recordCtrl, CEditRecord* pRecord)
     {
         var c = (CRecordCtrl*)recordCtrl;
-        // A new edit drops the records that could still be redone.
-        while (c->m_nCount > c->m_nPos) EditRecordDelete((CEditRecord*)((int*)c->m_pRecords)[--c->m_nCount]);
-        if (c->m_nCount == c->m_nCapacity)
+        // A new edit drops the records that could still be redone. Every edit record's destructor
+        // (peq…pkj) only runs the base cleanup, so ppe stands for them all.
+        for (int i = c->m_nPos; i < c->m_nCount; i++)
         {
-            int n = c->m_nCapacity == 0 ? 16 : c->m_nCapacity * 2;
-            var p = (int*)ArenaAlloc(n * 4);
-            for (int i = 0; i < c->m_nCount; i++) p[i] = ((int*)c->m_pRecords)[i];
-            ArenaFree((void*)c->m_pRecords);
-            c->m_pRecords = (int)p;
-            c->m_nCapacity = n;
+            var r = (CEditRecord*)*(int*)slv((ak*)c, i);
+            ppe(r);
+            delete(r);
         }
-        ((int*)c->m_pRecords)[c->m_nCount++] = (int)pRecord;
-        c->m_nPos = c->m_nCount;
+        sfc(&c->m_records, c->m_nPos, -1);
+        c->m_nPos = nsd(&c->m_records, pRecord) + 1;
     }
 
     /// <summary>Undo: the last done record puts its old state back.</summary>
     internal static void ppo(CRecordCtrl* a)
     {
-        if (a->m_nPos > 0) EditRecordApply(a, (CEditRecord*)((int*)a->m_pRecords)[--a->m_nPos], 0);
+        if (a->m_nPos > 0) EditRecordApply(a, (CEditRecord*)*(int*)slv((ak*)a, --a->m_nPos), 0);
     }
 
     /// <summary>Redo: the next undone record puts its new state back.</summary>
     internal static void ppp(CRecordCtrl* a)
     {
-        if (a->m_nPos < a->m_nCount) EditRecordApply(a, (CEditRecord*)((int*)a->m_pRecords)[a->m_nPos++], 1);
+        if (a->m_nPos < a->m_nCount) EditRecordApply(a, (CEditRecord*)*(int*)slv((ak*)a, a->m_nPos++), 1);
     }
 
     /// <summary>CEditRecord's destructor: frees the two state copies.</summary>
@@ -100,18 +95,10 @@ unsafe partial class Module1
         var src = (byte*)(bNew != 0 ? r->m_pNew : r->m_pOld);
         var dst = (byte*)r->m_pTarget + r->m_nOffset;
         for (int i = 0; i < r->m_nSize; i++) dst[i] = src[i];
-        var target = (CObject*)r->m_pTarget;
-        if (r->m_pSeal != 0) CSealBase_SynchSealBaseObject((CSealBase*)r->m_pSeal);
+        if (r->m_pSeal != 0) rih((CSealBase*)r->m_pSeal);
         // The record control sits in the view at +0xe0: its document redraws the object (hint 4).
         var doc = lrs((CNetSeal3View*)((byte*)c - 0xe0));
-        if (doc != null) rwy((CDocument*)doc, 0, 4, target);
-    }
-
-    // Every edit record's destructor only runs the base cleanup (peq…pkj), so ppe stands for them all.
-    static void EditRecordDelete(CEditRecord* r)
-    {
-        ppe(r);
-        ArenaFree(r);
+        if (doc != null) rwy((CDocument*)doc, 0, 4, (CObject*)r->m_pTarget);
     }
 
     // ---- the selection (CSelectedObj): the list of selected objects at +0 ----
@@ -149,9 +136,9 @@ unsafe partial class Module1
     {
         lzi(a, list);
         DocTakeOut(a, list);
-        rwy((CDocument*)a, 0, 0, (CObject*)null);
     }
 
+    /// <summary>The listed objects leave the canvas's items; the canvas resyncs and the views update.</summary>
     static void DocTakeOut(CNetSeal3Doc* a, CObList* list)
     {
         var items = (CObList*)((byte*)&a->m_actSeal + 68);
@@ -160,7 +147,8 @@ unsafe partial class Module1
             var at = CObList_Find(items, *CObList_GetNext(list, &pos));
             if (at != null) CObList_RemoveAt(items, at);
         }
-        CSealBase_SynchSealBaseObject((CSealBase*)&a->m_actSeal);
+        rih((CSealBase*)&a->m_actSeal);
+        rwy((CDocument*)a, 0, 0, (CObject*)null);
     }
 
     // ---- seals ----
@@ -213,7 +201,7 @@ unsafe partial class Module1
     /// <summary>SetColor: a real change, or bForce, stores the colour and resyncs the item.</summary>
     internal static void rck(CItemBase* a, uint clr, int bForce)
     {
-        if (bForce == 0 && *(uint*)((byte*)a + 8) == clr) return;
+        if (bForce == 0 && rci(a) == clr) return;
         *(uint*)((byte*)a + 8) = clr;
         rde(a);
     }
@@ -230,7 +218,7 @@ unsafe partial class Module1
     internal static void rde(CItemBase* a)
     {
         var seal = rdd(a);
-        if (seal != null) CSealBase_SynchSealBaseObject((CSealBase*)seal);
+        if (seal != null) rih((CSealBase*)seal);
     }
 
     /// <summary>CItemBase::Serialize: the owner seal (as an object reference), the colour, the centre and the rest up to +36.</summary>
@@ -348,8 +336,8 @@ unsafe partial class Module1
         var bits = (byte*)ArenaAlloc((long)w * h * 4);
         ndk(ar, bits, (uint)(w * h * 4));
         GdipCreateBitmapFromScan0(w, h, w * 4, PixelFormat32bppARGB, bits, &img);
-        var bmp = (Gdiplus.Bitmap*)ArenaAlloc(sizeof(Gdiplus.Bitmap));
-        *(int*)((byte*)bmp + 4) = img; // nativeImage
+        var bmp = (Gdiplus.Image*)ArenaAlloc(sizeof(Gdiplus.Bitmap));
+        mma(bmp, (Gdiplus.GpImage*)img);
         return (int)bmp;
     }
 

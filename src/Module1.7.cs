@@ -1,5 +1,3 @@
-using System;
-
 // Segments, route paths, ring text, line points and anchors (issue 8).
 internal unsafe partial class Module1
 {
@@ -98,7 +96,7 @@ internal unsafe partial class Module1
             ang = rgq(pRoute);
             if (i > 0) // from the previous glyph's frame into this one's
             {
-                double c = Math.Cos(ang), s = Math.Sin(ang), vx = prev.X - pt.X, vy = prev.Y - pt.Y;
+                double c = cos(ang), s = sin(ang), vx = prev.X - pt.X, vy = prev.Y - pt.Y;
                 PathTurn(path, prevAng - ang, c * vx + s * vy, -s * vx + c * vy);
             }
             CharacterSetCutCharInfo(ch, pWord, i, &info);
@@ -118,7 +116,7 @@ internal unsafe partial class Module1
     static void PathTurn(Gdiplus.GraphicsPath* path, double ang, double dx, double dy)
     {
         Gdiplus.Matrix m = default;
-        float c = (float)Math.Cos(ang), s = (float)Math.Sin(ang);
+        float c = (float)cos(ang), s = (float)sin(ang);
         m.lastResult = GdipCreateMatrix2(c, s, -s, c, (float)dx, (float)dy, &m);
         GraphicsPathTransform(path, &m);
         MatrixDispose(&m);
@@ -174,8 +172,7 @@ internal unsafe partial class Module1
     internal static CRect* rmn(CKuangAnchorBase* a, CRect* b)
     {
         var h = Handles(a);
-        b->left = h[0].m_x; b->top = h[0].m_y; b->right = h[4].m_x; b->bottom = h[4].m_y;
-        return b;
+        return lrn(b, h[0].m_x, h[0].m_y, h[4].m_x, h[4].m_y);
     }
 
     internal static void rml(CKuangAnchorBase* a, uint clrNor, uint clrActi)
@@ -195,8 +192,7 @@ internal unsafe partial class Module1
     {
         var h = Handles(a);
         CRect rc;
-        rmn(a, &rc);
-        mme(&rc);
+        mme(rmn(a, &rc));
         var brush = CreateSolidBrush(h[0].m_clrNor);
         FrameRect(dc->m_hDC, (tagRECT*)&rc, brush);
         DeleteObject(brush);
@@ -209,7 +205,7 @@ internal unsafe partial class Module1
         var h = Handles(a);
         a->m_iHit = 0;
         for (int i = 7; i >= 0; i--)
-            if (PtInRect(&h[i].m_rcLog, new tagPOINT { x = ptLog.x, y = ptLog.y }) != 0) a->m_iHit = i + 1;
+            if (mbj((CRect*)&h[i].m_rcLog, ptLog) != 0) a->m_iHit = i + 1;
         for (int i = 0; i < 8; i++) h[i].m_bActive = a->m_iHit == i + 1 ? 1 : 0;
         return a->m_iHit;
     }
@@ -229,10 +225,10 @@ internal unsafe partial class Module1
     internal static void rjt(CCharSizeAnchor* a, CSize szChar)
     {
         CRect rc;
-        rmn((CKuangAnchorBase*)a, &rc);
-        int x = (rc.left + rc.right) / 2 - szChar.cx / 2, y = (rc.top + rc.bottom) / 2 - szChar.cy / 2;
-        rc.left = x; rc.top = y; rc.right = x + szChar.cx; rc.bottom = y + szChar.cy;
-        rmi((CKuangAnchorBase*)a, rc);
+        CPoint c;
+        mmt(rmn((CKuangAnchorBase*)a, &rc), &c);
+        int x = c.x - szChar.cx / 2, y = c.y - szChar.cy / 2;
+        rmi((CKuangAnchorBase*)a, *lrn(&rc, x, y, x + szChar.cx, y + szChar.cy));
     }
 
     /// <summary>
@@ -241,17 +237,16 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void rkb(CItemAnchor* a, CPoint ptCent, CDC* dc)
     {
-        var k = (CKuangAnchorBase*)a;
         var c = (CSingleAnchorBase*)((nint)a + 20);
-        *c = *Handles(k);
+        *c = *Handles((CKuangAnchorBase*)a);
         c->m_x = ptCent.x; c->m_y = ptCent.y; c->m_bActive = 0;
         for (nint off = 0; off <= 64; off += 64)
         {
             var f = (CKuangAnchorBase*)((nint)a + off);
             CRect rc;
-            rmn(f, &rc);
-            int dx = ptCent.x - (rc.left + rc.right) / 2, dy = ptCent.y - (rc.top + rc.bottom) / 2;
-            rc.left += dx; rc.right += dx; rc.top += dy; rc.bottom += dy;
+            CPoint m;
+            mmt(rmn(f, &rc), &m);
+            pem(&rc, rc.left + ptCent.x - m.x, rc.top + ptCent.y - m.y);
             rmi(f, rc);
         }
         rkw(a, dc);
@@ -265,8 +260,8 @@ internal unsafe partial class Module1
     {
         var p = new tagPOINT { x = a->m_x, y = a->m_y };
         mmn(dc, &p, 1);
-        int s = a->m_iDevSize;
-        a->m_rcLog = new tagRECT { left = p.x - s / 2, top = p.y - s / 2, right = p.x - s / 2 + s, bottom = p.y - s / 2 + s };
+        int s = a->m_iDevSize, l = p.x - s / 2, t = p.y - s / 2;
+        lrn((CRect*)&a->m_rcLog, l, t, l + s, t + s);
         mmh(dc, &a->m_rcLog);
         mme((CRect*)&a->m_rcLog);
         var brush = CreateSolidBrush(a->m_bActive != 0 ? a->m_clrActi : a->m_clrNor);

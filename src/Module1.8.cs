@@ -74,8 +74,7 @@ internal unsafe partial class Module1
         SetRectEmpty(rc);
         nvl((CToolBarCtrl*)a, i, rc);
         CPoint pt;
-        lvk(&pt, rc->left, rc->bottom);
-        nwm(a, i, pt);
+        nwm(a, i, *lvk(&pt, rc->left, rc->bottom));
     }
 
     /// <summary>

@@ -110,8 +110,8 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Explicit, Size = 20)] internal struct ap { }
 [StructLayout(LayoutKind.Explicit, Size = 20)] internal struct qx { }
 [StructLayout(LayoutKind.Explicit, Size = 20)] internal struct qz { }
-// The undo list (H6): m_pRecords = arena array of CEditRecord* (ints); records [0, m_nPos) are done.
-[StructLayout(LayoutKind.Explicit, Size = 80)] internal struct CRecordCtrl { [FieldOffset(0)] public int m_pRecords; [FieldOffset(4)] public int m_nCount; [FieldOffset(8)] public int m_nCapacity; [FieldOffset(12)] public int m_nPos; }
+// The undo list (H6): the CEditRecord* in a CPtrArray (m_nCount its size); records [0, m_nPos) are done.
+[StructLayout(LayoutKind.Explicit, Size = 80)] internal struct CRecordCtrl { [FieldOffset(0)] public CPtrArray m_records; [FieldOffset(8)] public int m_nCount; [FieldOffset(20)] public int m_nPos; }
 // An edit (H6): m_nSize bytes at m_pTarget + m_nOffset; m_pOld/m_pNew = arena copies before/after the edit;
 // m_pSeal = the seal resynced after an undo or redo (0: none).
 [StructLayout(LayoutKind.Explicit, Size = 32)] internal struct CEditRecord { [FieldOffset(4)] public int m_pTarget; [FieldOffset(8)] public int m_nOffset; [FieldOffset(12)] public int m_nSize; [FieldOffset(16)] public int m_pOld; [FieldOffset(20)] public int m_pNew; [FieldOffset(24)] public int m_pSeal; }

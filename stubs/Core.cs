@@ -11,9 +11,7 @@ internal unsafe struct CRuntimeClass
     public char* m_lpszClassName;
     public int m_nObjectSize;
     public uint m_wSchema;
-    public int m_bCreatable; // DYNCREATE/SERIAL: CreateObject makes one (NewObject)
     public delegate*<CRuntimeClass*> m_pfnGetBaseClass;
-    public CRuntimeClass* m_pNextClass;
     public AFX_MSGMAP* m_pMessageMap;
     public delegate*<void*, void> m_pfnConstruct;
     public fixed long Vt[24];
@@ -35,11 +33,11 @@ internal unsafe struct AFX_MSGMAP_ENTRY
 
 internal unsafe partial class Module1
 {
-    // Slots of CRuntimeClass.Vt. A zero slot is inherited from the base class.
+    // Slots of CRuntimeClass.Vt. A zero slot is inherited from the base class; none at all is MFC's default.
     internal const int VtSerialize = 0, VtGetMessageMap = 1, VtDoDataExchange = 2, VtOnInitDialog = 3,
         VtPreSubclassWindow = 4, VtOnWndMsg = 5, VtDrawItem = 6, VtMeasureItem = 7, VtCompareItem = 8,
         VtCanShow = 9, VtPreTranslateMessage = 10, VtOnUpdate = 11, VtCalcDynamicLayout = 12,
-        VtDestruct = 13, VtOnCmdMsg = 14, VtOnToolHitTest = 15,
+        VtOnToolHitTest = 15,
         VtOnCommand = 16; // int (obj, uint wParam, int lParam): CWnd::OnCommand overrides
 
     // Signatures of message-map handlers (AFX_MSGMAP_ENTRY.nSig); the object comes first in each.
@@ -127,12 +125,11 @@ internal unsafe partial class Module1
     internal static readonly Dictionary<string, nint> ClassesByName = new Dictionary<string, nint>();
 
     /// <summary>
-    /// The CRuntimeClass named `name`, made and registered on the first call. schema 0xFFFF is
-    /// "not serial"; creatable classes (DYNCREATE/SERIAL) can be made by name. construct, if given,
-    /// records the class's embedded member objects.
+    /// The CRuntimeClass named `name`, made and registered on the first call (so it can be made by
+    /// name). schema 0xFFFF is "not serial". construct, if given, records the class's embedded member objects.
     /// </summary>
     internal static CRuntimeClass* RuntimeClass(string name, int size, uint schema, delegate*<CRuntimeClass*> getBase,
-        bool creatable = false, delegate*<void*, void> construct = null)
+        delegate*<void*, void> construct = null)
     {
         lock (ClassesByName)
         {
@@ -142,7 +139,6 @@ internal unsafe partial class Module1
             rc->m_nObjectSize = size;
             rc->m_wSchema = schema;
             rc->m_pfnGetBaseClass = getBase;
-            rc->m_bCreatable = creatable ? 1 : 0;
             rc->m_pfnConstruct = construct;
             ClassesByName[name] = (nint)rc;
             return rc;
@@ -177,7 +173,6 @@ internal unsafe partial class Module1
     internal static CObject* NewObject(CRuntimeClass* rc)
     {
         var o = ArenaAlloc(rc->m_nObjectSize);
-        RecordClass(o, rc);
         Construct(o, rc);
         return (CObject*)o;
     }

@@ -14,7 +14,7 @@ internal unsafe partial class Module1
     internal static void rws(void* p) => ArenaFree(Low(p));
     internal static void rws(int p) => rws((void*)(nint)p);
     internal static void OperatorDeleteArray(void* p) => rws(p);
-    internal static void delete(void* p) => ArenaFree(Low(p));
+    internal static void delete(void* p) => rws(p);
 
     // placement operator new(size_t, void*): the object lives where the caller says
     internal static void* @new(uint size, void* where) => Low(where);

@@ -15,7 +15,7 @@ internal unsafe partial class Module1
         public uint Color, BkColor = 0xFFFFFF, TextColor;
         public byte[] Data;      // LOGFONTW of a font
         public tagPOINT[] Points; // polygon of a region
-        public nint Gp;          // GDI+ native bitmap behind a bitmap or DC (helper H4)
+        public nint Gp;          // GDI+ native bitmap behind a bitmap or DC (stubs/GdiPlus.cs)
         public List<string> Log; // what a DC was asked to draw
     }
 
@@ -33,7 +33,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>What the DC was asked to draw, in order.</summary>
-    internal static List<string> DcLog(int hdc) => Gdis.TryGetValue(hdc, out var g) ? g.Log : null;
+    internal static List<string> DcLog(int hdc) => G(hdc)?.Log;
 
     // ---- stock objects: 0–5 brushes, 6–8 pens, 10–17 fonts, 18 DC brush, 19 DC pen; 20 = a DC's 1x1 mono bitmap ----
     static readonly int[] stock = new int[21];
@@ -84,7 +84,7 @@ internal unsafe partial class Module1
         height = b?.H ?? 768;
     }
 
-    /// <summary>A bitmap handle for a GDI+ bitmap that helper H4 made (GdipCreateHBITMAPFromBitmap).</summary>
+    /// <summary>A bitmap handle for a GDI+ bitmap (GdipCreateHBITMAPFromBitmap).</summary>
     internal static int GdiNewBitmap(int width, int height, nint gpBitmap) => NewGdi(new Gdi { Type = 7, W = width, H = height, Gp = gpBitmap });
 
     internal static uint GetBkColor(int hdc) => G(hdc)?.BkColor ?? 0xFFFFFFFF;
@@ -133,7 +133,6 @@ internal unsafe partial class Module1
 
     /// <summary>A blank placeholder of 16x16 for any bitmap resource id.</summary>
     internal static HBITMAP__* LoadBitmapW(int hInstance, ushort lpBitmapName) => CreateBitmap(16, 16, 1, 32, null);
-    internal static HBITMAP__* LoadBitmapW(void* hInstance, ushort lpBitmapName) => LoadBitmapW(0, lpBitmapName);
 
     /// <summary>Selects into the DC and returns the previous object of that kind; a region gives SIMPLEREGION (2).</summary>
     internal static void* SelectObject(int hdc, void* h)

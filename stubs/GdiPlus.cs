@@ -38,12 +38,7 @@ namespace Gdiplus
     [StructLayout(LayoutKind.Explicit, Size = 8)]
     internal unsafe struct GraphicsPath { [FieldOffset(0)] public GpPath* nativePath; [FieldOffset(4)] public Status lastResult; }
     [StructLayout(LayoutKind.Explicit, Size = 16)]
-    internal unsafe struct Image
-    {
-        [FieldOffset(4)] public GpImage* nativeImage;
-        [FieldOffset(8)] public Status lastStatus;
-        [FieldOffset(12)] public Status loadStatus;
-    }
+    internal unsafe struct Image { [FieldOffset(4)] public GpImage* nativeImage; [FieldOffset(8)] public Status lastStatus; }
     internal struct Bitmap { public Image image; }
     internal struct Metafile { public Image image; }
     internal struct Brush { public int vtable, nativeBrush; public Status lastResult; }
@@ -175,7 +170,6 @@ internal unsafe partial class Module1
         [DllImport(L)] internal static extern Status GdipDeleteStringFormat(nint format);
         [DllImport(L)] internal static extern Status GdipNewInstalledFontCollection(out nint fontCollection);
         [DllImport(L)] internal static extern Status GdipNewPrivateFontCollection(out nint fontCollection);
-        [DllImport(L)] internal static extern Status GdipDeletePrivateFontCollection(nint* fontCollection);
         [DllImport(L)] internal static extern Status GdipPrivateAddFontFile(nint fontCollection, char* filename);
         [DllImport(L)] internal static extern Status GdipGetFontCollectionFamilyList(nint fontCollection, int numSought, nint* gpfamilies, int* numFound);
         [DllImport(L)] internal static extern Status GdipCreateFontFamilyFromName(char* name, nint fontCollection, out nint family);
@@ -188,7 +182,6 @@ internal unsafe partial class Module1
 
     // ---- the names the code calls: handles in, through the table ----
     internal static void* GdipAlloc(uint size) => ArenaAlloc(size);
-    internal static void GdipFree(void* ptr) => ArenaFree(ptr);
 
     internal static Status GdipCreatePath(FillMode brushMode, void* path) => GpOut(path, Flat.GdipCreatePath(brushMode, out nint p), p);
     internal static Status GdipDeletePath(GpH path) => GpDrop(path, Flat.GdipDeletePath(path));
@@ -252,7 +245,6 @@ internal unsafe partial class Module1
         }
         return GpOut(graphics, Flat.GdipGetImageGraphicsContext(b, out nint g), g);
     }
-    internal static Status GdipGetImageGraphicsContext(GpH image, void* graphics) => GpOut(graphics, Flat.GdipGetImageGraphicsContext(image, out nint p), p);
     internal static Status GdipDeleteGraphics(GpH graphics) => GpDrop(graphics, Flat.GdipDeleteGraphics(graphics));
     internal static Status GdipReleaseDC(GpH graphics, void* hdc) => Flat.GdipReleaseDC(graphics, (nint)hdc);
     internal static Status GdipSetPageUnit(GpH graphics, Unit unit) => Flat.GdipSetPageUnit(graphics, unit);
@@ -310,13 +302,6 @@ internal unsafe partial class Module1
 
     internal static Status GdipNewInstalledFontCollection(void* fontCollection) => GpOut(fontCollection, Flat.GdipNewInstalledFontCollection(out nint p), p);
     internal static Status GdipNewPrivateFontCollection(void* fontCollection) => GpOut(fontCollection, Flat.GdipNewPrivateFontCollection(out nint p), p);
-    internal static Status GdipDeletePrivateFontCollection(void* fontCollection)
-    {
-        nint p = GdipHandle(*(int*)fontCollection);
-        GpDrop(*(int*)fontCollection, 0);
-        *(int*)fontCollection = 0;
-        return Flat.GdipDeletePrivateFontCollection(&p);
-    }
     internal static Status GdipPrivateAddFontFile(GpH fontCollection, char* filename) => Flat.GdipPrivateAddFontFile(fontCollection, filename);
     /// <summary>Writes the families' handles as 4-byte ints, numSought * 4 bytes at most.</summary>
     internal static Status GdipGetFontCollectionFamilyList(GpH fontCollection, int numSought, void* gpfamilies, int* numFound)
@@ -337,9 +322,9 @@ internal unsafe partial class Module1
     internal static Status GdipDeleteFont(GpH font) => GpDrop(font, Flat.GdipDeleteFont(font));
 
     // ---- C++ wrapper pieces (GdiplusBase, ~Image, ~Brush, GraphicsPath::SetStatus and its deleting destructor) ----
-    internal static void GdiplusBase_Delete(void* p) => GdipFree(p);
+    internal static void GdiplusBase_Delete(void* p) => ArenaFree(p);
     internal static void mmc(Image* a) => GdipDisposeImage(a->nativeImage);
-    internal static void ntt(Brush* a) => GdipDeleteBrush(*(int*)((nint)a + 4));
+    internal static void ntt(Brush* a) => GdipDeleteBrush(a->nativeBrush);
     /// <summary>Only failures are stored, so the last error stays recorded.</summary>
     internal static Status GraphicsPath_SetStatus(GraphicsPath* a, Status status) { if (status != Status.Ok) a->lastResult = status; return status; }
     internal static Status nns(GraphicsPath* a, Status status) => GraphicsPath_SetStatus(a, status);

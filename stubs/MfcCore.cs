@@ -14,7 +14,7 @@ internal struct CDocument { }
 internal struct CWinApp { }
 [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct COleDataObject { }
 [StructLayout(LayoutKind.Sequential, Size = 20)] internal struct CCreateContext { } // five 4-byte pointers
-internal unsafe struct CDataExchange { public int m_bSaveAndValidate; public CWnd* m_pDlgWnd; public int m_idLastControl, m_bEditLastControl; }
+internal unsafe struct CDataExchange { public int m_bSaveAndValidate; public CWnd* m_pDlgWnd; }
 internal unsafe struct AFX_MODULE_THREAD_STATE { public CToolTipCtrl* m_pToolTip; }
 internal unsafe struct AFX_NOTIFY { public int* pResult; public void* pNMHDR; }
 
@@ -78,7 +78,8 @@ internal unsafe partial class Module1
 
     internal static void lri(CObject* a, CArchive* ar) { } // CObject::Serialize
 
-    // MFC's own classes (schema 0xFFFF, not creatable), with their message maps and default virtuals.
+    // MFC's own classes (schema 0xFFFF), with their message maps (a class without entries shares its base's).
+    // Of their virtuals only CDialog's OnInitDialog is in the table: the callers fall back to the others' MFC bodies.
     // Sizes are those of the 32-bit build where the code shows them (first field of a derived class).
     static CRuntimeClass* Mfc(string name, int size, delegate*<CRuntimeClass*> getBase)
     {
@@ -89,16 +90,7 @@ internal unsafe partial class Module1
             var baseMap = getBase == null ? null : BaseOf(rc)->m_pMessageMap;
             switch (name)
             {
-                case "CObject":
-                    rc->Vt[VtSerialize] = (long)(delegate*<CObject*, CArchive*, void>)&lri;
-                    return rc;
-                case "CCmdTarget":
-                    rc->Vt[VtOnCmdMsg] = (long)(delegate*<void*, uint, int, void*, void*, int>)&CCmdTarget_OnCmdMsg;
-                    break;
                 case "CWnd":
-                    rc->Vt[VtOnWndMsg] = (long)(delegate*<CWnd*, uint, uint, int, int*, int>)&CWnd_OnWndMsg;
-                    rc->Vt[VtOnCommand] = (long)(delegate*<CWnd*, uint, int, int>)&sfo;
-                    rc->Vt[VtDoDataExchange] = (long)(delegate*<CWnd*, CDataExchange*, void>)&lrf;
                     rc->m_pMessageMap = NewMap(baseMap,
                         (0x2B, Sig_v_i_DIS, (nint)(delegate*<void*, int, void*, void>)&CWnd_OnDrawItem),
                         (0x2C, Sig_v_i_DIS, (nint)(delegate*<void*, int, void*, void>)&CWnd_OnMeasureItem),
@@ -111,7 +103,7 @@ internal unsafe partial class Module1
                     rc->m_pMessageMap = NewMap(baseMap, (0x110, Sig_i_u_i, (nint)(delegate*<void*, uint, int, int>)&CDialog_HandleInitDialog));
                     return rc;
             }
-            rc->m_pMessageMap = NewMap(baseMap);
+            rc->m_pMessageMap = baseMap;
             return rc;
         }
     }
@@ -190,13 +182,8 @@ internal unsafe partial class Module1
         return null;
     }
 
-    static CPoint Pt(int lParam)
-    {
-        CPoint p = default;
-        ((int*)&p)[0] = (short)lParam;
-        ((int*)&p)[1] = (short)(lParam >> 16);
-        return p;
-    }
+    // The point in a mouse message's lParam (signed x, y words).
+    static CPoint Pt(int lParam) => new CPoint { x = (short)lParam, y = (short)(lParam >> 16) };
 
     /// <summary>Calls a window-message handler by its nSig, decoding wParam/lParam as MFC does; returns the LRESULT.</summary>
     static int CallHandler(AFX_MSGMAP_ENTRY* e, void* o, uint w, int l)
@@ -212,9 +199,9 @@ internal unsafe partial class Module1
             case Sig_v_W: ((delegate*<void*, CWnd*, void>)f)(o, rxy((int)w)); break;
             case Sig_i_D:
                 // a temporary CDC over the HDC in wParam: m_hDC @4, m_hAttribDC @8
-                var dc = (int*)ArenaAlloc(Math.Max(sizeof(CDC), 16));
-                dc[1] = dc[2] = (int)w;
-                return ((delegate*<void*, CDC*, int>)f)(o, (CDC*)dc);
+                var dc = (CDC*)ArenaAlloc(sizeof(CDC));
+                dc->m_hDC = dc->m_hAttribDC = (int)w;
+                return ((delegate*<void*, CDC*, int>)f)(o, dc);
             case Sig_i_CS: return ((delegate*<void*, void*, int>)f)(o, (void*)(nint)l);
             case Sig_v_i_NC: case Sig_v_i_DIS: ((delegate*<void*, int, void*, void>)f)(o, (int)w, (void*)(nint)l); break;
             case Sig_i_u_i: return ((delegate*<void*, uint, int, int>)f)(o, w, l);
@@ -255,11 +242,11 @@ internal unsafe partial class Module1
 
     static int MakeCode(int code, uint msg) => (int)((ushort)code | msg << 16);
 
-    // The OnCmdMsg virtual (CCmdTarget_OnCmdMsg unless overridden).
-    static int CmdMsg(void* o, uint id, int code, void* extra)
+    // Reflection: the notification goes first to the map of the control's own object (message msg).
+    static bool Reflect(void* wnd, int hwndCtl, int code, uint msg, void* extra)
     {
-        nint f = Virt(o, VtOnCmdMsg);
-        return f != 0 ? ((delegate*<void*, uint, int, void*, void*, int>)f)(o, id, code, extra, null) : CCmdTarget_OnCmdMsg(o, id, code, extra, null);
+        void* c = WndGetObject(hwndCtl);
+        return c != null && c != wnd && CCmdTarget_OnCmdMsg(c, 0, MakeCode(code, msg), extra, null) != 0;
     }
 
     /// <summary>
@@ -276,12 +263,8 @@ internal unsafe partial class Module1
             if (id == 0) return 0;
             code = 0;
         }
-        else
-        {
-            void* c = WndGetObject(lParam);
-            if (c != null && c != wnd && CCmdTarget_OnCmdMsg(c, 0, MakeCode(code, 0xBD11), null, null) != 0) return 1;
-        }
-        return CmdMsg(wnd, id, code, null);
+        else if (Reflect(wnd, lParam, code, 0xBD11, null)) return 1;
+        return CCmdTarget_OnCmdMsg(wnd, id, code, null, null);
     }
 
     // CWnd::OnNotify: reflected first to the sender (0xBC4E entries), then entries WM_NOTIFY/code/idFrom.
@@ -293,9 +276,8 @@ internal unsafe partial class Module1
         AFX_NOTIFY n;
         n.pResult = pResult;
         n.pNMHDR = nm;
-        void* c = WndGetObject(*(int*)nm);
-        if (c != null && c != wnd && CCmdTarget_OnCmdMsg(c, 0, MakeCode(code, 0xBC4E), &n, null) != 0) return 1;
-        return CmdMsg(wnd, *(uint*)(nm + 4), MakeCode(code, 0x4E), &n);
+        if (Reflect(wnd, *(int*)nm, code, 0xBC4E, &n)) return 1;
+        return CCmdTarget_OnCmdMsg(wnd, *(uint*)(nm + 4), MakeCode(code, 0x4E), &n, null);
     }
 
     /// <summary>
@@ -350,7 +332,7 @@ internal unsafe partial class Module1
     static void CWnd_OnMeasureItem(void* wnd, int id, void* mis)
     {
         if (*(int*)mis == 1) return;
-        void* c = WndGetObject((int)(nint)GetDlgItem(*(int*)((byte*)wnd + 32), *(int*)((byte*)mis + 4)));
+        void* c = WndGetObject(GetDlgItem(((CWnd*)wnd)->m_hWnd, *(int*)((byte*)mis + 4)));
         nint f = c == null ? 0 : Virt(c, VtMeasureItem);
         if (f != 0) ((delegate*<void*, void*, void>)f)(c, mis);
     }
@@ -596,12 +578,7 @@ internal unsafe partial class Module1
         if (nIndex >= *(int*)((nint)a + 8)) rhl(a, nIndex + 1, -1);
         *(int*)(nint)(*(int*)((nint)a + 4) + nIndex * 4) = (int)newElement;
     }
-    internal static void PathArray_SetAtGrow(am* a, int nIndex, Gdiplus.GraphicsPath* newElement)
-    {
-        if (nIndex < 0) AfxThrowInvalidArgException();
-        if (nIndex >= *(int*)((nint)a + 8)) PathArray_SetSize(a, nIndex + 1, -1);
-        *(int*)(nint)(*(int*)((nint)a + 4) + nIndex * 4) = (int)newElement;
-    }
+    internal static void PathArray_SetAtGrow(am* a, int nIndex, Gdiplus.GraphicsPath* newElement) => rhm((ak*)a, nIndex, (CSegment*)newElement);
     internal static void qyb(qx* a, int nNewSize, int nGrowBy) => rhl((ak*)a, nNewSize, nGrowBy);
     internal static void qyc(qx* a, int nIndex, CWord* newElement) => rhm((ak*)a, nIndex, (CSegment*)newElement);
     internal static void qyd(CArchive* ar, int pElements, int nCount) => rhn(ar, (CSegment**)(nint)pElements, nCount);

@@ -11,8 +11,8 @@ internal struct CDC { [FieldOffset(4)] public int m_hDC; [FieldOffset(8)] public
 [StructLayout(LayoutKind.Explicit, Size = 8)] internal struct CPen { }
 [StructLayout(LayoutKind.Explicit, Size = 8)] internal struct CRgn { }
 [StructLayout(LayoutKind.Explicit, Size = 8)] internal struct CFont { }
-[StructLayout(LayoutKind.Explicit, Size = 8)] internal struct CImageList { [FieldOffset(4)] public int m_hImageList; }
-[StructLayout(LayoutKind.Explicit, Size = 8)] internal struct CMenu { [FieldOffset(4)] public int m_hMenu; }
+[StructLayout(LayoutKind.Explicit, Size = 8)] internal struct CImageList { }
+[StructLayout(LayoutKind.Explicit, Size = 8)] internal struct CMenu { }
 internal struct CRect { public int left, top, right, bottom; }
 internal struct CPoint
 {

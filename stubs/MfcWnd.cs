@@ -8,7 +8,6 @@ using System.Runtime.InteropServices;
 internal struct CWnd
 {
     [FieldOffset(32)] public int m_hWnd;
-    [FieldOffset(84)] public int m_hWndOwner;
     [FieldOffset(88)] public uint m_nFlags; // WF_TOOLTIPS = 4
 }
 [StructLayout(LayoutKind.Explicit, Size = 152)] internal struct CDialog { }
@@ -26,7 +25,6 @@ internal struct CWnd
 [StructLayout(LayoutKind.Explicit, Size = 188)] internal struct CReBar { }
 [StructLayout(LayoutKind.Explicit, Size = 276)] internal struct CMDIChildWnd { }
 [StructLayout(LayoutKind.Explicit, Size = 276)] internal struct CMDIFrameWnd { [FieldOffset(272)] public int m_hWndMDIClient; }
-[StructLayout(LayoutKind.Explicit, Size = 40)] internal unsafe struct CCmdUI { [FieldOffset(4)] public uint m_nID; [FieldOffset(8)] public uint m_nIndex; [FieldOffset(20)] public CWnd* m_pOther; }
 
 internal unsafe partial class Module1
 {
@@ -230,7 +228,7 @@ internal unsafe partial class Module1
             GetWindowTextW(h, buf, n + 1);
             CStringSet(value, new string(buf));
         }
-        else fixed (char* p = CStringGet(value)) SetWindowTextW(h, p);
+        else SetWindowTextW(h, rxc((ATL.cv*)value));
     }
 
     // ---- views, documents, frames ----

@@ -70,13 +70,13 @@ internal unsafe partial class Module1
     // ---- the window table ----
     sealed class Wnd
     {
-        public string Cls, Text = ""; public int Kind;
+        public string Text = ""; public int Kind;
         public uint Style, ExStyle; public int Parent, Owner, Id, Font, Invalid, L, T, R, B; public nint Obj; public bool Dead;
         public List<int> Kids = new();
         // control state: combo items/tabs (Items, Data, Sel), item heights, dropped state, check,
         // tool bar buttons, strings, image lists, rows, hot item, sizes; rebar bands; tip width; MDI child
         public List<string> Items = new(); public List<nint> Data = new(); public Dictionary<int, int> ItemH = new();
-        public int Sel = -1, Dropped, DropW, Check, Hot = -1, Rows = 1, BtnW = 24, BtnH = 22, WMin, WMax, Bitmaps, TipW = -1, Active, MaxBand = -1;
+        public int Sel = -1, Dropped, DropW, Check, Hot = -1, Rows = 1, BtnW = 24, BtnH = 22, WMin, WMax, Bitmaps, TipW = -1, Active;
         public List<_TBBUTTON> Btns = new(); public List<string> Strs = new(); public int[] Iml = new int[3];
         public List<int[]> Bands = new();
     }
@@ -90,7 +90,7 @@ internal unsafe partial class Module1
     internal static int WndCreate(string className, uint style, int hwndParent, int id)
     {
         int h = NewHandle();
-        var w = Wnds[h] = new Wnd { Cls = className, Style = style, Parent = hwndParent, Id = id };
+        var w = Wnds[h] = new Wnd { Style = style, Parent = hwndParent, Id = id };
         w.Kind = Math.Max(0, Array.FindIndex(Kinds, k => string.Equals(k, className, StringComparison.OrdinalIgnoreCase)));
         var p = W(hwndParent);
         if (p != null) { p.Kids.Add(h); if (p.Kind == 7) p.Active = h; } // a new MDI child becomes the active one
@@ -303,17 +303,16 @@ internal unsafe partial class Module1
                     if (TbRect(w, k, out var r)) { u.right = Math.Max(u.right, r.right); u.bottom = Math.Max(u.bottom, r.bottom); }
                 if (lp != 0) *(tagRECT*)lp = u;
                 return 0;
-            case 0x428: return Math.Min(w.Rows, Math.Max(1, w.Btns.FindAll(x => (x.fsState & 8) == 0).Count)); // TB_GETROWS
+            case 0x428: return Math.Min(w.Rows, Math.Max(1, Shown(w)));              // TB_GETROWS
             case 0x42A: if ((uint)i >= n) return 0; var c = w.Btns[i]; c.idCommand = (int)lp; w.Btns[i] = c; return 1; // TB_SETCMDID
-            case 0x430: case 0x434: case 0x436:                                       // TB_SET(HOT/DISABLED)IMAGELIST: the previous list
-                { int k = msg == 0x430 ? 0 : msg == 0x434 ? 1 : 2, o = w.Iml[k]; w.Iml[k] = (int)lp; return o; }
-            case 0x431: case 0x435: case 0x437: return w.Iml[msg == 0x431 ? 0 : msg == 0x435 ? 1 : 2]; // TB_GET…IMAGELIST
+            case 0x430: case 0x431: case 0x434: case 0x435: case 0x436: case 0x437:  // TB_SET/GET(HOT/DISABLED)IMAGELIST: SET gives the previous list
+                { int k = msg < 0x434 ? 0 : msg < 0x436 ? 1 : 2, o = w.Iml[k]; if ((msg & 1) == 0) w.Iml[k] = (int)lp; return o; }
             case 0x43A: return (ushort)w.BtnW | w.BtnH << 16;                         // TB_GETBUTTONSIZE
             case 0x43B: w.WMin = (ushort)lp; w.WMax = (ushort)(lp >> 16); return 1;   // TB_SETBUTTONWIDTH
             case 0x445:                                                               // TB_HITTEST: index, -index of a separator, -1 off the buttons
                 var pt = (tagPOINT*)lp;
                 for (int k = 0; k < n; k++)
-                    if (TbRect(w, k, out var r) && pt->x >= r.left && pt->x < r.right && pt->y >= r.top && pt->y < r.bottom)
+                    if (TbRect(w, k, out var r) && PtInRect(&r, *pt) != 0)
                         return (w.Btns[k].fsStyle & 1) != 0 ? -k : k;
                 return -1;
             case 0x447: return w.Hot;                                                 // TB_GETHOTITEM
@@ -334,7 +333,7 @@ internal unsafe partial class Module1
                 }
                 return 0;
             case 0x202:                                                               // WM_LBUTTONUP on a button: its command to the parent
-                var q = new tagPOINT { x = (short)lp, y = (short)(lp >> 16) };
+                var q = (tagPOINT)Pt((int)lp);
                 int hit = ToolBar(w, h, 0x445, 0, (nint)(&q));
                 if (hit < 0 || (w.Btns[hit].fsStyle & 1) != 0 || (w.Btns[hit].fsState & 4) == 0) return 0;
                 if ((w.Btns[hit].fsStyle & 2) != 0) { var k = w.Btns[hit]; k.fsState ^= 1; w.Btns[hit] = k; } // TBSTYLE_CHECK
@@ -346,6 +345,8 @@ internal unsafe partial class Module1
 
     static readonly byte[] TbFlag = { 4, 1, 2, 8, 16 }; // TBSTATE_ENABLED, CHECKED, PRESSED, HIDDEN, INDETERMINATE
 
+    static int Shown(Wnd w) => w.Btns.FindAll(b => (b.fsState & 8) == 0).Count; // buttons not hidden
+
     static int TbWidth(Wnd w, _TBBUTTON b) =>
         (b.fsStyle & 1) != 0 ? (b.iBitmap > 0 ? b.iBitmap : 8) : Math.Max(w.WMin, w.WMax > 0 ? Math.Min(w.BtnW, w.WMax) : w.BtnW);
 
@@ -354,7 +355,7 @@ internal unsafe partial class Module1
     {
         r = default;
         if ((uint)i >= w.Btns.Count || (w.Btns[i].fsState & 8) != 0) return false;
-        int shown = w.Btns.FindAll(b => (b.fsState & 8) == 0).Count, perRow = Math.Max(1, (shown + w.Rows - 1) / w.Rows);
+        int perRow = Math.Max(1, (Shown(w) + w.Rows - 1) / w.Rows);
         int x = 0, y = 0, k = 0;
         for (int j = 0; j <= i; j++)
         {
@@ -428,7 +429,6 @@ internal unsafe partial class Module1
             case 0x40D: return BandRows(w, rowOf).Count;                                            // RB_GETROWCOUNT
             case 0x40E: { var hs = BandRows(w, rowOf); return (uint)i < n && rowOf[i] >= 0 ? hs[rowOf[i]] : 0; } // RB_GETROWHEIGHT
             case 0x41B: { int t = 0; foreach (int x in BandRows(w, rowOf)) t += x; return t; }      // RB_GETBARHEIGHT
-            case 0x41F: if ((uint)i < n) w.MaxBand = i; return 0;                                  // RB_MAXIMIZEBAND
             case 0x423:                                                                             // RB_SHOWBAND: the band and its child
                 if ((uint)i >= n) return 0;
                 var b = w.Bands[i];
@@ -659,7 +659,6 @@ internal unsafe partial class Module1
         }
         return m;
     }
-    internal static int LoadMenuW(void* hInstance, ushort lpMenuName) => LoadMenuW(0, lpMenuName);
 
     internal static int GetMenuItemCount(int hMenu) => Menus.TryGetValue(hMenu, out var m) ? m.Count : -1;
 
@@ -731,14 +730,14 @@ internal unsafe partial class Module1
     internal static uint GetCurrentThreadId() => (uint)Environment.CurrentManagedThreadId;
 
     // ---- comctl32 image lists: size, count, back colour; images are counted, not kept ----
-    sealed class ImgList { public int Cx, Cy, Count; public uint Flags, Bk = 0xFFFFFFFF; }
+    sealed class ImgList { public int Cx, Cy, Count; public uint Bk = 0xFFFFFFFF; }
     static readonly Dictionary<int, ImgList> ImgLists = new();
     static ImgList IL(nint h) => ImgLists.GetValueOrDefault((int)h);
 
     internal static _IMAGELIST* ImageList_Create(int cx, int cy, uint flags, int cInitial, int cGrow)
     {
         int h = NewHandle();
-        ImgLists[h] = new ImgList { Cx = cx, Cy = cy, Flags = flags };
+        ImgLists[h] = new ImgList { Cx = cx, Cy = cy };
         return (_IMAGELIST*)h;
     }
 
@@ -781,5 +780,5 @@ internal unsafe partial class Module1
     }
 
     internal static int ImageList_Draw(int himl, int i, int hdcDst, int x, int y, uint fStyle) =>
-        IL(himl) != null && (uint)i < IL(himl).Count ? Rec(hdcDst, "ImageList_Draw", himl, i, x, y, (int)fStyle) : 0;
+        IL(himl) is { } l && (uint)i < l.Count ? Rec(hdcDst, "ImageList_Draw", himl, i, x, y, (int)fStyle) : 0;
 }
