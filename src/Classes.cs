@@ -266,8 +266,22 @@ unsafe partial class Module1
     // ON_NOTIFY_REFLECT(TBN_HOTITEMCHANGE): WM_NOTIFY reflected (0xBC00 + 0x4E), code -713.
     internal static AFX_MSGMAP* obm() => Map("CMyToolBar3", &CToolBar_GetThisMessageMap,
         On(0xBC4E, Sig_v_N_i, (delegate*<CMyToolBar3*, tagNMHDR*, int*, void>)&obs, unchecked((uint)-713)));
-    internal static CRuntimeClass* CMyToolBarInMenu_GetThisClass() => Cls("CMyToolBarInMenu", sizeof(CMyToolBarInMenu), &ocg, 0,
-        VtGetMessageMap, (long)(delegate*<CMyToolBarInMenu*, AFX_MSGMAP*>)&ocm);
+    internal static CRuntimeClass* CMyToolBarInMenu_GetThisClass()
+    {
+        var rc = Cls("CMyToolBarInMenu", sizeof(CMyToolBarInMenu), &ocg, 0,
+            VtGetMessageMap, (long)(delegate*<CMyToolBarInMenu*, AFX_MSGMAP*>)&ocm);
+        rc->m_pfnConstruct = &ToolBarInMenu_Construct;
+        return rc;
+    }
+
+    // The toolbar in the menu makes its menu control (at 228, pointer-sized), owned by the toolbar (+68).
+    static void ToolBarInMenu_Construct(void* a)
+    {
+        var mc = (CMenuControl*)ArenaAlloc(sizeof(CMenuControl) + 8);
+        *(CWnd**)((byte*)mc + 68) = (CWnd*)a;
+        oca(mc, 0); // hidden, no hot button, until a maximised MDI child shows it
+        *(CMenuControl**)((byte*)a + 228) = mc;
+    }
     internal static AFX_MSGMAP* ocn() => Map("CMyToolBarInMenu", &oei,
         On(0x2A3, Sig_v_v, (delegate*<CMyToolBarInMenu*, void>)&ToolBarInMenu_OnMouseLeave),
         On(5, Sig_v_u_ii, (delegate*<CMyToolBarInMenu*, uint, int, int, void>)&ToolBarInMenu_OnSize));

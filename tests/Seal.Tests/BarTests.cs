@@ -103,10 +103,8 @@ public unsafe class BarTests
         Host.View(out _, out var frame);
         var child = H(rwn(frame, 0));
         var tbm = Host.Make<CMyToolBarInMenu>(CMyToolBarInMenu_GetThisClass(), "ToolbarWindow32", (CWnd*)frame);
-        var mc = New<CMenuControl>(80); // as the toolbar's constructor makes it
-        *(CWnd**)((byte*)mc + 68) = (CWnd*)tbm;
-        *(CMenuControl**)((byte*)tbm + 228) = mc;
-        oca(mc, 1);
+        var mc = *(CMenuControl**)((byte*)tbm + 228);
+        oca(mc, 1); // shown, as for a maximised child
         MoveWindow(H(tbm), 0, 0, 200, 24, 0); // buttons at x 134, 156, 178, 20 wide
         Assert.True(MenuControl_TrackHotButton(mc, P(160, 10)) == 1 && I(mc, 4) == 1 && GetCapture() == H(tbm));
         Assert.True(MenuControl_TrackHotButton(mc, P(100, 10)) == 0 && I(mc, 4) == -1 && GetCapture() == 0);
