@@ -214,7 +214,8 @@ unsafe partial class Module1
         VtPreTranslateMessage, (long)(delegate*<CNetSeal3View*, tagMSG*, int>)&mky);
     internal static AFX_MSGMAP* CNetSeal3View_GetMessageMap(CNetSeal3View* a) => CNetSeal3View_GetThisMessageMap();
     internal static AFX_MSGMAP* CNetSeal3View_GetThisMessageMap() => Map("CNetSeal3View", &CView_GetThisMessageMap,
-        On(1, Sig_i_CS, (delegate*<CNetSeal3View*, tagCREATESTRUCTW*, int>)&mjm));
+        On(1, Sig_i_CS, (delegate*<CNetSeal3View*, tagCREATESTRUCTW*, int>)&mjm),
+        On(0x14, Sig_i_D, (delegate*<CNetSeal3View*, CDC*, int>)&miy));
     internal static CRuntimeClass* CNetSeal3Doc_GetThisClass() => Cls("CNetSeal3Doc", sizeof(CNetSeal3Doc), &CDocument_GetThisClass, 1);
     internal static CRuntimeClass* CChildFrame_GetThisClass() => Cls("CChildFrame", sizeof(CChildFrame), &CMDIChildWnd_GetThisClass, 1);
     internal static CRuntimeClass* CRecordCtrl_GetThisClass() => Cls("CRecordCtrl", sizeof(CRecordCtrl), &sar, 0);
@@ -404,7 +405,8 @@ unsafe partial class Module1
         (long)(delegate*<CAnhorDlg*, CNetSeal3View*, int, int>)&AnhorDlg_CanShow);
     internal static AFX_MSGMAP* oln() => Map("CAnhorDlg", &pec);
     internal static CRuntimeClass* CBtnDlg_GetThisClass() => Page("CBtnDlg", sizeof(CBtnDlg), &BtnDlg_GetBaseClass,
-        (long)(delegate*<CBtnDlg*, AFX_MSGMAP*>)&BtnDlg_GetMessageMap, (long)(delegate*<CBtnDlg*, CDataExchange*, void>)&BtnDlg_DoDataExchange, 0);
+        (long)(delegate*<CBtnDlg*, AFX_MSGMAP*>)&BtnDlg_GetMessageMap, (long)(delegate*<CBtnDlg*, CDataExchange*, void>)&BtnDlg_DoDataExchange, 0,
+        VtOnUpdate, (long)(delegate*<CBtnDlg*, void>)&BtnDlg_UpdateControls);
     internal static AFX_MSGMAP* oma() => Map("CBtnDlg", &pec);
     internal static CRuntimeClass* CDrawModeDlg_GetThisClass() => Page("CDrawModeDlg", sizeof(CDrawModeDlg), &DrawModeDlg_GetBaseClass,
         (long)(delegate*<CDrawModeDlg*, AFX_MSGMAP*>)&DrawModeDlg_GetMessageMap, (long)(delegate*<CDrawModeDlg*, CDataExchange*, void>)&DrawModeDlg_DoDataExchange,
@@ -414,7 +416,8 @@ unsafe partial class Module1
         (long)(delegate*<CEditBoxdlg*, AFX_MSGMAP*>)&EditBoxdlg_GetMessageMap, (long)(delegate*<CEditBoxdlg*, CDataExchange*, void>)&EditBoxdlg_DoDataExchange, 0);
     internal static AFX_MSGMAP* omz() => Map("CEditBoxdlg", &pec);
     internal static CRuntimeClass* CEnableWeiTiaoDlg_GetThisClass() => Page("CEnableWeiTiaoDlg", sizeof(CEnableWeiTiaoDlg), &EnableWeiTiaoDlg_GetBaseClass,
-        (long)(delegate*<CEnableWeiTiaoDlg*, AFX_MSGMAP*>)&EnableWeiTiaoDlg_GetMessageMap, (long)(delegate*<CEnableWeiTiaoDlg*, CDataExchange*, void>)&EnableWeiTiaoDlg_DoDataExchange, 0);
+        (long)(delegate*<CEnableWeiTiaoDlg*, AFX_MSGMAP*>)&EnableWeiTiaoDlg_GetMessageMap, (long)(delegate*<CEnableWeiTiaoDlg*, CDataExchange*, void>)&EnableWeiTiaoDlg_DoDataExchange, 0,
+        VtOnUpdate, (long)(delegate*<CEnableWeiTiaoDlg*, void>)&EnableWeiTiaoDlg_UpdateControls);
     internal static AFX_MSGMAP* onq() => Map("CEnableWeiTiaoDlg", &pec);
     internal static CRuntimeClass* CExtendStyleDlg_GetThisClass() => Page("CExtendStyleDlg", sizeof(CExtendStyleDlg), &ExtendStyleDlg_GetBaseClass,
         (long)(delegate*<CExtendStyleDlg*, AFX_MSGMAP*>)&ExtendStyleDlg_GetMessageMap, (long)(delegate*<CExtendStyleDlg*, CDataExchange*, void>)&ExtendStyleDlg_DoDataExchange,
@@ -461,7 +464,8 @@ unsafe partial class Module1
         On(0x111, Sig_v_v, (delegate*<CSeal*, void>)&owf, 0, 0xa6f)); // BN_CLICKED of the check box at 0x850
     internal static CRuntimeClass* CSeal2_GetThisClass() => Page("CSeal2", sizeof(CSeal2), &owg,
         (long)(delegate*<CSeal2*, AFX_MSGMAP*>)&owq, (long)(delegate*<CSeal2*, CDataExchange*, void>)&owm,
-        (long)(delegate*<CSeal2*, CNetSeal3View*, int, int>)&owp);
+        (long)(delegate*<CSeal2*, CNetSeal3View*, int, int>)&owp,
+        VtOnUpdate, (long)(delegate*<CSeal2*, void>)&oxa);
     internal static AFX_MSGMAP* owr() => Map("CSeal2", &pec,
         On(0x14, Sig_i_D, (delegate*<CSeal2*, CDC*, int>)&oww));
     internal static CRuntimeClass* CSizeColorDlg_GetThisClass() => Page("CSizeColorDlg", sizeof(CSizeColorDlg), &oxc,
@@ -472,7 +476,8 @@ unsafe partial class Module1
         (long)(delegate*<CSizePosDlg*, AFX_MSGMAP*>)&oyc, (long)(delegate*<CSizePosDlg*, CDataExchange*, void>)&oyb, 0);
     internal static AFX_MSGMAP* oyd() => Map("CSizePosDlg", &pec);
     internal static CRuntimeClass* CTieTuDlg_GetThisClass() => Page("CTieTuDlg", sizeof(CTieTuDlg), &oyo,
-        (long)(delegate*<CTieTuDlg*, AFX_MSGMAP*>)&oyv, (long)(delegate*<CTieTuDlg*, CDataExchange*, void>)&oyu, 0);
+        (long)(delegate*<CTieTuDlg*, AFX_MSGMAP*>)&oyv, (long)(delegate*<CTieTuDlg*, CDataExchange*, void>)&oyu, 0,
+        VtOnUpdate, (long)(delegate*<CTieTuDlg*, void>)&oza);
     internal static AFX_MSGMAP* oyw() => Map("CTieTuDlg", &pec);
     internal static CRuntimeClass* CWenZiPaiBanDlg_GetThisClass() => Page("CWenZiPaiBanDlg", sizeof(CWenZiPaiBanDlg), &ozm,
         (long)(delegate*<CWenZiPaiBanDlg*, AFX_MSGMAP*>)&ozt, (long)(delegate*<CWenZiPaiBanDlg*, CDataExchange*, void>)&ozs, 0,

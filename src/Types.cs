@@ -62,7 +62,7 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Explicit, Size = 1104)] internal struct COtherSizePoint { }
 [StructLayout(LayoutKind.Explicit, Size = 712)] internal struct COtherSizeTruncat { }
 [StructLayout(LayoutKind.Explicit, Size = 128)] internal struct CPointOval { }
-[StructLayout(LayoutKind.Explicit, Size = 192)] internal struct CPrepertyDlgBase { }
+[StructLayout(LayoutKind.Explicit, Size = 200)] internal struct CPrepertyDlgBase { }
 [StructLayout(LayoutKind.Explicit, Size = 120)] internal struct CPrism { }
 [StructLayout(LayoutKind.Explicit, Size = 120)] internal struct CPropStyleComBox { }
 [StructLayout(LayoutKind.Explicit, Size = 356)] internal struct CProperMainDlg { } // 216 view, 220 page index, 224 page count, 228 the pages (ovj)

@@ -121,7 +121,6 @@ internal unsafe partial class Module1
         [DllImport(L)] internal static extern Status GdipAddPathEllipseI(nint path, int x, int y, int w, int h);
         [DllImport(L)] internal static extern Status GdipAddPathRectangleI(nint path, int x, int y, int w, int h);
         [DllImport(L)] internal static extern Status GdipAddPathString(nint path, char* s, int length, nint family, int style, float emSize, RectF* layoutRect, nint format);
-        [DllImport(L)] internal static extern Status GdipWidenPath(nint path, nint pen, nint matrix, float flatness);
         [DllImport(L)] internal static extern Status GdipTransformPath(nint path, nint matrix);
         [DllImport(L)] internal static extern Status GdipCreateMatrix2(float m11, float m12, float m21, float m22, float dx, float dy, out nint matrix);
         [DllImport(L)] internal static extern Status GdipTranslateMatrix(nint matrix, float dx, float dy, MatrixOrder order);
@@ -204,7 +203,8 @@ internal unsafe partial class Module1
     internal static Status GdipAddPathRectangleI(GpH path, int x, int y, int w, int h) => Flat.GdipAddPathRectangleI(path, x, y, w, h);
     internal static Status GdipAddPathString(GpH path, char* s, int length, GpH family, int style, float emSize, RectF* layoutRect, GpH format) =>
         Flat.GdipAddPathString(path, s, length, family, style, emSize, layoutRect, format);
-    internal static Status GdipWidenPath(GpH path, GpH pen, GpH matrix, float flatness) => Flat.GdipWidenPath(path, pen, matrix, flatness);
+    // libgdiplus 6.1 answers Ok to GdipWidenPath without widening, so it is not called.
+    internal static Status GdipWidenPath(GpH path, GpH pen, GpH matrix, float flatness) => Status.NotImplemented;
     internal static Status GdipTransformPath(GpH path, GpH matrix) => Flat.GdipTransformPath(path, matrix);
 
     internal static Status GdipCreateMatrix2(float m11, float m12, float m21, float m22, float dx, float dy, void* matrix) =>

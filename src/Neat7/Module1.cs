@@ -800,7 +800,7 @@ using System;
 
         internal static void CharacterSetStrArr(CCharacterBase* character, CStringArray* strArr)
         {
-            sig(strArr, (CStringArray*)((nint)character + 68));
+            sig((CStringArray*)((nint)character + 68), strArr);
         }
 
         /// <summary>

@@ -106,11 +106,13 @@ public unsafe class DialogTests
         M.pse(&v->m_actSeal, (CObject*)hb);
         var seal = Dlg<CSeal>(M.CSeal_GetThisClass(), f);
         var ew = Dlg<CEnableWeiTiaoDlg>(M.CEnableWeiTiaoDlg_GetThisClass(), f);
-        CanShow(seal, v, 1); CanShow(ew, v, 1);
+        CanShow(seal, v, 1);
         int chk = Ctl(seal, 0x850);
         M.SetWindowLongW(chk, -16, 0x50000003); // an auto check box, as in the template
         M.SendMessage(chk, 0xF5, 0u, 0);
-        M.EnableWeiTiaoDlg_UpdateControls(ew);
+        var pm = Host.Make<CProperMainDlg>(M.CProperMainDlg_GetThisClass(), "Dialog", f);
+        Host.Set(pm, 216, (int)(nint)v); Host.Set(pm, 220, 1); Host.Set(pm, 224, 1); Host.Set(pm, 228, (int)(nint)ew);
+        M.ovj(pm); // shows the page and updates it
         Assert.Equal("11", $"{M.CHuaBu_IsWeiTiao(hb)}{Host.Int(ew, 320 + 116)}");
         M.SendMessage(chk, 0xF5, 0u, 0);
         Assert.Equal(0, M.CHuaBu_IsWeiTiao(hb));
@@ -138,8 +140,7 @@ public unsafe class DialogTests
         M.FangWeiWenXianDlg_ShowExtraControls(fw, 0);
         Assert.False(M.WndIsVisible(Ctl(fw, 1628)) || M.WndIsVisible(Ctl(fw, 1768)) || M.WndIsVisible(Ctl(fw, 1908)));
 
-        var pm = Host.Make<CProperMainDlg>(M.CProperMainDlg_GetThisClass(), "Dialog", f);
-        Host.Set(pm, 216, (int)(nint)v); Host.Set(pm, 220, 2); Host.Set(pm, 224, 2);
+        Host.Set(pm, 220, 2); Host.Set(pm, 224, 2);
         Host.Set(pm, 228, (int)(nint)np); Host.Set(pm, 232, (int)(nint)pb); Host.Set(pm, 0xd4, 1);
         Assert.Equal(1, M.ovk(pm, 0u, 0));
         Assert.Equal("False,True", $"{M.WndIsVisible(Host.Int(np, 32))},{M.WndIsVisible(Host.Int(pb, 32))}");

@@ -113,6 +113,10 @@ public unsafe class GeometryTests
         Assert.NotEqual(0, Host.Int(cv, 32));
         CharacterSetBoldLevel(ch, 2);
         Assert.Equal((2, 0), (CharacterGetBoldLevel(ch), Host.Int(cv, 32)));
+        var lines = (CStringArray*)ArenaAlloc(20);
+        fixed (char* x = "ab", y = "cd") { mmo(lines, x); mmo(lines, y); }
+        CharacterSetStrArr(ch, lines);
+        Assert.Equal((2, 2, "cd"), (StringArray_GetSize(lines), StringArray_GetSize((CStringArray*)((byte*)ch + 68)), CStringGet(StringArray_GetAt((CStringArray*)((byte*)ch + 68), 1))));
 
         Glyphs(ch, 3);
         CharacterSetCutCharacterIndex(ch, 1);

@@ -127,7 +127,7 @@ public unsafe class ViewTests
         mjd(v);
         mjd(v, new CPoint { x = 7, y = 9 });
         Assert.Equal((n + 2, 7, 9), (WndInvalidCount(hc), child->m_ptCursor.x, child->m_ptCursor.y));
-        Assert.Equal(1, miy(v, null));
+        Assert.Equal(1, SendMessage(hv, 0x14, 0u, 0)); // WM_ERASEBKGND reaches miy
         foreach (var s in new[] { "b", "c", "g" })
         {
             AfxLastSentMsg = new tagMSG { hwnd = hv, message = 0x0C, lParam = (int)ArenaString(s) };
