@@ -221,7 +221,10 @@ internal unsafe partial class Module1
             case 0xF0: return w.Check;                                                // BM_GETCHECK
             case 0xF1: w.Check = i; return 0;                                         // BM_SETCHECK
             case 0xF4: w.Style = w.Style & 0xFFFF0000 | (ushort)i; if (lp != 0) w.Invalid++; return 0; // BM_SETSTYLE
-            case 0xF5: case 0x202:                                                    // BM_CLICK, WM_LBUTTONUP
+            case 0xF5: Send(h, 0x201, 0, 0); Send(h, 0x202, 0, 0); return 0;         // BM_CLICK: a mouse click
+            case 0x201: SetFocus(h); SetCapture(h); return 0;                         // WM_LBUTTONDOWN
+            case 0x202:                                                               // WM_LBUTTONUP
+                if (capture == h) ReleaseCapture();
                 uint t = w.Style & 15;
                 if (t == 3 || t == 6) w.Check = t == 6 ? (w.Check + 1) % 3 : 1 - w.Check; // auto check box / 3-state
                 if (t == 9) w.Check = 1;                                              // auto radio button

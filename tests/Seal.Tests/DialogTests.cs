@@ -156,7 +156,7 @@ public unsafe class DialogTests
         Assert.Equal(11, M.GetWindowLongW(Ctl(kb, 292), -16) & 15); // owner-drawn
         Assert.Equal(0, M.IsWindowEnabled(Ctl(kb, 2252))); // tab: one bitmap for both states
         int n = M.KeyEvents.Count;
-        M.SendMessage(Ctl(kb, 2252 + 13 * 140), 0x201, 0u, 0); // key 255 closes the keyboard's frame
+        M.SendMessage(Ctl(kb, 2252 + 13 * 140), 0xF5, 0u, 0); // BM_CLICK: key 255 closes the keyboard's frame
         Assert.Equal(0, M.IsWindow(Host.Int(kb, 32)));
         Assert.Equal(n, M.KeyEvents.Count);
     }
@@ -166,12 +166,16 @@ public unsafe class DialogTests
     {
         var f = Frame();
         var kb = Dlg<CKeyBoard>(M.CKeyBoard_GetThisClass(), f);
-        int edit = M.WndCreate("Edit", 0x50000000, Host.Int(f, 32), 1), q = Ctl(kb, 2392);
-        M.SetFocus(edit); M.SetFocus(q); // the click takes the focus
-        int n = M.KeyEvents.Count;
-        M.SendMessage(q, 0xF5, 0u, 0);
-        Assert.Equal(new[] { ((byte)81, 0u, edit), ((byte)81, 2u, edit) }, M.KeyEvents.GetRange(n, M.KeyEvents.Count - n));
-        Assert.Equal(edit, M.GetFocus());
+        int edit = M.WndCreate("Edit", 0x50000000, Host.Int(f, 32), 1);
+        M.SetFocus(edit);
+        foreach (int off in new[] { 292, 2392, 4352 }) // "1", "Q" and "A", clicked with the mouse
+        {
+            int n = M.KeyEvents.Count;
+            M.SendMessage(Ctl(kb, off), 0x201, 1u, 0); M.SendMessage(Ctl(kb, off), 0x202, 0u, 0);
+            byte vk = ((byte*)kb)[off + 136];
+            Assert.Equal(new[] { (vk, 0u, edit), (vk, 2u, edit) }, M.KeyEvents.GetRange(n, M.KeyEvents.Count - n));
+            Assert.Equal(edit, M.GetFocus());
+        }
     }
 
     [Fact] // job 31
