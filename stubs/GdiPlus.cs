@@ -4,6 +4,7 @@
 // from a table here; GdipHandle(h) gives the real libgdiplus pointer.
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using Clipper2Lib;
 using Gdiplus;
 
 namespace Gdiplus
@@ -110,6 +111,9 @@ internal unsafe partial class Module1
         [DllImport(L)] internal static extern Status GdipGetPointCount(nint path, out int count);
         [DllImport(L)] internal static extern Status GdipGetPathPoints(nint path, PointF* points, int count);
         [DllImport(L)] internal static extern Status GdipGetPathLastPoint(nint path, PointF* lastPoint);
+        [DllImport(L)] internal static extern Status GdipGetPathTypes(nint path, byte* types, int count);
+        [DllImport(L)] internal static extern Status GdipFlattenPath(nint path, nint matrix, float flatness);
+        [DllImport(L)] internal static extern Status GdipAddPathPolygon(nint path, PointF* points, int count);
         [DllImport(L)] internal static extern Status GdipAddPathLine(nint path, float x1, float y1, float x2, float y2);
         [DllImport(L)] internal static extern Status GdipAddPathLineI(nint path, int x1, int y1, int x2, int y2);
         [DllImport(L)] internal static extern Status GdipAddPathLine2I(nint path, Point* points, int count);
@@ -128,6 +132,10 @@ internal unsafe partial class Module1
         [DllImport(L)] internal static extern Status GdipCreatePen1(uint argb, float width, Unit unit, out nint pen);
         [DllImport(L)] internal static extern Status GdipDeletePen(nint pen);
         [DllImport(L)] internal static extern Status GdipSetPenWidth(nint pen, float width);
+        [DllImport(L)] internal static extern Status GdipGetPenWidth(nint pen, out float width);
+        [DllImport(L)] internal static extern Status GdipGetPenLineJoin(nint pen, out int lineJoin);
+        [DllImport(L)] internal static extern Status GdipGetPenStartCap(nint pen, out LineCap startCap);
+        [DllImport(L)] internal static extern Status GdipGetPenMiterLimit(nint pen, out float miterLimit);
         [DllImport(L)] internal static extern Status GdipSetPenMode(nint pen, PenAlignment penMode);
         [DllImport(L)] internal static extern Status GdipSetPenBrushFill(nint pen, nint brush);
         [DllImport(L)] internal static extern Status GdipSetPenLineCap197819(nint pen, LineCap startCap, LineCap endCap, DashCap dashCap);
@@ -203,8 +211,47 @@ internal unsafe partial class Module1
     internal static Status GdipAddPathRectangleI(GpH path, int x, int y, int w, int h) => Flat.GdipAddPathRectangleI(path, x, y, w, h);
     internal static Status GdipAddPathString(GpH path, char* s, int length, GpH family, int style, float emSize, RectF* layoutRect, GpH format) =>
         Flat.GdipAddPathString(path, s, length, family, style, emSize, layoutRect, format);
-    // libgdiplus 6.1 answers Ok to GdipWidenPath without widening, so it is not called.
-    internal static Status GdipWidenPath(GpH path, GpH pen, GpH matrix, float flatness) => Status.NotImplemented;
+    // libgdiplus 6.1 answers Ok to GdipWidenPath without widening, so the flattened figures are offset by half the
+    // pen's width through Clipper2: open figures get the pen's start cap, closed ones an outline on both sides.
+    internal static Status GdipWidenPath(GpH path, GpH pen, GpH matrix, float flatness)
+    {
+        Status s = Flat.GdipFlattenPath(path, matrix, flatness);
+        int n = 0, join = 0;
+        float width = 0, miterLimit = 0;
+        LineCap cap = 0;
+        if (s == Status.Ok) s = Flat.GdipGetPointCount(path, out n);
+        var points = new PointF[n];
+        var types = new byte[n];
+        fixed (PointF* p = points) fixed (byte* t = types)
+        {
+            if (s == Status.Ok) s = Flat.GdipGetPathPoints(path, p, n);
+            if (s == Status.Ok) s = Flat.GdipGetPathTypes(path, t, n);
+        }
+        if (s == Status.Ok) s = Flat.GdipGetPenWidth(pen, out width);
+        if (s == Status.Ok) s = Flat.GdipGetPenLineJoin(pen, out join);
+        if (s == Status.Ok) s = Flat.GdipGetPenStartCap(pen, out cap);
+        if (s == Status.Ok) s = Flat.GdipGetPenMiterLimit(pen, out miterLimit);
+        if (s != Status.Ok) return s;
+        EndType open = cap == LineCap.LineCapSquare ? EndType.Square : cap == LineCap.LineCapRound ? EndType.Round : EndType.Butt;
+        JoinType joinType = join == 1 ? JoinType.Bevel : join == 2 ? JoinType.Round : JoinType.Miter; // 0 Miter, 3 MiterClipped
+        var figures = new Dictionary<EndType, PathsD>();
+        for (int i = 0; i < n;)
+        {
+            var figure = new PathD();
+            do figure.Add(new PointD(points[i].X, points[i].Y)); while (++i < n && (types[i] & 7) != 0);
+            EndType end = (types[i - 1] & 0x80) != 0 ? EndType.Joined : open;
+            if (!figures.TryGetValue(end, out PathsD list)) figures[end] = list = new PathsD();
+            list.Add(figure);
+        }
+        s = Flat.GdipResetPath(path);
+        foreach (var (end, list) in figures)
+            foreach (PathD outline in Clipper.InflatePaths(list, width / 2, joinType, end, miterLimit))
+            {
+                var polygon = outline.ConvertAll(q => new PointF { X = (float)q.x, Y = (float)q.y }).ToArray();
+                fixed (PointF* p = polygon) if (s == Status.Ok) s = Flat.GdipAddPathPolygon(path, p, polygon.Length);
+            }
+        return s;
+    }
     internal static Status GdipTransformPath(GpH path, GpH matrix) => Flat.GdipTransformPath(path, matrix);
 
     internal static Status GdipCreateMatrix2(float m11, float m12, float m21, float m22, float dx, float dy, void* matrix) =>

@@ -1,3 +1,4 @@
+using System.Linq;
 using Gdiplus;
 using Xunit;
 using static Module1;
@@ -93,6 +94,11 @@ public unsafe class ItemTests
         Assert.Equal(Status.Ok, GraphicsPathTransform(path, null));
         GraphicsPathTransform(path, &mx);
         Assert.Equal((45f, 37f), (Host.Points(path)[1].X, Host.Points(path)[1].Y));
+        Pen pen;
+        pen.lastResult = GdipCreatePen1(0xFF000000, 6, Unit.UnitWorld, &pen);
+        GraphicsPath_AddLine(path = Host.Path(), 0, 0, 40, 0);
+        Assert.Equal(Status.Ok, GraphicsPath_Widen(path, &pen, null, 0.25f));
+        Assert.Equal((3f, -3f), (Host.Points(path).Max(q => q.Y), Host.Points(path).Min(q => q.Y)));
 
         var sp = (CSealLineBase*)NewObject(qsn());
         SetPoints((an*)((byte*)sp + 56), 0, 0, 40, 0, 40, 30);
