@@ -631,6 +631,7 @@ internal partial class Module1
 
     internal static unsafe void MyButton_DrawItem(CMyButton* button, tagDRAWITEMSTRUCT* lpDrawItemStruct)
     {
+        FillRect(*(int*)((nint)lpDrawItemStruct + 24), (tagRECT*)((nint)lpDrawItemStruct + 28), (HBRUSH__*)*(int*)((nint)button + 120));
     }
 
     internal static unsafe uint MyButton_GetBackColor(CMyButton* button)

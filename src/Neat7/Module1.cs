@@ -822,13 +822,9 @@ using System;
             PathArrayRemoveAll(paths);
         }
 
-        /// <summary>
-        /// This reads offset 60, while the setter below writes offset 48. The two are not the same
-        /// field.
-        /// </summary>
         internal static int CharacterGetHollow(CCharacterBase* character)
         {
-            int hollow = *(int*)((nint)character + 60);
+            int hollow = *(int*)((nint)character + 48);
             return hollow;
         }
 

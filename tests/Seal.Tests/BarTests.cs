@@ -212,5 +212,11 @@ public unsafe class BarTests
         var nc = New<tagNCCALCSIZE_PARAMS>(64);
         SendMessage(H(Host.Make<CExportComBox>(CExportComBox_GetThisClass(), "ComboBox", dlg)), 0x83, 1, nc);
         Assert.Equal(20, nc->rgrc0.left);
+        var btn = Host.Make<CMyButton>(CMyButton_GetThisClass(), "Button", dlg, 330);
+        MyButton_SetBackColor(btn, 0xFF);
+        var d = New<tagDRAWITEMSTRUCT>(48);
+        *d = new() { CtlType = 4, hwndItem = H(btn), hDC = (int)(nint)CreateCompatibleDC(null), rcItem = new() { right = 30, bottom = 10 } };
+        SendMessage(H(dlg), 0x2B, 330, d);
+        Assert.Equal($"FillRect(0,0,30,10,{Host.Int(btn, 120)})", DcLog(d->hDC)[0]);
     }
 }

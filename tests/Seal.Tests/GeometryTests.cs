@@ -113,6 +113,7 @@ public unsafe class GeometryTests
         Assert.NotEqual(0, Host.Int(cv, 32));
         CharacterSetBoldLevel(ch, 2);
         Assert.Equal((2, 0), (CharacterGetBoldLevel(ch), Host.Int(cv, 32)));
+        CharacterSetHollow(ch, 1); Assert.Equal(1, CharacterGetHollow(ch));
         var lines = (CStringArray*)ArenaAlloc(20);
         fixed (char* x = "ab", y = "cd") { mmo(lines, x); mmo(lines, y); }
         CharacterSetStrArr(ch, lines);
