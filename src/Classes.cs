@@ -381,7 +381,7 @@ unsafe partial class Module1
     internal static CRuntimeClass* CHuaChiParamDlg_GetThisClass() => Cls("CHuaChiParamDlg", sizeof(CHuaChiParamDlg), &HuaChiParamDlg_GetBaseClass, 0,
         VtGetMessageMap, (long)(delegate*<CHuaChiParamDlg*, AFX_MSGMAP*>)&HuaChiParamDlg_GetMessageMap,
         VtDoDataExchange, (long)(delegate*<CHuaChiParamDlg*, CDataExchange*, void>)&HuaChiParamDlg_DoDataExchange);
-    internal static AFX_MSGMAP* oqf() => Map("CHuaChiParamDlg", &CDialog_GetThisMessageMap);
+    internal static AFX_MSGMAP* oqf() => Map("CHuaChiParamDlg", &pec);
 
     // The property pages: CPrepertyDlgBase and the pages built on it.
     internal static CRuntimeClass* pdv() => Cls("CPrepertyDlgBase", sizeof(CPrepertyDlgBase), &pdu, 0,

@@ -113,7 +113,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* HuaChiParamDlg_GetBaseClass()
     {
-        CRuntimeClass* a = sii();
+        CRuntimeClass* a = pdv();
         return a;
     }
 

@@ -84,7 +84,7 @@ internal partial class Module1 {
         return a;
     }
     internal static unsafe CFont* CDC_GetCurrentFont(CDC* a) {
-        CFont* b = nxu((HFONT__*)GetCurrentObject(*(HDC__**)((nint)a + 8), 6u));
+        CFont* b = nxu((HFONT__*)GetCurrentObject(*(HDC__**)((nint)a + 4), 6u));
         return b;
     }
     internal static unsafe Gdiplus.Status Graphics_FillPolygon(Gdiplus.Graphics* a, Gdiplus.Brush* brush, Gdiplus.PointF* points, int count, Gdiplus.FillMode fillMode) {
