@@ -1,5 +1,5 @@
 // The program's class machinery: the CRuntimeClass of each own class (GetThisClass, with the
-// first commit's X_GetBaseClass as its base link), its message map (GetThisMessageMap) and its
+// class's X_GetBaseClass as its base link), its message map (GetThisMessageMap) and its
 // class table (the virtuals it overrides), and the constructors that record embedded members.
 using System.Collections.Generic;
 
@@ -142,7 +142,7 @@ unsafe partial class Module1
     // segments close to a cusp, coordinates up to 500, within 3e-7).
     internal static readonly double kum = 1e-11;
 
-    // ---- seals (SERIAL; declared base CObject through the first commit's X_GetBaseClass) ----
+    // ---- seals (SERIAL; declared base CObject through their X_GetBaseClass) ----
     static readonly long SealSer = (long)(delegate*<CSealBaseO*, CArchive*, void>)&mzl; // CSealBaseO::Serialize
     internal static CRuntimeClass* moo() => Cls("CEllipseSeal", sizeof(CEllipseSeal), &mon, 2, VtSerialize, SealSer);
     internal static CRuntimeClass* mpg() => Cls("CEllipseXSeal", sizeof(CEllipseXSeal), &mpf, 2, VtSerialize, SealSer);
@@ -161,7 +161,7 @@ unsafe partial class Module1
     internal static CRuntimeClass* mvz() => Cls("CLinXingSeal", sizeof(CLinXingSeal), &mvy, 2, VtSerialize, SealSer);
     internal static CRuntimeClass* CQieJXSeal_GetThisClass() => Cls("CQieJXSeal", sizeof(CQieJXSeal), &sar, 2, VtSerialize, SealSer);
 
-    // ---- seal bases, items and shapes (bases with no X_GetBaseClass in the first commit derive from CObject) ----
+    // ---- seal bases, items and shapes (bases with no X_GetBaseClass derive from CObject) ----
     internal static CRuntimeClass* CSealBase_GetThisClass() => Cls("CSealBase", sizeof(CSealBase), &sar, 0, VtSerialize, (long)(delegate*<CSealBase*, CArchive*, void>)&rii);
     internal static CRuntimeClass* CFilm_GetThisClass() => Cls("CFilm", sizeof(CFilm), &CFilm_GetBaseClass, 2);
     internal static CRuntimeClass* qmb() => Cls("CHuaBu", sizeof(CHuaBu), &CHuaBu_GetBaseClass, 2);

@@ -1,5 +1,5 @@
 // The program's own missing members of the view, the selection, the undo/redo record control, the
-// document, the seals and the items, with their storage (issue 7).
+// document, the seals and the items, with their storage.
 unsafe partial class Module1
 {
     // ---- the view (CNetSeal3View) and its frame ----

@@ -1,4 +1,4 @@
-// Segments, route paths, ring text, line points and anchors (issue 8).
+// Segments, route paths, ring text, line points and anchors.
 internal unsafe partial class Module1
 {
     // ---- segments and route paths ----

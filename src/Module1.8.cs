@@ -1,4 +1,4 @@
-// The program's own code for the bars and controls (issue 9): the menu bar (CMenuBar) and its
+// The program's own code for the bars and controls: the menu bar (CMenuBar) and its
 // alpha image list, the toolbar in the menu and its caption buttons, the image list views, the
 // property check and label, the preview cursor, and the property pages' base CanShow and refreshes.
 using System;

@@ -31,7 +31,7 @@ public unsafe class BarTests
 
     static int Key(uint vk) { var m = New<tagMSG>(32); m->message = 0x100; m->wParam = vk; return (int)m; }
 
-    [Fact] // job 20
+    [Fact]
     public void MenuBar()
     {
         var frame = Host.Spy();
@@ -61,7 +61,7 @@ public unsafe class BarTests
         nwn(2, 0, Key(37)); Assert.True(I(bar, 0x8c) == 2 && Pressed(bar, 102) && !Pressed(bar, 100));
     }
 
-    [Fact] // job 21
+    [Fact]
     public void Rebar()
     {
         var rb = Host.Make<CMyReBar>(CMyReBar_GetThisClass(), "ReBarWindow32", Host.Spy());
@@ -79,7 +79,7 @@ public unsafe class BarTests
         nup(rb, 1); Assert.True(nuo(rb) == 1 && nvd(ctl) == 21 && WndIsVisible(kid[0]));
     }
 
-    [Fact] // job 22
+    [Fact]
     public void ToolBars()
     {
         var frame = Host.Spy();
@@ -97,7 +97,7 @@ public unsafe class BarTests
         nyf(tb3, 1); Assert.Equal(201, I(tb3, 348)); // TBN_HOTITEMCHANGE reflected from the rebar
     }
 
-    [Fact] // job 23
+    [Fact]
     public void MenuControl()
     {
         Host.View(out _, out var frame);
@@ -113,7 +113,7 @@ public unsafe class BarTests
         Assert.True(MenuControl_OnClick(mc, P(190, 10)) == 1 && IsWindow(child) == 0 && MenuControl_OnClick(mc, P(190, 10)) == 0);
     }
 
-    [Fact] // job 24
+    [Fact]
     public void ToolPane()
     {
         var owner = Host.Spy();
@@ -135,7 +135,7 @@ public unsafe class BarTests
             && Host.Got(owner, 0x111, 40169, 0));
     }
 
-    [Fact] // job 25
+    [Fact]
     public void ImageLists()
     {
         var bar = Host.Make<CJiHeBar>(CJiHeBar_GetThisClass(), "#32770");
@@ -179,7 +179,7 @@ public unsafe class BarTests
         return sb;
     }
 
-    [Fact] // job 26
+    [Fact]
     public void ScrollBarClicks()
     {
         var parent = Host.Spy();
@@ -196,7 +196,7 @@ public unsafe class BarTests
         Assert.Equal(new[] { 1, 3, 2, 2, 4 }, new[] { 5, 40, 55, 64, 20 }.Select(y => (int)MyScrolBar_HitTest(sb, P(5, y))));
     }
 
-    [Fact] // job 27
+    [Fact]
     public void ButtonsAndCombos()
     {
         var dlg = Host.Spy();

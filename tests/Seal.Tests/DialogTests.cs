@@ -29,7 +29,7 @@ public unsafe class DialogTests
         return it;
     }
 
-    [Fact] // job 28
+    [Fact]
     public void PagesBindTheirControls()
     {
         var f = Frame();
@@ -48,7 +48,7 @@ public unsafe class DialogTests
         foreach (var (rc, n) in pages) Assert.Equal(n, Bound(Dlg<CWnd>((CRuntimeClass*)rc, f)));
     }
 
-    [Fact] // job 28: CanShow per page, graph class and page index
+    [Fact] // CanShow per page, graph class and page index
     public void CanShowPerPageAndClass()
     {
         var v = Host.View(out var doc, out _);
@@ -96,7 +96,7 @@ public unsafe class DialogTests
         Assert.Equal("001", $"{CanShow(M.NewObject(seal), v, 1)}{CanShow(M.NewObject(seal2), v, 1)}{CanShow(M.NewObject(zuhe), v, 1)}");
     }
 
-    [Fact] // job 29
+    [Fact]
     public void PagesOwnRules()
     {
         var f = Frame();
@@ -147,7 +147,7 @@ public unsafe class DialogTests
         Assert.Equal(0, M.ovk(pm, 0u, 0)); // nothing pending
     }
 
-    [Fact] // job 30
+    [Fact]
     public void KeyboardBindsItsKeysAndTheCloseKey()
     {
         var kb = Dlg<CKeyBoard>(M.CKeyBoard_GetThisClass(), Frame());
@@ -161,7 +161,7 @@ public unsafe class DialogTests
         Assert.Equal(n, M.KeyEvents.Count);
     }
 
-    [Fact] // job 30: a key goes back to the window that had the focus
+    [Fact] // a key goes back to the window that had the focus
     public void KeyGoesToTheWindowThatHadFocus()
     {
         var f = Frame();
@@ -178,7 +178,7 @@ public unsafe class DialogTests
         }
     }
 
-    [Fact] // job 31
+    [Fact]
     public void ExportDialogAndUserInfo()
     {
         var f = Frame();
@@ -203,7 +203,7 @@ public unsafe class DialogTests
         Assert.True(M.WndIsVisible(Host.Int(ui, 32)));
     }
 
-    [Fact] // job 32
+    [Fact]
     public void PreviewViewCursorFollowsTheButton()
     {
         Host.View(out var doc, out var frame);
@@ -221,7 +221,7 @@ public unsafe class DialogTests
         Assert.Equal(1, M.SendMessage(h, 0x20, (uint)h, 1));
     }
 
-    [Fact] // job 33
+    [Fact]
     public void LoadImagePage()
     {
         var li = Dlg<CLoadImageDlg>(M.CLoadImageDlg_GetThisClass(), Frame());

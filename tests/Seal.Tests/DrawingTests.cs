@@ -8,7 +8,7 @@ public unsafe class DrawingTests
 {
     static T* New<T>(int n = 16) where T : unmanaged => (T*)ArenaAlloc(n);
 
-    [Fact] // job 18
+    [Fact]
     public void GdiPlusWrappers()
     {
         int dc = (int)(nint)CreateCompatibleDC(null), bmp;
@@ -41,7 +41,7 @@ public unsafe class DrawingTests
         Assert.True(none->nativeFamily == 0 && ntk(none) == FontFamilyNotFound && ntk(none) == Ok); // read and reset
     }
 
-    [Fact] // job 19
+    [Fact]
     public void GdiWrappers()
     {
         CDC* dc = New<CDC>(), src = New<CDC>();

@@ -33,7 +33,7 @@ public unsafe class GeometryTests
         }
     }
 
-    [Fact] // job 13
+    [Fact]
     public void RouteWalksItsSegments()
     {
         var r = Route(0, 0, 30, 40, 30, 90);
@@ -74,7 +74,7 @@ public unsafe class GeometryTests
         return (s, w);
     }
 
-    [Fact] // job 14
+    [Fact]
     public void RingAnglesAndGlyphsAlongRoute()
     {
         var t = (CRingText*)NewObject(qrc());
@@ -102,7 +102,7 @@ public unsafe class GeometryTests
         Assert.All(pts, q => Assert.True(q.X > 0 && q.X < 20 && q.Y > 0 && q.Y < 21)); // hanging: inside the turn
     }
 
-    [Fact] // job 15
+    [Fact]
     public void CharactersCutGlyphsAndWords()
     {
         var cv = (CHuaBu*)NewObject(CHuaBu_GetThisClass());
@@ -150,7 +150,7 @@ public unsafe class GeometryTests
         Assert.Equal((1, 0, (nint)0), (Host.Int(ch, 112), PathArrayGetCount(paths), GdipHandle(h)));
     }
 
-    [Fact] // job 16
+    [Fact]
     public void StringUIntAndPtrArrays()
     {
         var sa = (CStringArray*)ArenaAlloc(20);
@@ -194,7 +194,7 @@ public unsafe class GeometryTests
         Assert.Equal((0, 0, 0), (Host.Int(a, 4), Host.Int(a, 8), Host.Int(a, 12)));
     }
 
-    [Fact] // job 17
+    [Fact]
     public void ItemAnchorFollowsItsItem()
     {
         var v = Host.View();

@@ -7,7 +7,7 @@ public unsafe class ItemTests
 {
     static CItemBase* Image() => (CItemBase*)NewObject(qnu());
 
-    [Fact] // job 10
+    [Fact]
     public void CanvasWitnessListAndTieTu()
     {
         var c = (CHuaBu*)NewObject(CHuaBu_GetThisClass());
@@ -40,7 +40,7 @@ public unsafe class ItemTests
         Assert.True(CHuaBu_GetWitnessHeadPosition(c) == null && Host.Int(c, 32) == 0);
     }
 
-    [Fact] // job 11
+    [Fact]
     public void ImageItemRectParamAndAttributes()
     {
         var it = (CImageItem*)Image();
@@ -76,7 +76,7 @@ public unsafe class ItemTests
         for (int i = 0; i < xy.Length / 2; i++) lvk(slu(a, i), xy[2 * i], xy[2 * i + 1]);
     }
 
-    [Fact] // job 12
+    [Fact]
     public void ShapesBuildPaths()
     {
         var bc = (CLineCharacterBase*)NewObject(CBrokenLineCharacter_GetThisClass());

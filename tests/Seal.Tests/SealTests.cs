@@ -6,7 +6,7 @@ using static Module1;
 
 public unsafe class SealTests
 {
-    [Fact] // job 7
+    [Fact]
     public void TextZonesCopyOut()
     {
         moo();
@@ -63,7 +63,7 @@ public unsafe class SealTests
 
     static nint[] Fresh() => new[] { (nint)Arr(0), (nint)Arr(0), (nint)Arr(0), (nint)ArenaAlloc(24), (nint)ArenaAlloc(16) };
 
-    [Fact] // job 8
+    [Fact]
     public void DocumentSavesAndReloads()
     {
         var canvas = New(qmb(), 40);
@@ -123,7 +123,7 @@ public unsafe class SealTests
         Assert.Throws<CInvalidArgException>(() => rfc(ld, null, 1));
     }
 
-    [Fact] // job 9
+    [Fact]
     public void SealBaseState()
     {
         var s = (CSealBase*)NewObject(mtj());

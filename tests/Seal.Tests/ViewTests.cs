@@ -3,7 +3,7 @@ using static Module1;
 
 public unsafe class ViewTests
 {
-    [Fact] // job 1
+    [Fact]
     public void ToolChoiceLockAndReadOnly()
     {
         var v = Host.View();
@@ -26,7 +26,7 @@ public unsafe class ViewTests
         return r;
     }
 
-    [Fact] // job 2
+    [Fact]
     public void UndoRedoThroughRecordList()
     {
         var v = Host.View(out var doc, out _);
@@ -57,7 +57,7 @@ public unsafe class ViewTests
         Assert.Equal(0, ArenaSizeOf((void*)old) + r2->m_pOld + r2->m_pNew);
     }
 
-    [Fact] // job 3
+    [Fact]
     public void ActiveSealAndItem()
     {
         var v = Host.View(out var doc, out _);
@@ -81,7 +81,7 @@ public unsafe class ViewTests
         Assert.True(v->m_pActZi == null);
     }
 
-    [Fact] // job 4
+    [Fact]
     public void ClipboardAndDeleteKey()
     {
         var v = Host.View(out var doc, out _);
@@ -116,7 +116,7 @@ public unsafe class ViewTests
         Assert.Equal(140, SendMessage(AfxGetModuleThreadState()->m_pToolTip->m_hWnd, 0x419, 0, 0));
     }
 
-    [Fact] // job 5
+    [Fact]
     public void ViewCreateAndFrame()
     {
         var v = Host.View(out var doc, out _);
@@ -141,7 +141,7 @@ public unsafe class ViewTests
 
     static (int, int, int, int) R(CRect r) => (r.left, r.top, r.right, r.bottom);
 
-    [Fact] // job 6
+    [Fact]
     public void RectAndPointHelpers()
     {
         CRect r; CPoint p = new CPoint { x = 3, y = -4 }, q;
