@@ -38,7 +38,7 @@ static unsafe class Program
 
         // A star and an image item on the document's canvas.
         var canvas = &doc->m_actSeal;
-        var star = (CStar*)Module1.NewObject(Module1.qth());
+        var star = (CStar*)Module1.NewObject(Module1.CStar_GetThisClass());
         var image = (CImageItem*)Module1.NewObject(Module1.qnu());
         foreach (var item in new[] { (nint)star, (nint)image })
         {
@@ -51,18 +51,18 @@ static unsafe class Program
         Step("star sized", rc.right - rc.left == 40 && rc.bottom - rc.top == 30, $"rect {rc.left},{rc.top},{rc.right},{rc.bottom}");
 
         // Tool choice and the read-only toggle.
-        Module1.mhg(view);
-        Module1.mkt(view);
-        Module1.mhi(view);
+        Module1.CNetSeal3View_SelectTool47(view);
+        Module1.CNetSeal3View_ToggleReadOnly(view);
+        Module1.CNetSeal3View_SelectTool48(view);
         Step("tool 47 chosen, tool 48 refused while read-only", view->m_menuItem == 47 && view->m_bReadOnly == 1, $"menu item {view->m_menuItem}");
-        Module1.mkt(view);
+        Module1.CNetSeal3View_ToggleReadOnly(view);
 
         // Copy and cut of the selected star.
-        Module1.pse(&view->m_actSeal, (CObject*)star);
-        Module1.mkl(view);
+        Module1.CSelectedObj_SetObject(&view->m_actSeal, (CObject*)star);
+        Module1.CNetSeal3View_OnEditCopy(view);
         int copied = doc->m_clipboard.m_nCount;
-        Module1.mkm(view);
-        Step("copy then cut", copied == 1 && Module1.pru(&view->m_actSeal) == 0, $"clipboard {copied}, selection {Module1.pru(&view->m_actSeal)}");
+        Module1.CNetSeal3View_OnEditCut(view);
+        Step("copy then cut", copied == 1 && Module1.CSelectedObj_GetCount(&view->m_actSeal) == 0, $"clipboard {copied}, selection {Module1.CSelectedObj_GetCount(&view->m_actSeal)}");
 
         // An edit of the star's height recorded by a property page, then undone.
         var page = Make<CGrapColorDlg>(Module1.CGrapColorDlg_GetThisClass(), "Dialog", (CWnd*)view);
@@ -72,12 +72,12 @@ static unsafe class Program
         rec->m_pOld = (int)(nint)Module1.ArenaAlloc(4); rec->m_pNew = (int)(nint)Module1.ArenaAlloc(4);
         *(int*)rec->m_pOld = *(int*)((byte*)star + 48);
         *(int*)((byte*)star + 48) = *(int*)rec->m_pNew = 90;
-        Module1.peg((CPrepertyDlgBase*)page, rec);
-        Module1.mhp(view);
+        Module1.CPrepertyDlgBase_AddEditRecord((CPrepertyDlgBase*)page, rec);
+        Module1.CNetSeal3View_OnEditUndo(view);
         Step("undo puts the old height back", *(int*)((byte*)star + 48) == 30, $"height {*(int*)((byte*)star + 48)}");
 
         // The image page binds its controls and shows only for the active image item.
-        Module1.mgj(view, (CObject*)image, 1);
+        Module1.CNetSeal3View_BeginNodeEdit(view, (CObject*)image, 1);
         nint canShow = Module1.Virt(page, Module1.VtCanShow);
         int shown = ((delegate*<void*, CNetSeal3View*, int, int>)canShow)(page, view, 0);
         int ctl = *(int*)((byte*)page + 200 + 32);
@@ -95,14 +95,14 @@ static unsafe class Program
             $"{ev.Count} key events, focus back on {Module1.GetFocus()}");
 
         // Save a seal and the items through CArchive to a file, then load them back.
-        var seal = (CHuXSeal*)Module1.NewObject(Module1.mtw());
+        var seal = (CHuXSeal*)Module1.NewObject(Module1.CHuXSeal_GetThisClass());
         seal->m_nKind = 2; seal->m_nKind_1 = 5; seal->m_nKind_2 = 7;
         var ar = Module1.ArchiveOpen(path, true);
         foreach (var o in new[] { (nint)seal, (nint)star, (nint)image }) Module1.CArchive_WriteObject(ar, (CObject*)o);
         Module1.ArchiveClose(ar);
         var load = Module1.ArchiveOpen(File.ReadAllBytes(path));
-        var seal2 = (CHuXSeal*)Module1.CArchive_ReadObject(load, Module1.mtw());
-        var star2 = (CStar*)Module1.CArchive_ReadObject(load, Module1.qth());
+        var seal2 = (CHuXSeal*)Module1.CArchive_ReadObject(load, Module1.CHuXSeal_GetThisClass());
+        var star2 = (CStar*)Module1.CArchive_ReadObject(load, Module1.CStar_GetThisClass());
         var image2 = (CImageItem*)Module1.CArchive_ReadObject(load, Module1.qnu());
         Module1.ArchiveClose(load);
         Step($"reloaded {Name(seal2)}", seal2->m_nKind == 2 && seal2->m_nKind_1 == 5 && seal2->m_nKind_2 == 7,

@@ -29,10 +29,10 @@ unsafe partial class Module1
     internal static void AfxInitOwnClasses()
     {
         ownClassesInit = true;
-        var all = new delegate*<CRuntimeClass*>[] { &moo, &mpg, &mpu, &mqi, &mqw, &mrk, &mry, &msn, &msy, &mtj, &mtw, &mum, &mux,
-            &mvl, &mvz, &CQieJXSeal_GetThisClass, &CFilm_GetThisClass, &qmb, &CMapImage_GetThisClass, &qnu, &qth, &qjp, &qkk,
-            &qpn, &qqd, &qqq, &qry, &qug, &quw, &qgf, &qit, &CBezier_GetThisClass, &CBrokenLine_GetThisClass, &qsn,
-            &CBezierCharacter_GetThisClass, &CBrokenLineCharacter_GetThisClass, &qsy, &qlg, &qrc, &CNetSeal3View_GetThisClass,
+        var all = new delegate*<CRuntimeClass*>[] { &CEllipseSeal_GetThisClass, &CEllipseXSeal_GetThisClass, &CEllipseZLSeal_GetThisClass, &CEllipseZLSeal1_GetThisClass, &CFaPZYSeal_GetThisClass, &CFCWSeal_GetThisClass, &CFZhuanlunSeal1_GetThisClass, &CFZhuanlunSeal2_GetThisClass, &CHengLiangZiFSeal_GetThisClass, &CHuanPWenZiSeal_GetThisClass, &CHuXSeal_GetThisClass, &CJuXinXSeal_GetThisClass, &CLiangZiSeal_GetThisClass,
+            &CLingXXSeal_GetThisClass, &CLinXingSeal_GetThisClass, &CQieJXSeal_GetThisClass, &CFilm_GetThisClass, &CHuaBu_GetThisClass, &CMapImage_GetThisClass, &qnu, &CStar_GetThisClass, &CCutRectangle_GetThisClass, &CEllipse_GetThisClass,
+            &qpn, &CPrism_GetThisClass, &CRectangle_GetThisClass, &CRoundRectangle_GetThisClass, &qug, &CTruncatEllipse_GetThisClass, &CArc_GetThisClass, &CCenterRoundWire_GetThisClass, &CBezier_GetThisClass, &CBrokenLine_GetThisClass, &CSpline_GetThisClass,
+            &CBezierCharacter_GetThisClass, &CBrokenLineCharacter_GetThisClass, &CSplineCharacter_GetThisClass, &CHoriVertText_GetThisClass, &qrc, &CNetSeal3View_GetThisClass,
             &CNetSeal3Doc_GetThisClass, &CChildFrame_GetThisClass, &CMyPreviewView_GetThisClass };
         for (int i = 0; i < all.Length; i++) all[i]();
     }
@@ -114,7 +114,7 @@ unsafe partial class Module1
         "CMyTabCtrl" => CMyTabCtrl_GetThisClass(), "CMapImage" => CMapImage_GetThisClass(),
         "CSingleAnchorBase" => CSingleAnchorBase_GetThisClass(), "CCharSizeAnchor" => CCharSizeAnchor_GetThisClass(),
         "CRecordCtrl" => CRecordCtrl_GetThisClass(), "CSelectedObj" => CSelectedObj_GetThisClass(),
-        "CHuaBu" => qmb(), "CNumEdit" => CNumEdit_GetThisClass(), "CPropertyCheck" => CPropertyCheck_GetThisClass(),
+        "CHuaBu" => CHuaBu_GetThisClass(), "CNumEdit" => CNumEdit_GetThisClass(), "CPropertyCheck" => CPropertyCheck_GetThisClass(),
         "CPropertyBiaoQian" => CPropertyBiaoQian_GetThisClass(), "CComboBox" => CComboBox_GetThisClass(),
         "CButton" => CButton_GetThisClass(),
         _ => null,
@@ -135,74 +135,67 @@ unsafe partial class Module1
     }
 
     // ---- statics the code reads ----
-    internal static CMenuBar* ebz;   // the menu bar the message-filter hook (nwn) serves
+    internal static CMenuBar* ebz;   // the menu bar the message-filter hook (CMenuBar_MsgFilterHook) serves
     internal static int eby;         // that hook's handle (HHOOK)
-    // Stop tolerance of the Romberg integration of a segment's length (rgd). With 1e-11 the length
+    // Stop tolerance of the Romberg integration of a segment's length (CSegment_CalcLength). With 1e-11 the length
     // is right to 1e-6 (checked against a 30-digit quadrature: smooth segments within 1e-9, Bezier
     // segments close to a cusp, coordinates up to 500, within 3e-7).
     internal static readonly double kum = 1e-11;
 
     // ---- seals (SERIAL; declared base CObject through their X_GetBaseClass) ----
-    static readonly long SealSer = (long)(delegate*<CSealBaseO*, CArchive*, void>)&mzl; // CSealBaseO::Serialize
-    internal static CRuntimeClass* moo() => Cls("CEllipseSeal", sizeof(CEllipseSeal), &mon, 2, VtSerialize, SealSer);
-    internal static CRuntimeClass* mpg() => Cls("CEllipseXSeal", sizeof(CEllipseXSeal), &mpf, 2, VtSerialize, SealSer);
-    internal static CRuntimeClass* mpu() => Cls("CEllipseZLSeal", sizeof(CEllipseZLSeal), &mpt, 2, VtSerialize, SealSer);
-    internal static CRuntimeClass* mqi() => Cls("CEllipseZLSeal1", sizeof(CEllipseZLSeal1), &mqh, 2, VtSerialize, SealSer);
-    internal static CRuntimeClass* mqw() => Cls("CFaPZYSeal", sizeof(CFaPZYSeal), &mqv, 2, VtSerialize, SealSer);
-    internal static CRuntimeClass* mrk() => Cls("CFCWSeal", sizeof(CFCWSeal), &mrj, 2, VtSerialize, SealSer);
-    internal static CRuntimeClass* mry() => Cls("CFZhuanlunSeal1", sizeof(CFZhuanlunSeal1), &mrx, 2, VtSerialize, SealSer);
-    internal static CRuntimeClass* msn() => Cls("CFZhuanlunSeal2", sizeof(CFZhuanlunSeal2), &msm, 2, VtSerialize, SealSer);
-    internal static CRuntimeClass* msy() => Cls("CHengLiangZiFSeal", sizeof(CHengLiangZiFSeal), &msx, 2, VtSerialize, SealSer);
-    internal static CRuntimeClass* mtj() => Cls("CHuanPWenZiSeal", sizeof(CHuanPWenZiSeal), &mti, 2, VtSerialize, SealSer);
-    internal static CRuntimeClass* mtw() => Cls("CHuXSeal", sizeof(CHuXSeal), &mtv, 2, VtSerialize, (long)(delegate*<CHuXSeal*, CArchive*, void>)&muc);
-    internal static CRuntimeClass* mum() => Cls("CJuXinXSeal", sizeof(CJuXinXSeal), &mul, 2, VtSerialize, SealSer);
-    internal static CRuntimeClass* mux() => Cls("CLiangZiSeal", sizeof(CLiangZiSeal), &muw, 2, VtSerialize, SealSer);
-    internal static CRuntimeClass* mvl() => Cls("CLingXXSeal", sizeof(CLingXXSeal), &mvk, 2, VtSerialize, SealSer);
-    internal static CRuntimeClass* mvz() => Cls("CLinXingSeal", sizeof(CLinXingSeal), &mvy, 2, VtSerialize, SealSer);
+    static readonly long SealSer = (long)(delegate*<CSealBaseO*, CArchive*, void>)&CSealBaseO_Serialize; // CSealBaseO::Serialize
+    internal static CRuntimeClass* CEllipseSeal_GetThisClass() => Cls("CEllipseSeal", sizeof(CEllipseSeal), &CEllipseSeal_GetBaseClass, 2, VtSerialize, SealSer);
+    internal static CRuntimeClass* CEllipseXSeal_GetThisClass() => Cls("CEllipseXSeal", sizeof(CEllipseXSeal), &CEllipseXSeal_GetBaseClass, 2, VtSerialize, SealSer);
+    internal static CRuntimeClass* CEllipseZLSeal_GetThisClass() => Cls("CEllipseZLSeal", sizeof(CEllipseZLSeal), &CEllipseZLSeal_GetBaseClass, 2, VtSerialize, SealSer);
+    internal static CRuntimeClass* CEllipseZLSeal1_GetThisClass() => Cls("CEllipseZLSeal1", sizeof(CEllipseZLSeal1), &CEllipseZLSeal1_GetBaseClass, 2, VtSerialize, SealSer);
+    internal static CRuntimeClass* CFaPZYSeal_GetThisClass() => Cls("CFaPZYSeal", sizeof(CFaPZYSeal), &CFaPZYSeal_GetBaseClass, 2, VtSerialize, SealSer);
+    internal static CRuntimeClass* CFCWSeal_GetThisClass() => Cls("CFCWSeal", sizeof(CFCWSeal), &CFCWSeal_GetBaseClass, 2, VtSerialize, SealSer);
+    internal static CRuntimeClass* CFZhuanlunSeal1_GetThisClass() => Cls("CFZhuanlunSeal1", sizeof(CFZhuanlunSeal1), &CFZhuanlunSeal1_GetBaseClass, 2, VtSerialize, SealSer);
+    internal static CRuntimeClass* CFZhuanlunSeal2_GetThisClass() => Cls("CFZhuanlunSeal2", sizeof(CFZhuanlunSeal2), &CFZhuanlunSeal2_GetBaseClass, 2, VtSerialize, SealSer);
+    internal static CRuntimeClass* CHengLiangZiFSeal_GetThisClass() => Cls("CHengLiangZiFSeal", sizeof(CHengLiangZiFSeal), &CHengLiangZiFSeal_GetBaseClass, 2, VtSerialize, SealSer);
+    internal static CRuntimeClass* CHuanPWenZiSeal_GetThisClass() => Cls("CHuanPWenZiSeal", sizeof(CHuanPWenZiSeal), &CHuanPWenZiSeal_GetBaseClass, 2, VtSerialize, SealSer);
+    internal static CRuntimeClass* CHuXSeal_GetThisClass() => Cls("CHuXSeal", sizeof(CHuXSeal), &CHuXSeal_GetBaseClass, 2, VtSerialize, (long)(delegate*<CHuXSeal*, CArchive*, void>)&CHuXSeal_Serialize);
+    internal static CRuntimeClass* CJuXinXSeal_GetThisClass() => Cls("CJuXinXSeal", sizeof(CJuXinXSeal), &CJuXinXSeal_GetBaseClass, 2, VtSerialize, SealSer);
+    internal static CRuntimeClass* CLiangZiSeal_GetThisClass() => Cls("CLiangZiSeal", sizeof(CLiangZiSeal), &CLiangZiSeal_GetBaseClass, 2, VtSerialize, SealSer);
+    internal static CRuntimeClass* CLingXXSeal_GetThisClass() => Cls("CLingXXSeal", sizeof(CLingXXSeal), &CLingXXSeal_GetBaseClass, 2, VtSerialize, SealSer);
+    internal static CRuntimeClass* CLinXingSeal_GetThisClass() => Cls("CLinXingSeal", sizeof(CLinXingSeal), &CLinXingSeal_GetBaseClass, 2, VtSerialize, SealSer);
     internal static CRuntimeClass* CQieJXSeal_GetThisClass() => Cls("CQieJXSeal", sizeof(CQieJXSeal), &sar, 2, VtSerialize, SealSer);
 
     // ---- seal bases, items and shapes (bases with no X_GetBaseClass derive from CObject) ----
-    internal static CRuntimeClass* CSealBase_GetThisClass() => Cls("CSealBase", sizeof(CSealBase), &sar, 0, VtSerialize, (long)(delegate*<CSealBase*, CArchive*, void>)&rii);
+    internal static CRuntimeClass* CSealBase_GetThisClass() => Cls("CSealBase", sizeof(CSealBase), &sar, 0, VtSerialize, (long)(delegate*<CSealBase*, CArchive*, void>)&CSealBase_Serialize);
     internal static CRuntimeClass* CFilm_GetThisClass() => Cls("CFilm", sizeof(CFilm), &CFilm_GetBaseClass, 2);
-    internal static CRuntimeClass* qmb() => Cls("CHuaBu", sizeof(CHuaBu), &CHuaBu_GetBaseClass, 2);
-    internal static CRuntimeClass* CHuaBu_GetThisClass() => qmb();
-    internal static CRuntimeClass* CMapImage_GetThisClass() => Cls("CMapImage", sizeof(CMapImage), &sar, 2, VtSerialize, (long)(delegate*<CMapImage*, CArchive*, void>)&rfr);
+    internal static CRuntimeClass* CHuaBu_GetThisClass() => Cls("CHuaBu", sizeof(CHuaBu), &CHuaBu_GetBaseClass, 2);
+    internal static CRuntimeClass* CMapImage_GetThisClass() => Cls("CMapImage", sizeof(CMapImage), &sar, 2, VtSerialize, (long)(delegate*<CMapImage*, CArchive*, void>)&CMapImage_Serialize);
     internal static CRuntimeClass* qnu() => Cls("CImageItem", sizeof(CImageItem), &ImageItemGetBaseClass, 2, VtSerialize, (long)(delegate*<CImageItem*, CArchive*, void>)&ImageItemSerialize);
-    internal static CRuntimeClass* qth() => Cls("CStar", sizeof(CStar), &StarGetBaseClass, 2, VtSerialize, (long)(delegate*<CStar*, CArchive*, void>)&StarSerialize);
+    internal static CRuntimeClass* CStar_GetThisClass() => Cls("CStar", sizeof(CStar), &StarGetBaseClass, 2, VtSerialize, (long)(delegate*<CStar*, CArchive*, void>)&StarSerialize);
     internal static CRuntimeClass* rah() => Cls("CHasEdgeStyleGraph", sizeof(CHasEdgeStyleGraph), &sar, 0, VtSerialize, (long)(delegate*<CHasEdgeStyleGraph*, CArchive*, void>)&rbk);
     internal static CRuntimeClass* CHasEdgeStyleGraph_GetThisClass() => rah();
-    internal static CRuntimeClass* qjp() => Cls("CCutRectangle", sizeof(CCutRectangle), &CCutRectangle_GetBaseClass, 2, VtSerialize, (long)(delegate*<CCutRectangle*, CArchive*, void>)&CCutRectangle_Serialize);
-    internal static CRuntimeClass* CCutRectangle_GetThisClass() => qjp();
-    internal static CRuntimeClass* qkk() => Cls("CEllipse", sizeof(CEllipse), &CEllipse_GetBaseClass, 2);
-    internal static CRuntimeClass* CEllipse_GetThisClass() => qkk();
+    internal static CRuntimeClass* CCutRectangle_GetThisClass() => Cls("CCutRectangle", sizeof(CCutRectangle), &CCutRectangle_GetBaseClass, 2, VtSerialize, (long)(delegate*<CCutRectangle*, CArchive*, void>)&CCutRectangle_Serialize);
+    internal static CRuntimeClass* CEllipse_GetThisClass() => Cls("CEllipse", sizeof(CEllipse), &CEllipse_GetBaseClass, 2);
     internal static CRuntimeClass* qpn() => Cls("CPointOval", sizeof(CPointOval), &PointOvalGetBaseClass, 2, VtSerialize, (long)(delegate*<CPointOval*, CArchive*, void>)&PointOvalSerialize);
-    internal static CRuntimeClass* qqd() => Cls("CPrism", sizeof(CPrism), &PrismGetBaseClass, 2);
-    internal static CRuntimeClass* qqq() => Cls("CRectangle", sizeof(CRectangle), &RectangleGetBaseClass, 2);
-    internal static CRuntimeClass* qry() => Cls("CRoundRectangle", sizeof(CRoundRectangle), &RoundRectangleGetBaseClass, 2, VtSerialize, (long)(delegate*<CRoundRectangle*, CArchive*, void>)&RoundRectangleSerialize);
+    internal static CRuntimeClass* CPrism_GetThisClass() => Cls("CPrism", sizeof(CPrism), &PrismGetBaseClass, 2);
+    internal static CRuntimeClass* CRectangle_GetThisClass() => Cls("CRectangle", sizeof(CRectangle), &RectangleGetBaseClass, 2);
+    internal static CRuntimeClass* CRoundRectangle_GetThisClass() => Cls("CRoundRectangle", sizeof(CRoundRectangle), &RoundRectangleGetBaseClass, 2, VtSerialize, (long)(delegate*<CRoundRectangle*, CArchive*, void>)&RoundRectangleSerialize);
     internal static CRuntimeClass* qug() => Cls("CTriangle", sizeof(CTriangle), &TriangleGetBaseClass, 2);
-    internal static CRuntimeClass* quw() => Cls("CTruncatEllipse", sizeof(CTruncatEllipse), &TruncatEllipseGetBaseClass, 2, VtSerialize, (long)(delegate*<CTruncatEllipse*, CArchive*, void>)&TruncatEllipseSerialize);
+    internal static CRuntimeClass* CTruncatEllipse_GetThisClass() => Cls("CTruncatEllipse", sizeof(CTruncatEllipse), &TruncatEllipseGetBaseClass, 2, VtSerialize, (long)(delegate*<CTruncatEllipse*, CArchive*, void>)&TruncatEllipseSerialize);
     // CArcBase and CCenterRoundWireBase have no type of their own: their size is the 56 bytes before
     // the first field of CArc / CCenterRoundWire.
     internal static CRuntimeClass* CArcBase_GetThisClass() => Cls("CArcBase", 56, &sar, 0);
-    internal static CRuntimeClass* qgf() => Cls("CArc", sizeof(CArc), &CArc_GetBaseClass, 2);
-    internal static CRuntimeClass* CArc_GetThisClass() => qgf();
+    internal static CRuntimeClass* CArc_GetThisClass() => Cls("CArc", sizeof(CArc), &CArc_GetBaseClass, 2);
     internal static CRuntimeClass* CCenterRoundWireBase_GetThisClass() => Cls("CCenterRoundWireBase", 56, &sar, 0);
-    internal static CRuntimeClass* qit() => Cls("CCenterRoundWire", sizeof(CCenterRoundWire), &CCenterRoundWire_GetBaseClass, 2);
-    internal static CRuntimeClass* CCenterRoundWire_GetThisClass() => qit();
-    internal static CRuntimeClass* rir() => Cls("CSealLineBase", sizeof(CSealLineBase), &riq, 0);
+    internal static CRuntimeClass* CCenterRoundWire_GetThisClass() => Cls("CCenterRoundWire", sizeof(CCenterRoundWire), &CCenterRoundWire_GetBaseClass, 2);
+    internal static CRuntimeClass* rir() => Cls("CSealLineBase", sizeof(CSealLineBase), &CSealLineBase_GetBaseClass, 0);
     internal static CRuntimeClass* CSealLineBase_GetThisClass() => rir();
     internal static CRuntimeClass* CBezier_GetThisClass() => Cls("CBezier", sizeof(CBezier), &CBezier_GetBaseClass, 2);
     internal static CRuntimeClass* CBrokenLine_GetThisClass() => Cls("CBrokenLine", sizeof(CBrokenLine), &CBrokenLine_GetBaseClass, 2);
-    internal static CRuntimeClass* qsn() => Cls("CSpline", sizeof(CSpline), &SplineGetBaseClass, 2);
+    internal static CRuntimeClass* CSpline_GetThisClass() => Cls("CSpline", sizeof(CSpline), &SplineGetBaseClass, 2);
     internal static CRuntimeClass* rdt() => Cls("CLineCharacterBase", sizeof(CLineCharacterBase), &sar, 0);
     internal static CRuntimeClass* CLineCharacterBase_GetThisClass() => rdt();
     internal static CRuntimeClass* CBezierCharacter_GetThisClass() => Cls("CBezierCharacter", sizeof(CBezierCharacter), &CBezierCharacter_GetBaseClass, 2);
     internal static CRuntimeClass* CBrokenLineCharacter_GetThisClass() => Cls("CBrokenLineCharacter", sizeof(CBrokenLineCharacter), &CBrokenLineCharacter_GetBaseClass, 2);
-    internal static CRuntimeClass* qsy() => Cls("CSplineCharacter", sizeof(CSplineCharacter), &SplineCharacterGetBaseClass, 2);
-    internal static CRuntimeClass* qzq() => Cls("CCommonText", sizeof(CCommonText), &sar, 0, VtSerialize, (long)(delegate*<CCommonText*, CArchive*, void>)&CCommonText_Serialize);
-    internal static CRuntimeClass* CCommonText_GetThisClass() => qzq();
-    internal static CRuntimeClass* qlg() => Cls("CHoriVertText", sizeof(CHoriVertText), &CHoriVertText_GetBaseClass, 2, VtSerialize, (long)(delegate*<CHoriVertText*, CArchive*, void>)&CHoriVertText_Serialize);
-    internal static CRuntimeClass* CHoriVertText_GetThisClass() => qlg();
+    internal static CRuntimeClass* CSplineCharacter_GetThisClass() => Cls("CSplineCharacter", sizeof(CSplineCharacter), &SplineCharacterGetBaseClass, 2);
+    internal static CRuntimeClass* CCommonText_GetThisClass() => Cls("CCommonText", sizeof(CCommonText), &sar, 0, VtSerialize, (long)(delegate*<CCommonText*, CArchive*, void>)&CCommonText_Serialize);
+    internal static CRuntimeClass* CHoriVertText_GetThisClass() => Cls("CHoriVertText", sizeof(CHoriVertText), &CHoriVertText_GetBaseClass, 2, VtSerialize, (long)(delegate*<CHoriVertText*, CArchive*, void>)&CHoriVertText_Serialize);
     internal static CRuntimeClass* qrc() => Cls("CRingText", sizeof(CRingText), &RingTextGetBaseClass, 2);
     internal static CRuntimeClass* CItemAnchor_GetThisClass() => Cls("CItemAnchor", sizeof(CItemAnchor), &sar, 0);
     internal static CRuntimeClass* CSingleAnchorBase_GetThisClass() => Cls("CSingleAnchorBase", sizeof(CSingleAnchorBase), &sar, 0);
@@ -211,11 +204,11 @@ unsafe partial class Module1
     // ---- view, document, frame and the view's members ----
     internal static CRuntimeClass* CNetSeal3View_GetThisClass() => Cls("CNetSeal3View", sizeof(CNetSeal3View), &CView_GetThisClass, 1,
         VtGetMessageMap, (long)(delegate*<CNetSeal3View*, AFX_MSGMAP*>)&CNetSeal3View_GetMessageMap,
-        VtPreTranslateMessage, (long)(delegate*<CNetSeal3View*, tagMSG*, int>)&mky);
+        VtPreTranslateMessage, (long)(delegate*<CNetSeal3View*, tagMSG*, int>)&CNetSeal3View_PreTranslateMessage);
     internal static AFX_MSGMAP* CNetSeal3View_GetMessageMap(CNetSeal3View* a) => CNetSeal3View_GetThisMessageMap();
     internal static AFX_MSGMAP* CNetSeal3View_GetThisMessageMap() => Map("CNetSeal3View", &CView_GetThisMessageMap,
-        On(1, Sig_i_CS, (delegate*<CNetSeal3View*, tagCREATESTRUCTW*, int>)&mjm),
-        On(0x14, Sig_i_D, (delegate*<CNetSeal3View*, CDC*, int>)&miy));
+        On(1, Sig_i_CS, (delegate*<CNetSeal3View*, tagCREATESTRUCTW*, int>)&CNetSeal3View_OnCreate),
+        On(0x14, Sig_i_D, (delegate*<CNetSeal3View*, CDC*, int>)&CNetSeal3View_OnEraseBkgnd));
     internal static CRuntimeClass* CNetSeal3Doc_GetThisClass() => Cls("CNetSeal3Doc", sizeof(CNetSeal3Doc), &CDocument_GetThisClass, 1);
     internal static CRuntimeClass* CChildFrame_GetThisClass() => Cls("CChildFrame", sizeof(CChildFrame), &CMDIChildWnd_GetThisClass, 1);
     internal static CRuntimeClass* CRecordCtrl_GetThisClass() => Cls("CRecordCtrl", sizeof(CRecordCtrl), &sar, 0);
@@ -229,48 +222,48 @@ unsafe partial class Module1
         On(0x20, Sig_i_W_u_u, (delegate*<CMyPreviewView*, CWnd*, uint, uint, int>)&CMyPreviewView_OnSetCursor));
 
     // ---- windows, bars and controls ----
-    internal static CRuntimeClass* CNewClientWnd_GetThisClass() => Cls("CNewClientWnd", sizeof(CNewClientWnd), &nsj, 0,
-        VtGetMessageMap, (long)(delegate*<CNewClientWnd*, AFX_MSGMAP*>)&nsp);
-    internal static AFX_MSGMAP* nsq() => Map("CNewClientWnd", &CWnd_GetThisMessageMap,
-        On(5, Sig_v_u_ii, (delegate*<CNewClientWnd*, uint, int, int, void>)&nsr));
-    internal static CRuntimeClass* CMyReBar_GetThisClass() => Cls("CMyReBar", sizeof(CMyReBar), &nub, 0,
-        VtGetMessageMap, (long)(delegate*<CMyReBar*, AFX_MSGMAP*>)&nui,
-        VtOnCommand, (long)(delegate*<CMyReBar*, uint, int, int>)&nva);
-    internal static AFX_MSGMAP* nuj() => Map("CMyReBar", &CReBar_GetThisMessageMap,
-        On(0x84, Sig_i_p, (delegate*<CMyReBar*, CPoint, int>)&nuw), // WM_NCHITTEST: always HTNOWHERE
-        On(0x20, Sig_i_W_u_u, (delegate*<CMyReBar*, CWnd*, uint, uint, int>)&nux));
+    internal static CRuntimeClass* CNewClientWnd_GetThisClass() => Cls("CNewClientWnd", sizeof(CNewClientWnd), &CNewClientWnd_GetBaseClass, 0,
+        VtGetMessageMap, (long)(delegate*<CNewClientWnd*, AFX_MSGMAP*>)&CNewClientWnd_GetMessageMap);
+    internal static AFX_MSGMAP* CNewClientWnd_GetThisMessageMap() => Map("CNewClientWnd", &CWnd_GetThisMessageMap,
+        On(5, Sig_v_u_ii, (delegate*<CNewClientWnd*, uint, int, int, void>)&CNewClientWnd_OnSize));
+    internal static CRuntimeClass* CMyReBar_GetThisClass() => Cls("CMyReBar", sizeof(CMyReBar), &CMyReBar_GetBaseClass, 0,
+        VtGetMessageMap, (long)(delegate*<CMyReBar*, AFX_MSGMAP*>)&CMyReBar_GetMessageMap,
+        VtOnCommand, (long)(delegate*<CMyReBar*, uint, int, int>)&CMyReBar_OnCommand);
+    internal static AFX_MSGMAP* CMyReBar_GetThisMessageMap() => Map("CMyReBar", &CReBar_GetThisMessageMap,
+        On(0x84, Sig_i_p, (delegate*<CMyReBar*, CPoint, int>)&CMyReBar_OnNcHitTest), // WM_NCHITTEST: always HTNOWHERE
+        On(0x20, Sig_i_W_u_u, (delegate*<CMyReBar*, CWnd*, uint, uint, int>)&CMyReBar_OnSetCursor));
     // CMenuBar is a tool-bar control; its own class has no base link in the code, so it hangs under CWnd.
-    internal static CRuntimeClass* CMenuBar_GetThisClass() => Cls("CMenuBar", sizeof(CMenuBar), &sfn, 0,
-        VtGetMessageMap, (long)(delegate*<CMenuBar*, AFX_MSGMAP*>)&nwc,
-        VtPreTranslateMessage, (long)(delegate*<CMenuBar*, tagMSG*, int>)&nwz,
-        VtOnCommand, (long)(delegate*<CMenuBar*, uint, int, int>)&nxl);
-    internal static AFX_MSGMAP* nwd() => Map("CMenuBar", &CWnd_GetThisMessageMap,
-        On(8, Sig_v_W, (delegate*<CMenuBar*, CWnd*, void>)&nxa),
-        On(0x121, Sig_v_u_W, (delegate*<CMenuBar*, uint, CWnd*, void>)&nxb),
-        On(0x11F, Sig_v_u_u_i, (delegate*<CMenuBar*, uint, uint, HMENU__*, void>)&nxc),
-        On(0x2B, Sig_v_i_DIS, (delegate*<CMenuBar*, int, tagDRAWITEMSTRUCT*, void>)&nxi));
-    internal static CRuntimeClass* CLineStyleComBox_GetThisClass() => Cls("CLineStyleComBox", sizeof(CLineStyleComBox), &nzd, 0,
-        VtGetMessageMap, (long)(delegate*<CLineStyleComBox*, AFX_MSGMAP*>)&nzj,
-        VtMeasureItem, (long)(delegate*<CLineStyleComBox*, tagMEASUREITEMSTRUCT*, void>)&nzm);
-    internal static AFX_MSGMAP* nzk() => Map("CLineStyleComBox", &CComboBox_GetThisMessageMap);
+    internal static CRuntimeClass* CMenuBar_GetThisClass() => Cls("CMenuBar", sizeof(CMenuBar), &CWnd_GetThisClass, 0,
+        VtGetMessageMap, (long)(delegate*<CMenuBar*, AFX_MSGMAP*>)&CMenuBar_GetMessageMap,
+        VtPreTranslateMessage, (long)(delegate*<CMenuBar*, tagMSG*, int>)&CMenuBar_PreTranslateMessage,
+        VtOnCommand, (long)(delegate*<CMenuBar*, uint, int, int>)&CMenuBar_OnCommand);
+    internal static AFX_MSGMAP* CMenuBar_GetThisMessageMap() => Map("CMenuBar", &CWnd_GetThisMessageMap,
+        On(8, Sig_v_W, (delegate*<CMenuBar*, CWnd*, void>)&CMenuBar_OnKillFocus),
+        On(0x121, Sig_v_u_W, (delegate*<CMenuBar*, uint, CWnd*, void>)&CMenuBar_OnEnterIdle),
+        On(0x11F, Sig_v_u_u_i, (delegate*<CMenuBar*, uint, uint, HMENU__*, void>)&CMenuBar_OnMenuSelect),
+        On(0x2B, Sig_v_i_DIS, (delegate*<CMenuBar*, int, tagDRAWITEMSTRUCT*, void>)&CMenuBar_OnDrawItem));
+    internal static CRuntimeClass* CLineStyleComBox_GetThisClass() => Cls("CLineStyleComBox", sizeof(CLineStyleComBox), &CLineStyleComBox_GetBaseClass, 0,
+        VtGetMessageMap, (long)(delegate*<CLineStyleComBox*, AFX_MSGMAP*>)&CLineStyleComBox_GetMessageMap,
+        VtMeasureItem, (long)(delegate*<CLineStyleComBox*, tagMEASUREITEMSTRUCT*, void>)&CLineStyleComBox_MeasureItem);
+    internal static AFX_MSGMAP* CLineStyleComBox_GetThisMessageMap() => Map("CLineStyleComBox", &CComboBox_GetThisMessageMap);
     internal static CRuntimeClass* oec() => Cls("CMyToolBase", sizeof(CMyToolBase), &MyToolBase_GetBaseClass, 0,
         VtGetMessageMap, (long)(delegate*<CMyToolBase*, AFX_MSGMAP*>)&MyToolBase_GetMessageMap);
-    internal static AFX_MSGMAP* oei() => Map("CMyToolBase", &CToolBar_GetThisMessageMap);
-    internal static CRuntimeClass* CMyToolBar_GetThisClass() => Cls("CMyToolBar", sizeof(CMyToolBar), &nzw, 0,
-        VtGetMessageMap, (long)(delegate*<CMyToolBar*, AFX_MSGMAP*>)&oac);
-    internal static AFX_MSGMAP* oad() => Map("CMyToolBar", &oei);
-    internal static CRuntimeClass* CMyToolBar2_GetThisClass() => Cls("CMyToolBar2", sizeof(CMyToolBar2), &oag, 0,
-        VtGetMessageMap, (long)(delegate*<CMyToolBar2*, AFX_MSGMAP*>)&oam);
-    internal static AFX_MSGMAP* oan() => Map("CMyToolBar2", &oei);
-    internal static CRuntimeClass* CMyToolBar3_GetThisClass() => Cls("CMyToolBar3", sizeof(CMyToolBar3), &obe, 0,
-        VtGetMessageMap, (long)(delegate*<CMyToolBar3*, AFX_MSGMAP*>)&obl);
+    internal static AFX_MSGMAP* CMyToolBase_GetThisMessageMap() => Map("CMyToolBase", &CToolBar_GetThisMessageMap);
+    internal static CRuntimeClass* CMyToolBar_GetThisClass() => Cls("CMyToolBar", sizeof(CMyToolBar), &CMyToolBar_GetBaseClass, 0,
+        VtGetMessageMap, (long)(delegate*<CMyToolBar*, AFX_MSGMAP*>)&CMyToolBar_GetMessageMap);
+    internal static AFX_MSGMAP* CMyToolBar_GetThisMessageMap() => Map("CMyToolBar", &CMyToolBase_GetThisMessageMap);
+    internal static CRuntimeClass* CMyToolBar2_GetThisClass() => Cls("CMyToolBar2", sizeof(CMyToolBar2), &CMyToolBar2_GetBaseClass, 0,
+        VtGetMessageMap, (long)(delegate*<CMyToolBar2*, AFX_MSGMAP*>)&CMyToolBar2_GetMessageMap);
+    internal static AFX_MSGMAP* CMyToolBar2_GetThisMessageMap() => Map("CMyToolBar2", &CMyToolBase_GetThisMessageMap);
+    internal static CRuntimeClass* CMyToolBar3_GetThisClass() => Cls("CMyToolBar3", sizeof(CMyToolBar3), &CMyToolBar3_GetBaseClass, 0,
+        VtGetMessageMap, (long)(delegate*<CMyToolBar3*, AFX_MSGMAP*>)&CMyToolBar3_GetMessageMap);
     // ON_NOTIFY_REFLECT(TBN_HOTITEMCHANGE): WM_NOTIFY reflected (0xBC00 + 0x4E), code -713.
-    internal static AFX_MSGMAP* obm() => Map("CMyToolBar3", &CToolBar_GetThisMessageMap,
-        On(0xBC4E, Sig_v_N_i, (delegate*<CMyToolBar3*, tagNMHDR*, int*, void>)&obs, unchecked((uint)-713)));
+    internal static AFX_MSGMAP* CMyToolBar3_GetThisMessageMap() => Map("CMyToolBar3", &CToolBar_GetThisMessageMap,
+        On(0xBC4E, Sig_v_N_i, (delegate*<CMyToolBar3*, tagNMHDR*, int*, void>)&CMyToolBar3_OnHotItemChange, unchecked((uint)-713)));
     internal static CRuntimeClass* CMyToolBarInMenu_GetThisClass()
     {
-        var rc = Cls("CMyToolBarInMenu", sizeof(CMyToolBarInMenu), &ocg, 0,
-            VtGetMessageMap, (long)(delegate*<CMyToolBarInMenu*, AFX_MSGMAP*>)&ocm);
+        var rc = Cls("CMyToolBarInMenu", sizeof(CMyToolBarInMenu), &ToolBarInMenu_GetBaseClass, 0,
+            VtGetMessageMap, (long)(delegate*<CMyToolBarInMenu*, AFX_MSGMAP*>)&ToolBarInMenu_GetMessageMap);
         rc->m_pfnConstruct = &ToolBarInMenu_Construct;
         return rc;
     }
@@ -280,57 +273,57 @@ unsafe partial class Module1
     {
         var mc = (CMenuControl*)ArenaAlloc(sizeof(CMenuControl) + 8);
         *(CWnd**)((byte*)mc + 68) = (CWnd*)a;
-        oca(mc, 0); // hidden, no hot button, until a maximised MDI child shows it
+        MenuControl_Show(mc, 0); // hidden, no hot button, until a maximised MDI child shows it
         *(CMenuControl**)((byte*)a + 228) = mc;
     }
-    internal static AFX_MSGMAP* ocn() => Map("CMyToolBarInMenu", &oei,
+    internal static AFX_MSGMAP* CMyToolBarInMenu_GetThisMessageMap() => Map("CMyToolBarInMenu", &CMyToolBase_GetThisMessageMap,
         On(0x2A3, Sig_v_v, (delegate*<CMyToolBarInMenu*, void>)&ToolBarInMenu_OnMouseLeave),
         On(5, Sig_v_u_ii, (delegate*<CMyToolBarInMenu*, uint, int, int, void>)&ToolBarInMenu_OnSize));
     internal static CRuntimeClass* CMyTabCtrl_GetThisClass() => Cls("CMyTabCtrl", sizeof(CMyTabCtrl), &MyTabCtrl_GetBaseClass, 0,
         VtGetMessageMap, (long)(delegate*<CMyTabCtrl*, AFX_MSGMAP*>)&MyTabCtrl_GetMessageMap);
-    internal static AFX_MSGMAP* oex() => Map("CMyTabCtrl", &CTabCtrl_GetThisMessageMap,
+    internal static AFX_MSGMAP* CMyTabCtrl_GetThisMessageMap() => Map("CMyTabCtrl", &CTabCtrl_GetThisMessageMap,
         On(0x201, Sig_v_u_p, (delegate*<CMyTabCtrl*, uint, CPoint, void>)&MyTabCtrl_OnLButtonDown),
         On(0x202, Sig_v_u_p, (delegate*<CMyTabCtrl*, uint, CPoint, void>)&MyTabCtrl_OnLButtonUp));
-    internal static CRuntimeClass* ofr() => Cls("CImgListBase", sizeof(CImgListBase), &ImgListBase_GetBaseClass, 0,
+    internal static CRuntimeClass* CImgListBase_GetThisClass() => Cls("CImgListBase", sizeof(CImgListBase), &ImgListBase_GetBaseClass, 0,
         VtGetMessageMap, (long)(delegate*<CImgListBase*, AFX_MSGMAP*>)&ImgListBase_GetMessageMap);
-    internal static AFX_MSGMAP* ofx() => Map("CImgListBase", &CStatic_GetThisMessageMap,
+    internal static AFX_MSGMAP* CImgListBase_GetThisMessageMap() => Map("CImgListBase", &CStatic_GetThisMessageMap,
         On(0x20A, Sig_i_u_s_p, (delegate*<CImgListBase*, uint, short, CPoint, int>)&ImgListBase_OnMouseWheel),
         On(5, Sig_v_u_ii, (delegate*<CImgListBase*, uint, int, int, void>)&ImgListBase_OnSize));
     internal static CRuntimeClass* CLarImgList_GetThisClass() => Cls("CLarImgList", sizeof(CLarImgList), &LarImgList_GetBaseClass, 0,
         VtGetMessageMap, (long)(delegate*<CLarImgList*, AFX_MSGMAP*>)&LarImgList_GetMessageMap);
-    internal static AFX_MSGMAP* oif() => Map("CLarImgList", &ofx);
+    internal static AFX_MSGMAP* CLarImgList_GetThisMessageMap() => Map("CLarImgList", &CImgListBase_GetThisMessageMap);
     internal static CRuntimeClass* CMinImgList_GetThisClass() => Cls("CMinImgList", sizeof(CMinImgList), &MinImgList_GetBaseClass, 0,
         VtGetMessageMap, (long)(delegate*<CMinImgList*, AFX_MSGMAP*>)&MinImgList_GetMessageMap);
-    internal static AFX_MSGMAP* oit() => Map("CMinImgList", &ofx);
+    internal static AFX_MSGMAP* CMinImgList_GetThisMessageMap() => Map("CMinImgList", &CImgListBase_GetThisMessageMap);
     internal static CRuntimeClass* CJiHeBar_GetThisClass() => Cls("CJiHeBar", sizeof(CJiHeBar), &JiHeBar_GetBaseClass, 0,
         VtGetMessageMap, (long)(delegate*<CJiHeBar*, AFX_MSGMAP*>)&JiHeBar_GetMessageMap);
-    internal static AFX_MSGMAP* ohl() => Map("CJiHeBar", &CDialogBar_GetThisMessageMap);
+    internal static AFX_MSGMAP* CJiHeBar_GetThisMessageMap() => Map("CJiHeBar", &CDialogBar_GetThisMessageMap);
     internal static CRuntimeClass* CMyScrolBar_GetThisClass() => Cls("CMyScrolBar", sizeof(CMyScrolBar), &MyScrolBar_GetBaseClass, 0,
         VtGetMessageMap, (long)(delegate*<CMyScrolBar*, AFX_MSGMAP*>)&MyScrolBar_GetMessageMap,
         VtPreSubclassWindow, (long)(delegate*<CMyScrolBar*, void>)&MyScrolBar_PreSubclassWindow);
-    internal static AFX_MSGMAP* oje() => Map("CMyScrolBar", &CStatic_GetThisMessageMap,
+    internal static AFX_MSGMAP* CMyScrolBar_GetThisMessageMap() => Map("CMyScrolBar", &CStatic_GetThisMessageMap,
         On(0x2A3, Sig_i_u_i, (delegate*<CMyScrolBar*, uint, int, int>)&MyScrolBar_OnMouseLeave),
         On(0x201, Sig_v_u_p, (delegate*<CMyScrolBar*, uint, CPoint, void>)&MyScrolBar_OnLButtonDown));
-    internal static CRuntimeClass* CMyButton_GetThisClass() => Cls("CMyButton", sizeof(CMyButton), &sik, 0,
+    internal static CRuntimeClass* CMyButton_GetThisClass() => Cls("CMyButton", sizeof(CMyButton), &CButton_GetThisClass, 0,
         VtGetMessageMap, (long)(delegate*<CMyButton*, AFX_MSGMAP*>)&MyButton_GetMessageMap,
         VtOnToolHitTest, (long)(delegate*<CMyButton*, CPoint, tagTOOLINFOW*, int>)&MyButton_OnToolHitTest,
         VtDrawItem, (long)(delegate*<CMyButton*, tagDRAWITEMSTRUCT*, void>)&MyButton_DrawItem,
         VtPreSubclassWindow, (long)(delegate*<CMyButton*, void>)&MyButton_PreSubclassWindow);
-    internal static AFX_MSGMAP* ojr() => Map("CMyButton", &CButton_GetThisMessageMap);
+    internal static AFX_MSGMAP* CMyButton_GetThisMessageMap() => Map("CMyButton", &CButton_GetThisMessageMap);
     internal static CRuntimeClass* CToolPane_GetThisClass() => Cls("CToolPane", sizeof(CToolPane), &ToolPane_GetBaseClass, 0,
         VtGetMessageMap, (long)(delegate*<CToolPane*, AFX_MSGMAP*>)&ToolPane_GetMessageMap,
         VtDoDataExchange, (long)(delegate*<CToolPane*, CDataExchange*, void>)&ToolPane_DoDataExchange,
         VtCalcDynamicLayout, (long)(delegate*<CToolPane*, CSize*, int, uint, CSize*>)&ToolPane_CalcDynamicLayout,
         VtOnInitDialog, (long)(delegate*<CToolPane*, int>)&ToolPane_OnInitDialog);
-    internal static AFX_MSGMAP* okn() => Map("CToolPane", &CDialogBar_GetThisMessageMap,
+    internal static AFX_MSGMAP* CToolPane_GetThisMessageMap() => Map("CToolPane", &CDialogBar_GetThisMessageMap,
         On(0x111, Sig_v_v, (delegate*<CToolPane*, void>)&ToolPane_OnButtonClicked, 0, 5251)); // BN_CLICKED
-    internal static CRuntimeClass* CProperMainDlg_GetThisClass() => Cls("CProperMainDlg", sizeof(CProperMainDlg), &ouu, 0,
-        VtGetMessageMap, (long)(delegate*<CProperMainDlg*, AFX_MSGMAP*>)&ovb,
-        VtDoDataExchange, (long)(delegate*<CProperMainDlg*, CDataExchange*, void>)&ova);
-    internal static AFX_MSGMAP* ovc() => Map("CProperMainDlg", &CDialogBar_GetThisMessageMap);
-    internal static CRuntimeClass* CNumEdit_GetThisClass() => Cls("CNumEdit", sizeof(CNumEdit), &sfn, 0);
-    internal static CRuntimeClass* CPropertyBiaoQian_GetThisClass() => Cls("CPropertyBiaoQian", sizeof(CPropertyBiaoQian), &shu, 0);
-    internal static CRuntimeClass* CPropertyStatic_GetThisClass() => Cls("CPropertyStatic", sizeof(CPropertyStatic), &shu, 0,
+    internal static CRuntimeClass* CProperMainDlg_GetThisClass() => Cls("CProperMainDlg", sizeof(CProperMainDlg), &CProperMainDlg_GetBaseClass, 0,
+        VtGetMessageMap, (long)(delegate*<CProperMainDlg*, AFX_MSGMAP*>)&CProperMainDlg_GetMessageMap,
+        VtDoDataExchange, (long)(delegate*<CProperMainDlg*, CDataExchange*, void>)&CProperMainDlg_DoDataExchange);
+    internal static AFX_MSGMAP* CProperMainDlg_GetThisMessageMap() => Map("CProperMainDlg", &CDialogBar_GetThisMessageMap);
+    internal static CRuntimeClass* CNumEdit_GetThisClass() => Cls("CNumEdit", sizeof(CNumEdit), &CWnd_GetThisClass, 0);
+    internal static CRuntimeClass* CPropertyBiaoQian_GetThisClass() => Cls("CPropertyBiaoQian", sizeof(CPropertyBiaoQian), &CStatic_GetThisClass, 0);
+    internal static CRuntimeClass* CPropertyStatic_GetThisClass() => Cls("CPropertyStatic", sizeof(CPropertyStatic), &CStatic_GetThisClass, 0,
         VtGetMessageMap, (long)(delegate*<CPropertyStatic*, AFX_MSGMAP*>)&CPropertyStatic_GetMessageMap);
     internal static AFX_MSGMAP* CPropertyStatic_GetThisMessageMap() => Map("CPropertyStatic", &CStatic_GetThisMessageMap,
         On(0x14, Sig_i_D, (delegate*<CPropertyStatic*, CDC*, int>)&CPropertyStatic_OnEraseBkgnd));
@@ -358,7 +351,7 @@ unsafe partial class Module1
         VtGetMessageMap, (long)(delegate*<CKeyBtn*, AFX_MSGMAP*>)&KeyBtn_GetMessageMap,
         VtPreSubclassWindow, (long)(delegate*<CKeyBtn*, void>)&KeyBtn_PreSubclassWindow);
     // A click on a key sends its key: ON_CONTROL_REFLECT(BN_CLICKED) as in CPropertyCheck.
-    internal static AFX_MSGMAP* oqt() => Map("CKeyBtn", &CButton_GetThisMessageMap,
+    internal static AFX_MSGMAP* CKeyBtn_GetThisMessageMap() => Map("CKeyBtn", &CButton_GetThisMessageMap,
         On(0x201, Sig_v_u_p, (delegate*<CKeyBtn*, uint, CPoint, void>)&KeyBtn_OnLButtonDown),
         On(7, Sig_v_W, (delegate*<CKeyBtn*, CWnd*, void>)&KeyBtn_OnSetFocus),
         On(0xBD11, Sig_v_v, (delegate*<CKeyBtn*, void>)&KeyBtn_SendKey));
@@ -368,7 +361,7 @@ unsafe partial class Module1
         VtGetMessageMap, (long)(delegate*<CKeyBoard*, AFX_MSGMAP*>)&KeyBoard_GetMessageMap,
         VtDoDataExchange, (long)(delegate*<CKeyBoard*, CDataExchange*, void>)&KeyBoard_DoDataExchange,
         VtOnInitDialog, (long)(delegate*<CKeyBoard*, int>)&KeyBoard_OnInitDialog);
-    internal static AFX_MSGMAP* ori() => Map("CKeyBoard", &CDialog_GetThisMessageMap);
+    internal static AFX_MSGMAP* CKeyBoard_GetThisMessageMap() => Map("CKeyBoard", &CDialog_GetThisMessageMap);
     internal static CRuntimeClass* CUserInfoDlg_GetThisClass() => Cls("CUserInfoDlg", sizeof(CUserInfoDlg), &CUserInfoDlg_GetBaseClass, 0,
         VtGetMessageMap, (long)(delegate*<CUserInfoDlg*, AFX_MSGMAP*>)&CUserInfoDlg_GetMessageMap,
         VtDoDataExchange, (long)(delegate*<CUserInfoDlg*, CDataExchange*, void>)&CUserInfoDlg_DoDataExchange);
@@ -381,14 +374,14 @@ unsafe partial class Module1
     internal static CRuntimeClass* CHuaChiParamDlg_GetThisClass() => Cls("CHuaChiParamDlg", sizeof(CHuaChiParamDlg), &HuaChiParamDlg_GetBaseClass, 0,
         VtGetMessageMap, (long)(delegate*<CHuaChiParamDlg*, AFX_MSGMAP*>)&HuaChiParamDlg_GetMessageMap,
         VtDoDataExchange, (long)(delegate*<CHuaChiParamDlg*, CDataExchange*, void>)&HuaChiParamDlg_DoDataExchange);
-    internal static AFX_MSGMAP* oqf() => Map("CHuaChiParamDlg", &pec);
+    internal static AFX_MSGMAP* CHuaChiParamDlg_GetThisMessageMap() => Map("CHuaChiParamDlg", &CPrepertyDlgBase_GetThisMessageMap);
 
     // The property pages: CPrepertyDlgBase and the pages built on it.
-    internal static CRuntimeClass* pdv() => Cls("CPrepertyDlgBase", sizeof(CPrepertyDlgBase), &pdu, 0,
-        VtGetMessageMap, (long)(delegate*<CPrepertyDlgBase*, AFX_MSGMAP*>)&peb,
+    internal static CRuntimeClass* pdv() => Cls("CPrepertyDlgBase", sizeof(CPrepertyDlgBase), &CPrepertyDlgBase_GetBaseClass, 0,
+        VtGetMessageMap, (long)(delegate*<CPrepertyDlgBase*, AFX_MSGMAP*>)&CPrepertyDlgBase_GetMessageMap,
         VtDoDataExchange, (long)(delegate*<CPrepertyDlgBase*, CDataExchange*, void>)&pea,
         VtCanShow, (long)(delegate*<CPrepertyDlgBase*, CNetSeal3View*, int, int>)&pei);
-    internal static AFX_MSGMAP* pec() => Map("CPrepertyDlgBase", &CDialogEx_GetThisMessageMap,
+    internal static AFX_MSGMAP* CPrepertyDlgBase_GetThisMessageMap() => Map("CPrepertyDlgBase", &CDialogEx_GetThisMessageMap,
         On(0x14, Sig_i_D, (delegate*<CPrepertyDlgBase*, CDC*, int>)&pej));
 
     /// <summary>A property page: its GetMessageMap, DoDataExchange and CanShow (0 when it has none), more in vt.</summary>
@@ -403,102 +396,102 @@ unsafe partial class Module1
     internal static CRuntimeClass* CAnhorDlg_GetThisClass() => Page("CAnhorDlg", sizeof(CAnhorDlg), &AnhorDlg_GetBaseClass,
         (long)(delegate*<CAnhorDlg*, AFX_MSGMAP*>)&AnhorDlg_GetMessageMap, (long)(delegate*<CAnhorDlg*, CDataExchange*, void>)&AnhorDlg_DoDataExchange,
         (long)(delegate*<CAnhorDlg*, CNetSeal3View*, int, int>)&AnhorDlg_CanShow);
-    internal static AFX_MSGMAP* oln() => Map("CAnhorDlg", &pec);
+    internal static AFX_MSGMAP* CAnhorDlg_GetThisMessageMap() => Map("CAnhorDlg", &CPrepertyDlgBase_GetThisMessageMap);
     internal static CRuntimeClass* CBtnDlg_GetThisClass() => Page("CBtnDlg", sizeof(CBtnDlg), &BtnDlg_GetBaseClass,
         (long)(delegate*<CBtnDlg*, AFX_MSGMAP*>)&BtnDlg_GetMessageMap, (long)(delegate*<CBtnDlg*, CDataExchange*, void>)&BtnDlg_DoDataExchange, 0,
         VtOnUpdate, (long)(delegate*<CBtnDlg*, void>)&BtnDlg_UpdateControls);
-    internal static AFX_MSGMAP* oma() => Map("CBtnDlg", &pec);
+    internal static AFX_MSGMAP* CBtnDlg_GetThisMessageMap() => Map("CBtnDlg", &CPrepertyDlgBase_GetThisMessageMap);
     internal static CRuntimeClass* CDrawModeDlg_GetThisClass() => Page("CDrawModeDlg", sizeof(CDrawModeDlg), &DrawModeDlg_GetBaseClass,
         (long)(delegate*<CDrawModeDlg*, AFX_MSGMAP*>)&DrawModeDlg_GetMessageMap, (long)(delegate*<CDrawModeDlg*, CDataExchange*, void>)&DrawModeDlg_DoDataExchange,
         (long)(delegate*<CDrawModeDlg*, CNetSeal3View*, int, int>)&DrawModeDlg_CanShow);
-    internal static AFX_MSGMAP* oml() => Map("CDrawModeDlg", &pec);
+    internal static AFX_MSGMAP* CDrawModeDlg_GetThisMessageMap() => Map("CDrawModeDlg", &CPrepertyDlgBase_GetThisMessageMap);
     internal static CRuntimeClass* CEditBoxdlg_GetThisClass() => Page("CEditBoxdlg", sizeof(CEditBoxdlg), &EditBoxdlg_GetBaseClass,
         (long)(delegate*<CEditBoxdlg*, AFX_MSGMAP*>)&EditBoxdlg_GetMessageMap, (long)(delegate*<CEditBoxdlg*, CDataExchange*, void>)&EditBoxdlg_DoDataExchange, 0);
-    internal static AFX_MSGMAP* omz() => Map("CEditBoxdlg", &pec);
+    internal static AFX_MSGMAP* CEditBoxdlg_GetThisMessageMap() => Map("CEditBoxdlg", &CPrepertyDlgBase_GetThisMessageMap);
     internal static CRuntimeClass* CEnableWeiTiaoDlg_GetThisClass() => Page("CEnableWeiTiaoDlg", sizeof(CEnableWeiTiaoDlg), &EnableWeiTiaoDlg_GetBaseClass,
         (long)(delegate*<CEnableWeiTiaoDlg*, AFX_MSGMAP*>)&EnableWeiTiaoDlg_GetMessageMap, (long)(delegate*<CEnableWeiTiaoDlg*, CDataExchange*, void>)&EnableWeiTiaoDlg_DoDataExchange, 0,
         VtOnUpdate, (long)(delegate*<CEnableWeiTiaoDlg*, void>)&EnableWeiTiaoDlg_UpdateControls);
-    internal static AFX_MSGMAP* onq() => Map("CEnableWeiTiaoDlg", &pec);
+    internal static AFX_MSGMAP* CEnableWeiTiaoDlg_GetThisMessageMap() => Map("CEnableWeiTiaoDlg", &CPrepertyDlgBase_GetThisMessageMap);
     internal static CRuntimeClass* CExtendStyleDlg_GetThisClass() => Page("CExtendStyleDlg", sizeof(CExtendStyleDlg), &ExtendStyleDlg_GetBaseClass,
         (long)(delegate*<CExtendStyleDlg*, AFX_MSGMAP*>)&ExtendStyleDlg_GetMessageMap, (long)(delegate*<CExtendStyleDlg*, CDataExchange*, void>)&ExtendStyleDlg_DoDataExchange,
         (long)(delegate*<CExtendStyleDlg*, CNetSeal3View*, int, int>)&ExtendStyleDlg_CanShow,
         VtOnInitDialog, (long)(delegate*<CExtendStyleDlg*, int>)&ExtendStyleDlg_OnInitDialog);
-    internal static AFX_MSGMAP* oog() => Map("CExtendStyleDlg", &pec);
+    internal static AFX_MSGMAP* CExtendStyleDlg_GetThisMessageMap() => Map("CExtendStyleDlg", &CPrepertyDlgBase_GetThisMessageMap);
     internal static CRuntimeClass* CFangWeiWenXianDlg_GetThisClass() => Page("CFangWeiWenXianDlg", sizeof(CFangWeiWenXianDlg), &PropertyDlg_GetBaseClass,
         (long)(delegate*<CFangWeiWenXianDlg*, AFX_MSGMAP*>)&FangWeiWenXianDlg_GetMessageMap, (long)(delegate*<CFangWeiWenXianDlg*, CDataExchange*, void>)&FangWeiWenXianDlg_DoDataExchange, 0);
-    internal static AFX_MSGMAP* oow() => Map("CFangWeiWenXianDlg", &pec);
+    internal static AFX_MSGMAP* CFangWeiWenXianDlg_GetThisMessageMap() => Map("CFangWeiWenXianDlg", &CPrepertyDlgBase_GetThisMessageMap);
     internal static CRuntimeClass* CGrapColorDlg_GetThisClass() => Page("CGrapColorDlg", sizeof(CGrapColorDlg), &GrapColorDlg_GetBaseClass,
         (long)(delegate*<CGrapColorDlg*, AFX_MSGMAP*>)&GrapColorDlg_GetMessageMap, (long)(delegate*<CGrapColorDlg*, CDataExchange*, void>)&GrapColorDlg_DoDataExchange,
         (long)(delegate*<CGrapColorDlg*, CNetSeal3View*, int, int>)&GrapColorDlg_CanShow);
-    internal static AFX_MSGMAP* opo() => Map("CGrapColorDlg", &pec);
+    internal static AFX_MSGMAP* CGrapColorDlg_GetThisMessageMap() => Map("CGrapColorDlg", &CPrepertyDlgBase_GetThisMessageMap);
     internal static CRuntimeClass* CLoadImageDlg_GetThisClass() => Page("CLoadImageDlg", sizeof(CLoadImageDlg), &LoadImageDlg_GetBaseClass,
         (long)(delegate*<CLoadImageDlg*, AFX_MSGMAP*>)&LoadImageDlg_GetMessageMap, (long)(delegate*<CLoadImageDlg*, CDataExchange*, void>)&LoadImageDlg_DoDataExchange, 0,
         VtOnUpdate, (long)(delegate*<CLoadImageDlg*, void>)&LoadImageDlg_OnUpdate);
-    internal static AFX_MSGMAP* oru() => Map("CLoadImageDlg", &pec,
+    internal static AFX_MSGMAP* CLoadImageDlg_GetThisMessageMap() => Map("CLoadImageDlg", &CPrepertyDlgBase_GetThisMessageMap,
         On(0x14, Sig_i_D, (delegate*<CLoadImageDlg*, CDC*, int>)&LoadImageDlg_OnEraseBkgnd));
     internal static CRuntimeClass* CNodePosDlg_GetThisClass() => Page("CNodePosDlg", sizeof(CNodePosDlg), &NodePosDlg_GetBaseClass,
         (long)(delegate*<CNodePosDlg*, AFX_MSGMAP*>)&NodePosDlg_GetMessageMap, (long)(delegate*<CNodePosDlg*, CDataExchange*, void>)&NodePosDlg_DoDataExchange,
         (long)(delegate*<CNodePosDlg*, CNetSeal3View*, int, int>)&NodePosDlg_CanShow);
-    internal static AFX_MSGMAP* osh() => Map("CNodePosDlg", &pec,
+    internal static AFX_MSGMAP* CNodePosDlg_GetThisMessageMap() => Map("CNodePosDlg", &CPrepertyDlgBase_GetThisMessageMap,
         On(0x111, Sig_v_v, (delegate*<CNodePosDlg*, void>)&NodePosDlg_OnComboSelChange, 1, 1007)); // CBN_SELCHANGE of the combo at 1220
     internal static CRuntimeClass* COtherSizeCut_GetThisClass() => Page("COtherSizeCut", sizeof(COtherSizeCut), &OtherSizeCut_GetBaseClass,
         (long)(delegate*<COtherSizeCut*, AFX_MSGMAP*>)&OtherSizeCut_GetMessageMap, (long)(delegate*<COtherSizeCut*, CDataExchange*, void>)&OtherSizeCut_DoDataExchange,
         (long)(delegate*<COtherSizeCut*, CNetSeal3View*, int, int>)&OtherSizeCut_CanShow);
-    internal static AFX_MSGMAP* osy() => Map("COtherSizeCut", &pec);
+    internal static AFX_MSGMAP* COtherSizeCut_GetThisMessageMap() => Map("COtherSizeCut", &CPrepertyDlgBase_GetThisMessageMap);
     internal static CRuntimeClass* COtherSizeCycle_GetThisClass() => Page("COtherSizeCycle", sizeof(COtherSizeCycle), &OtherSizeCycle_GetBaseClass,
         (long)(delegate*<COtherSizeCycle*, AFX_MSGMAP*>)&OtherSizeCycle_GetMessageMap, (long)(delegate*<COtherSizeCycle*, CDataExchange*, void>)&OtherSizeCycle_DoDataExchange,
         (long)(delegate*<COtherSizeCycle*, CNetSeal3View*, int, int>)&OtherSizeCycle_CanShow);
-    internal static AFX_MSGMAP* otl() => Map("COtherSizeCycle", &pec);
+    internal static AFX_MSGMAP* COtherSizeCycle_GetThisMessageMap() => Map("COtherSizeCycle", &CPrepertyDlgBase_GetThisMessageMap);
     internal static CRuntimeClass* COtherSizePoint_GetThisClass() => Page("COtherSizePoint", sizeof(COtherSizePoint), &OtherSizePoint_GetBaseClass,
         (long)(delegate*<COtherSizePoint*, AFX_MSGMAP*>)&OtherSizePoint_GetMessageMap, (long)(delegate*<COtherSizePoint*, CDataExchange*, void>)&OtherSizePoint_DoDataExchange,
-        (long)(delegate*<COtherSizePoint*, CNetSeal3View*, int, int>)&oub);
-    internal static AFX_MSGMAP* oua() => Map("COtherSizePoint", &pec);
-    internal static CRuntimeClass* COtherSizeTruncat_GetThisClass() => Page("COtherSizeTruncat", sizeof(COtherSizeTruncat), &oug,
-        (long)(delegate*<COtherSizeTruncat*, AFX_MSGMAP*>)&oun, (long)(delegate*<COtherSizeTruncat*, CDataExchange*, void>)&oum,
-        (long)(delegate*<COtherSizeTruncat*, CNetSeal3View*, int, int>)&oup);
-    internal static AFX_MSGMAP* ouo() => Map("COtherSizeTruncat", &pec);
-    internal static CRuntimeClass* CSeal_GetThisClass() => Page("CSeal", sizeof(CSeal), &ovq,
-        (long)(delegate*<CSeal*, AFX_MSGMAP*>)&ovx, (long)(delegate*<CSeal*, CDataExchange*, void>)&ovw,
-        (long)(delegate*<CSeal*, CNetSeal3View*, int, int>)&owa);
-    internal static AFX_MSGMAP* ovy() => Map("CSeal", &pec,
-        On(0x111, Sig_v_v, (delegate*<CSeal*, void>)&owf, 0, 0xa6f)); // BN_CLICKED of the check box at 0x850
-    internal static CRuntimeClass* CSeal2_GetThisClass() => Page("CSeal2", sizeof(CSeal2), &owg,
-        (long)(delegate*<CSeal2*, AFX_MSGMAP*>)&owq, (long)(delegate*<CSeal2*, CDataExchange*, void>)&owm,
-        (long)(delegate*<CSeal2*, CNetSeal3View*, int, int>)&owp,
-        VtOnUpdate, (long)(delegate*<CSeal2*, void>)&oxa);
-    internal static AFX_MSGMAP* owr() => Map("CSeal2", &pec,
-        On(0x14, Sig_i_D, (delegate*<CSeal2*, CDC*, int>)&oww));
-    internal static CRuntimeClass* CSizeColorDlg_GetThisClass() => Page("CSizeColorDlg", sizeof(CSizeColorDlg), &oxc,
-        (long)(delegate*<CSizeColorDlg*, AFX_MSGMAP*>)&oxj, (long)(delegate*<CSizeColorDlg*, CDataExchange*, void>)&oxi,
-        (long)(delegate*<CSizeColorDlg*, CNetSeal3View*, int, int>)&oxm);
-    internal static AFX_MSGMAP* oxk() => Map("CSizeColorDlg", &pec);
-    internal static CRuntimeClass* CSizePosDlg_GetThisClass() => Page("CSizePosDlg", sizeof(CSizePosDlg), &oxv,
-        (long)(delegate*<CSizePosDlg*, AFX_MSGMAP*>)&oyc, (long)(delegate*<CSizePosDlg*, CDataExchange*, void>)&oyb, 0);
-    internal static AFX_MSGMAP* oyd() => Map("CSizePosDlg", &pec);
-    internal static CRuntimeClass* CTieTuDlg_GetThisClass() => Page("CTieTuDlg", sizeof(CTieTuDlg), &oyo,
-        (long)(delegate*<CTieTuDlg*, AFX_MSGMAP*>)&oyv, (long)(delegate*<CTieTuDlg*, CDataExchange*, void>)&oyu, 0,
-        VtOnUpdate, (long)(delegate*<CTieTuDlg*, void>)&oza);
-    internal static AFX_MSGMAP* oyw() => Map("CTieTuDlg", &pec);
-    internal static CRuntimeClass* CWenZiPaiBanDlg_GetThisClass() => Page("CWenZiPaiBanDlg", sizeof(CWenZiPaiBanDlg), &ozm,
-        (long)(delegate*<CWenZiPaiBanDlg*, AFX_MSGMAP*>)&ozt, (long)(delegate*<CWenZiPaiBanDlg*, CDataExchange*, void>)&ozs, 0,
-        VtOnCommand, (long)(delegate*<CWenZiPaiBanDlg*, uint, int, int>)&pad);
-    internal static AFX_MSGMAP* ozu() => Map("CWenZiPaiBanDlg", &pec);
-    internal static CRuntimeClass* CWenZiWeiTiaoDlg_GetThisClass() => Page("CWenZiWeiTiaoDlg", sizeof(CWenZiWeiTiaoDlg), &pat,
-        (long)(delegate*<CWenZiWeiTiaoDlg*, AFX_MSGMAP*>)&pba, (long)(delegate*<CWenZiWeiTiaoDlg*, CDataExchange*, void>)&paz, 0);
-    internal static AFX_MSGMAP* pbb() => Map("CWenZiWeiTiaoDlg", &pec);
-    internal static CRuntimeClass* CXianFillDlg_GetThisClass() => Page("CXianFillDlg", sizeof(CXianFillDlg), &pbo,
-        (long)(delegate*<CXianFillDlg*, AFX_MSGMAP*>)&pbv, (long)(delegate*<CXianFillDlg*, CDataExchange*, void>)&pbu, 0);
-    internal static AFX_MSGMAP* pbw() => Map("CXianFillDlg", &pec);
-    internal static CRuntimeClass* CXianStyleDlg_GetThisClass() => Page("CXianStyleDlg", sizeof(CXianStyleDlg), &pcg,
-        (long)(delegate*<CXianStyleDlg*, AFX_MSGMAP*>)&pcn, (long)(delegate*<CXianStyleDlg*, CDataExchange*, void>)&pcm, 0);
-    internal static AFX_MSGMAP* pco() => Map("CXianStyleDlg", &pec);
-    internal static CRuntimeClass* CZiSizeDlg_GetThisClass() => Page("CZiSizeDlg", sizeof(CZiSizeDlg), &pct,
-        (long)(delegate*<CZiSizeDlg*, AFX_MSGMAP*>)&pda, (long)(delegate*<CZiSizeDlg*, CDataExchange*, void>)&pcz,
-        (long)(delegate*<CZiSizeDlg*, CNetSeal3View*, int, int>)&pdc);
-    internal static AFX_MSGMAP* pdb() => Map("CZiSizeDlg", &pec);
-    internal static CRuntimeClass* CZuHeSealDlg_GetThisClass() => Page("CZuHeSealDlg", sizeof(CZuHeSealDlg), &pdg,
-        (long)(delegate*<CZuHeSealDlg*, AFX_MSGMAP*>)&pdn, (long)(delegate*<CZuHeSealDlg*, CDataExchange*, void>)&pdm,
-        (long)(delegate*<CZuHeSealDlg*, CNetSeal3View*, int, int>)&pdq,
-        VtOnInitDialog, (long)(delegate*<CZuHeSealDlg*, int>)&pdt);
-    internal static AFX_MSGMAP* pdo() => Map("CZuHeSealDlg", &pec);
+        (long)(delegate*<COtherSizePoint*, CNetSeal3View*, int, int>)&OtherSizePoint_CanShow);
+    internal static AFX_MSGMAP* COtherSizePoint_GetThisMessageMap() => Map("COtherSizePoint", &CPrepertyDlgBase_GetThisMessageMap);
+    internal static CRuntimeClass* COtherSizeTruncat_GetThisClass() => Page("COtherSizeTruncat", sizeof(COtherSizeTruncat), &COtherSizeTruncat_GetBaseClass,
+        (long)(delegate*<COtherSizeTruncat*, AFX_MSGMAP*>)&COtherSizeTruncat_GetMessageMap, (long)(delegate*<COtherSizeTruncat*, CDataExchange*, void>)&COtherSizeTruncat_DoDataExchange,
+        (long)(delegate*<COtherSizeTruncat*, CNetSeal3View*, int, int>)&COtherSizeTruncat_CanShow);
+    internal static AFX_MSGMAP* COtherSizeTruncat_GetThisMessageMap() => Map("COtherSizeTruncat", &CPrepertyDlgBase_GetThisMessageMap);
+    internal static CRuntimeClass* CSeal_GetThisClass() => Page("CSeal", sizeof(CSeal), &CSeal_GetBaseClass,
+        (long)(delegate*<CSeal*, AFX_MSGMAP*>)&CSeal_GetMessageMap, (long)(delegate*<CSeal*, CDataExchange*, void>)&CSeal_DoDataExchange,
+        (long)(delegate*<CSeal*, CNetSeal3View*, int, int>)&CSeal_CanShow);
+    internal static AFX_MSGMAP* CSeal_GetThisMessageMap() => Map("CSeal", &CPrepertyDlgBase_GetThisMessageMap,
+        On(0x111, Sig_v_v, (delegate*<CSeal*, void>)&CSeal_OnClickedWeiTiaoCheck, 0, 0xa6f)); // BN_CLICKED of the check box at 0x850
+    internal static CRuntimeClass* CSeal2_GetThisClass() => Page("CSeal2", sizeof(CSeal2), &CSeal2_GetBaseClass,
+        (long)(delegate*<CSeal2*, AFX_MSGMAP*>)&CSeal2_GetMessageMap, (long)(delegate*<CSeal2*, CDataExchange*, void>)&CSeal2_DoDataExchange,
+        (long)(delegate*<CSeal2*, CNetSeal3View*, int, int>)&CSeal2_CanShow,
+        VtOnUpdate, (long)(delegate*<CSeal2*, void>)&CSeal2_OnUpdate);
+    internal static AFX_MSGMAP* CSeal2_GetThisMessageMap() => Map("CSeal2", &CPrepertyDlgBase_GetThisMessageMap,
+        On(0x14, Sig_i_D, (delegate*<CSeal2*, CDC*, int>)&CSeal2_OnEraseBkgnd));
+    internal static CRuntimeClass* CSizeColorDlg_GetThisClass() => Page("CSizeColorDlg", sizeof(CSizeColorDlg), &CSizeColorDlg_GetBaseClass,
+        (long)(delegate*<CSizeColorDlg*, AFX_MSGMAP*>)&CSizeColorDlg_GetMessageMap, (long)(delegate*<CSizeColorDlg*, CDataExchange*, void>)&CSizeColorDlg_DoDataExchange,
+        (long)(delegate*<CSizeColorDlg*, CNetSeal3View*, int, int>)&CSizeColorDlg_CanShow);
+    internal static AFX_MSGMAP* CSizeColorDlg_GetThisMessageMap() => Map("CSizeColorDlg", &CPrepertyDlgBase_GetThisMessageMap);
+    internal static CRuntimeClass* CSizePosDlg_GetThisClass() => Page("CSizePosDlg", sizeof(CSizePosDlg), &CSizePosDlg_GetBaseClass,
+        (long)(delegate*<CSizePosDlg*, AFX_MSGMAP*>)&CSizePosDlg_GetMessageMap, (long)(delegate*<CSizePosDlg*, CDataExchange*, void>)&CSizePosDlg_DoDataExchange, 0);
+    internal static AFX_MSGMAP* CSizePosDlg_GetThisMessageMap() => Map("CSizePosDlg", &CPrepertyDlgBase_GetThisMessageMap);
+    internal static CRuntimeClass* CTieTuDlg_GetThisClass() => Page("CTieTuDlg", sizeof(CTieTuDlg), &CTieTuDlg_GetBaseClass,
+        (long)(delegate*<CTieTuDlg*, AFX_MSGMAP*>)&CTieTuDlg_GetMessageMap, (long)(delegate*<CTieTuDlg*, CDataExchange*, void>)&CTieTuDlg_DoDataExchange, 0,
+        VtOnUpdate, (long)(delegate*<CTieTuDlg*, void>)&CTieTuDlg_OnUpdate);
+    internal static AFX_MSGMAP* CTieTuDlg_GetThisMessageMap() => Map("CTieTuDlg", &CPrepertyDlgBase_GetThisMessageMap);
+    internal static CRuntimeClass* CWenZiPaiBanDlg_GetThisClass() => Page("CWenZiPaiBanDlg", sizeof(CWenZiPaiBanDlg), &CWenZiPaiBanDlg_GetBaseClass,
+        (long)(delegate*<CWenZiPaiBanDlg*, AFX_MSGMAP*>)&CWenZiPaiBanDlg_GetMessageMap, (long)(delegate*<CWenZiPaiBanDlg*, CDataExchange*, void>)&CWenZiPaiBanDlg_DoDataExchange, 0,
+        VtOnCommand, (long)(delegate*<CWenZiPaiBanDlg*, uint, int, int>)&CWenZiPaiBanDlg_OnCommand);
+    internal static AFX_MSGMAP* CWenZiPaiBanDlg_GetThisMessageMap() => Map("CWenZiPaiBanDlg", &CPrepertyDlgBase_GetThisMessageMap);
+    internal static CRuntimeClass* CWenZiWeiTiaoDlg_GetThisClass() => Page("CWenZiWeiTiaoDlg", sizeof(CWenZiWeiTiaoDlg), &CWenZiWeiTiaoDlg_GetBaseClass,
+        (long)(delegate*<CWenZiWeiTiaoDlg*, AFX_MSGMAP*>)&CWenZiWeiTiaoDlg_GetMessageMap, (long)(delegate*<CWenZiWeiTiaoDlg*, CDataExchange*, void>)&CWenZiWeiTiaoDlg_DoDataExchange, 0);
+    internal static AFX_MSGMAP* CWenZiWeiTiaoDlg_GetThisMessageMap() => Map("CWenZiWeiTiaoDlg", &CPrepertyDlgBase_GetThisMessageMap);
+    internal static CRuntimeClass* CXianFillDlg_GetThisClass() => Page("CXianFillDlg", sizeof(CXianFillDlg), &CXianFillDlg_GetBaseClass,
+        (long)(delegate*<CXianFillDlg*, AFX_MSGMAP*>)&CXianFillDlg_GetMessageMap, (long)(delegate*<CXianFillDlg*, CDataExchange*, void>)&CXianFillDlg_DoDataExchange, 0);
+    internal static AFX_MSGMAP* CXianFillDlg_GetThisMessageMap() => Map("CXianFillDlg", &CPrepertyDlgBase_GetThisMessageMap);
+    internal static CRuntimeClass* CXianStyleDlg_GetThisClass() => Page("CXianStyleDlg", sizeof(CXianStyleDlg), &CXianStyleDlg_GetBaseClass,
+        (long)(delegate*<CXianStyleDlg*, AFX_MSGMAP*>)&CXianStyleDlg_GetMessageMap, (long)(delegate*<CXianStyleDlg*, CDataExchange*, void>)&CXianStyleDlg_DoDataExchange, 0);
+    internal static AFX_MSGMAP* CXianStyleDlg_GetThisMessageMap() => Map("CXianStyleDlg", &CPrepertyDlgBase_GetThisMessageMap);
+    internal static CRuntimeClass* CZiSizeDlg_GetThisClass() => Page("CZiSizeDlg", sizeof(CZiSizeDlg), &CZiSizeDlg_GetBaseClass,
+        (long)(delegate*<CZiSizeDlg*, AFX_MSGMAP*>)&CZiSizeDlg_GetMessageMap, (long)(delegate*<CZiSizeDlg*, CDataExchange*, void>)&CZiSizeDlg_DoDataExchange,
+        (long)(delegate*<CZiSizeDlg*, CNetSeal3View*, int, int>)&CZiSizeDlg_CanShow);
+    internal static AFX_MSGMAP* CZiSizeDlg_GetThisMessageMap() => Map("CZiSizeDlg", &CPrepertyDlgBase_GetThisMessageMap);
+    internal static CRuntimeClass* CZuHeSealDlg_GetThisClass() => Page("CZuHeSealDlg", sizeof(CZuHeSealDlg), &CZuHeSealDlg_GetBaseClass,
+        (long)(delegate*<CZuHeSealDlg*, AFX_MSGMAP*>)&CZuHeSealDlg_GetMessageMap, (long)(delegate*<CZuHeSealDlg*, CDataExchange*, void>)&CZuHeSealDlg_DoDataExchange,
+        (long)(delegate*<CZuHeSealDlg*, CNetSeal3View*, int, int>)&CZuHeSealDlg_CanShow,
+        VtOnInitDialog, (long)(delegate*<CZuHeSealDlg*, int>)&CZuHeSealDlg_OnInitDialog);
+    internal static AFX_MSGMAP* CZuHeSealDlg_GetThisMessageMap() => Map("CZuHeSealDlg", &CPrepertyDlgBase_GetThisMessageMap);
 }

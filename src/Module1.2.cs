@@ -27,7 +27,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* FangWeiWenXianDlg_GetMessageMap(CFangWeiWenXianDlg* a)
     {
-        AFX_MSGMAP* b = oow();
+        AFX_MSGMAP* b = CFangWeiWenXianDlg_GetThisMessageMap();
         return b;
     }
 
@@ -91,7 +91,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GrapColorDlg_GetMessageMap(CGrapColorDlg* a)
     {
-        AFX_MSGMAP* b = opo();
+        AFX_MSGMAP* b = CGrapColorDlg_GetThisMessageMap();
         return b;
     }
 
@@ -142,7 +142,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* HuaChiParamDlg_GetMessageMap(CHuaChiParamDlg* a)
     {
-        AFX_MSGMAP* b = oqf();
+        AFX_MSGMAP* b = CHuaChiParamDlg_GetThisMessageMap();
         return b;
     }
 
@@ -150,7 +150,7 @@ internal partial class Module1
     {
         // Control 2701 (offset 2476) is hidden with show flag 0 for any of the three element kinds
         // tested. Otherwise it is shown with 5 (SW_SHOW).
-        if (ryb(*(int*)((nint)a + 196), qqq()) != 0 || ryb(*(int*)((nint)a + 196), qkk()) != 0 || ryb(*(int*)((nint)a + 196), qqd()) != 0)
+        if (ryb(*(int*)((nint)a + 196), CRectangle_GetThisClass()) != 0 || ryb(*(int*)((nint)a + 196), CEllipse_GetThisClass()) != 0 || ryb(*(int*)((nint)a + 196), CPrism_GetThisClass()) != 0)
         {
             rxo((CWnd*)((nint)a + 2476), 0);
         }
@@ -180,13 +180,13 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* KeyBtn_GetBaseClass()
     {
-        CRuntimeClass* a = sik();
+        CRuntimeClass* a = CButton_GetThisClass();
         return a;
     }
 
     internal static unsafe AFX_MSGMAP* KeyBtn_GetMessageMap(CKeyBtn* a)
     {
-        AFX_MSGMAP* b = oqt();
+        AFX_MSGMAP* b = CKeyBtn_GetThisMessageMap();
         return b;
     }
 
@@ -197,8 +197,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void KeyBtn_SetKey(CKeyBtn* a, uint uIDAct, uint uIDNor, byte btyChar)
     {
-        nrv((CBitmap*)((nint)a + 116), uIDAct);
-        nrv((CBitmap*)((nint)a + 124), uIDNor);
+        CBitmap_LoadBitmap((CBitmap*)((nint)a + 116), uIDAct);
+        CBitmap_LoadBitmap((CBitmap*)((nint)a + 124), uIDNor);
         *(byte*)((nint)a + 136) = btyChar;
     }
 
@@ -209,7 +209,7 @@ internal partial class Module1
         // style bits of ordinary push buttons are zero. For example, BS_PUSHBUTTON is 0, and 0 |
         // 11 = 11. The button then draws its own bitmaps.
         Button_SetButtonStyle((CButton*)a, b | 11u, 1);
-        sht((CWnd*)a);
+        CWnd_PreSubclassWindow((CWnd*)a);
     }
 
     internal static unsafe void KeyBtn_SendKey(CKeyBtn* a)
@@ -217,7 +217,7 @@ internal partial class Module1
         // Focus is given back to the window stored at offset 132 before any input is synthesized.
         // keybd_event goes to whichever window has focus, so this call has to come first.
         // Otherwise the key would land on the keyboard dialog itself.
-        sga(*(int*)((nint)a + 132));
+        CWnd_SetFocus(*(int*)((nint)a + 132));
         // keybd_event is called twice with the same key byte: first with flags 0 (press), then
         // with flags 2 (KEYEVENTF_KEYUP). Dropping the second call would leave the key held down
         // in the target window.
@@ -232,9 +232,9 @@ internal partial class Module1
         // continues.
         if (*(byte*)((nint)a + 136) == 255)
         {
-            nyg((CWnd*)rxq((CWnd*)a), 16u, 0u, 0);
+            CWnd_PostMessage((CWnd*)rxq((CWnd*)a), 16u, 0u, 0);
         }
-        nri((CWnd*)a, nFlags, point);
+        CWnd_OnLButtonDown((CWnd*)a, nFlags, point);
     }
 
     internal static unsafe void KeyBtn_OnSetFocus(CKeyBtn* a, CWnd* pOldWnd)
@@ -243,13 +243,13 @@ internal partial class Module1
         // stored at offset 132, and SendKey uses it to send focus back. If this button gets focus
         // again, that value is overwritten. The pointer is cast to a 32-bit int, so the layout
         // assumes a 32-bit process.
-        sij((CWnd*)a, pOldWnd);
+        CWnd_OnSetFocus((CWnd*)a, pOldWnd);
         *(int*)((nint)a + 132) = (int)pOldWnd;
     }
 
     internal static unsafe CRuntimeClass* KeyBoard_GetBaseClass()
     {
-        CRuntimeClass* a = sii();
+        CRuntimeClass* a = CDialog_GetThisClass();
         return a;
     }
 
@@ -324,7 +324,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* KeyBoard_GetMessageMap(CKeyBoard* a)
     {
-        AFX_MSGMAP* b = ori();
+        AFX_MSGMAP* b = CKeyBoard_GetThisMessageMap();
         return b;
     }
 
@@ -450,7 +450,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* LoadImageDlg_GetMessageMap(CLoadImageDlg* a)
     {
-        AFX_MSGMAP* b = oru();
+        AFX_MSGMAP* b = CLoadImageDlg_GetThisMessageMap();
         return b;
     }
 
@@ -492,7 +492,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* NodePosDlg_GetMessageMap(CNodePosDlg* a)
     {
-        AFX_MSGMAP* b = osh();
+        AFX_MSGMAP* b = CNodePosDlg_GetThisMessageMap();
         return b;
     }
 
@@ -533,7 +533,7 @@ internal partial class Module1
 
         // The current selection read here is stored in b but not used afterwards.
         b = oba((CComboBox*)((nint)a + 1220));
-        mgh((CNetSeal3View*)*(int*)((nint)a + 188));
+        CNetSeal3View_EnterNodeEdit((CNetSeal3View*)*(int*)((nint)a + 188));
     }
 
     internal static unsafe int ComboBox_DeleteString(CComboBox* a, uint nIndex)
@@ -561,7 +561,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* OtherSizeCut_GetMessageMap(COtherSizeCut* a)
     {
-        AFX_MSGMAP* b = osy();
+        AFX_MSGMAP* b = COtherSizeCut_GetThisMessageMap();
         return b;
     }
 
@@ -570,7 +570,7 @@ internal partial class Module1
         int b;
 
         // Besides the base and element checks, this page applies only to page index 2.
-        if (pei((CPrepertyDlgBase*)a, pView, iPage) != 0 && *(int*)((nint)a + 196) != 0 && ryb(*(int*)((nint)a + 196), qjp()) != 0 && iPage == 2)
+        if (pei((CPrepertyDlgBase*)a, pView, iPage) != 0 && *(int*)((nint)a + 196) != 0 && ryb(*(int*)((nint)a + 196), CCutRectangle_GetThisClass()) != 0 && iPage == 2)
         {
             b = 1;
         }
@@ -598,7 +598,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* OtherSizeCycle_GetMessageMap(COtherSizeCycle* a)
     {
-        AFX_MSGMAP* b = otl();
+        AFX_MSGMAP* b = COtherSizeCycle_GetThisMessageMap();
         return b;
     }
 
@@ -606,8 +606,8 @@ internal partial class Module1
     {
         int b;
 
-        // Same rule as OtherSizeCut, with the element tested against qry() instead of qjp().
-        if (pei((CPrepertyDlgBase*)a, pView, iPage) != 0 && *(int*)((nint)a + 196) != 0 && ryb(*(int*)((nint)a + 196), qry()) != 0 && iPage == 2)
+        // Same rule as OtherSizeCut, with the element tested against CRoundRectangle_GetThisClass() instead of CCutRectangle_GetThisClass().
+        if (pei((CPrepertyDlgBase*)a, pView, iPage) != 0 && *(int*)((nint)a + 196) != 0 && ryb(*(int*)((nint)a + 196), CRoundRectangle_GetThisClass()) != 0 && iPage == 2)
         {
             b = 1;
         }
@@ -653,7 +653,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* OtherSizePoint_GetMessageMap(COtherSizePoint* a)
     {
-        AFX_MSGMAP* b = oua();
+        AFX_MSGMAP* b = COtherSizePoint_GetThisMessageMap();
         return b;
     }
 }

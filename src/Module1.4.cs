@@ -12,7 +12,7 @@ internal partial class Module1 {
         // Notifies the parent with the control ID in the low word and a zero notify code, so the
         // parent handles it like a plain button click. The state is flipped first so the parent
         // already reads the new value.
-        lvp(lvi((CWnd*)a), 273u, (ushort)(sib((CWnd*)a) & 65535), 0);
+        lvp(lvi((CWnd*)a), 273u, (ushort)(CWnd_GetDlgCtrlID((CWnd*)a) & 65535), 0);
     }
     /// <summary>
     /// The base handler runs first. Then the check-set and check-get messages are answered from the
@@ -73,7 +73,7 @@ internal partial class Module1 {
     internal static unsafe Gdiplus.Pen* Pen_Construct(Gdiplus.Pen* a, Gdiplus.Color* color, float width) {
         Gdiplus.Unit b = Gdiplus.Unit.UnitWorld;
         *(int*)a = 0;
-        *(int*)((nint)a + 4) = (int)GdipCreatePen1(ntw(color), width, b, (Gdiplus.GpPen**)a);
+        *(int*)((nint)a + 4) = (int)GdipCreatePen1(Color_GetValue(color), width, b, (Gdiplus.GpPen**)a);
         return a;
     }
     internal static unsafe Gdiplus.RectF* RectF_Construct(Gdiplus.RectF* a) {
@@ -84,7 +84,7 @@ internal partial class Module1 {
         return a;
     }
     internal static unsafe CFont* CDC_GetCurrentFont(CDC* a) {
-        CFont* b = nxu((HFONT__*)GetCurrentObject(*(HDC__**)((nint)a + 4), 6u));
+        CFont* b = CFont_FromHandle((HFONT__*)GetCurrentObject(*(HDC__**)((nint)a + 4), 6u));
         return b;
     }
     internal static unsafe Gdiplus.Status Graphics_FillPolygon(Gdiplus.Graphics* a, Gdiplus.Brush* brush, Gdiplus.PointF* points, int count, Gdiplus.FillMode fillMode) {
@@ -129,8 +129,8 @@ internal partial class Module1 {
     /// Index -1 sets the height of the selection field and index 0 the height of the list items.
     /// </summary>
     internal static unsafe void CPropStyleComBox_PreSubclassWindow(CPropStyleComBox* a) {
-        oax((CComboBox*)a, -1, 16u);
-        oax((CComboBox*)a, 0, 20u);
+        CComboBox_SetItemHeight((CComboBox*)a, -1, 16u);
+        CComboBox_SetItemHeight((CComboBox*)a, 0, 20u);
         lro((CWnd*)a, 1);
     }
     internal static unsafe void CPropStyleComBox_SetColor(CPropStyleComBox* a, uint clr) {
@@ -145,7 +145,7 @@ internal partial class Module1 {
         int b;
         if (CComboBox_GetDroppedState((CComboBox*)a) == 0) {
             if (oba((CComboBox*)a) != nSelect) {
-                b = oaz((CComboBox*)a, nSelect);
+                b = CComboBox_SetCurSel((CComboBox*)a, nSelect);
             } else {
                 b = nSelect;
             }
@@ -203,8 +203,8 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void CExportComBox_PreSubclassWindow(CExportComBox* a) {
         lro((CWnd*)a, 1);
-        oax((CComboBox*)a, -1, 16u);
-        oax((CComboBox*)a, 0, 18u);
+        CComboBox_SetItemHeight((CComboBox*)a, -1, 16u);
+        CComboBox_SetItemHeight((CComboBox*)a, 0, 18u);
         CImageList_Create((CImageList*)((nint)a + 116), 16, 14, 25u, 6, 6);
     }
     /// <summary>
@@ -262,7 +262,7 @@ internal partial class Module1 {
     internal static unsafe void CExportDlg_EnableControls(CExportDlg* a, int bEnable) {
         shd((CWnd*)((nint)a + 1388), bEnable);
         shd((CWnd*)((nint)a + 1228), bEnable);
-        qbg((CPropertyBiaoQian*)((nint)a + 560), bEnable);
+        CPropertyBiaoQian_EnableWindow((CPropertyBiaoQian*)((nint)a + 560), bEnable);
     }
     /// <summary>
     /// Copies the checkbox into the flag at offset 196. Only an exact checked state (1) counts, so
@@ -313,7 +313,7 @@ internal partial class Module1 {
     internal static unsafe void CMyPreviewView_OnMouseMove(CMyPreviewView* a, uint nFlags, CPoint point) {
         *(int*)((nint)a + 348) = 0;
         CMyPreviewView_OnSetCursor(a, (CWnd*)a, 0u, 0u);
-        mmg((CWnd*)a, nFlags, point);
+        CWnd_OnMouseMove((CWnd*)a, nFlags, point);
     }
     internal static unsafe void CRect_SetRect(CRect* a, int x1, int y1, int x2, int y2) {
         SetRect((tagRECT*)a, x1, y1, x2, y2);
@@ -460,10 +460,10 @@ internal partial class Module1 {
     /// assumes at least one point.
     /// </summary>
     internal static unsafe void CBrokenLine_AddToPath(CBrokenLine* a, Gdiplus.GraphicsPath* path) {
-        Gdiplus.Point* b = riw((CSealLineBase*)a);
+        Gdiplus.Point* b = CSealLineBase_GetPixelPoints((CSealLineBase*)a);
         int c = rjg((CSealLineBase*)a);
         GraphicsPath_AddLines(path, b, c);
-        if (riz((CSealLineBase*)a) != 0) {
+        if (CSealLineBase_IsClosed((CSealLineBase*)a) != 0) {
             GraphicsPath_AddLine(path, (Gdiplus.Point*)((nint)b + (c - 1) * 8), b);
         }
         delete((void*)b);
@@ -494,10 +494,10 @@ internal partial class Module1 {
     /// the point buffer it receives.
     /// </summary>
     internal static unsafe void CBrokenLineCharacter_AddToPath(CBrokenLineCharacter* a, Gdiplus.GraphicsPath* path) {
-        Gdiplus.Point* b = rdy((CLineCharacterBase*)a);
-        int c = reb((CLineCharacterBase*)a);
+        Gdiplus.Point* b = CLineCharacterBase_GetPixelPoints((CLineCharacterBase*)a);
+        int c = CLineCharacterBase_GetPointCount((CLineCharacterBase*)a);
         GraphicsPath_AddLines(path, b, c);
-        if (ozl((CLineCharacterBase*)a) != 0) {
+        if (CLineCharacterBase_IsClosed((CLineCharacterBase*)a) != 0) {
             GraphicsPath_AddLine(path, (Gdiplus.Point*)((nint)b + (c - 1) * 8), b);
         }
         delete((void*)b);
@@ -716,7 +716,7 @@ internal partial class Module1 {
     /// ignored without notice. Setting the current style again is also a no-op.
     /// </summary>
     internal static unsafe void CHoriVertText_SetCharStyle(CHoriVertText* a, CCharacterBase.CharStyle eCharStyle) {
-        if (eCharStyle != ozj((CCharacterBase*)a)) {
+        if (eCharStyle != CCharacterBase_GetCharStyle((CCharacterBase*)a)) {
             CCharacterBase.LanguageStyle b = ozk((CCharacterBase*)a);
             if (b != CCharacterBase.LanguageStyle.Chinese) {
                 CCharacterBase_ChangeCharStyle((CCharacterBase*)a, eCharStyle);
@@ -782,21 +782,21 @@ internal partial class Module1 {
     /// Always resyncs, even when the same bitmap is set again.
     /// </summary>
     internal static unsafe void CHuaBu_SetBitmap(CHuaBu* a, Gdiplus.Bitmap* pImage) {
-        rfj((CMapImage*)((nint)a + 48), pImage);
+        CMapImage_SetBitmap((CMapImage*)((nint)a + 48), pImage);
         CSealBase_SynchSealBaseObject((CSealBase*)a);
     }
     internal static unsafe Gdiplus.Bitmap* CHuaBu_GetBitmap(CHuaBu* a) {
-        Gdiplus.Bitmap* b = rfm((CMapImage*)((nint)a + 48));
+        Gdiplus.Bitmap* b = CMapImage_GetBitmap((CMapImage*)((nint)a + 48));
         return b;
     }
     internal static unsafe void CHuaBu_SetZuoSe(CHuaBu* a, int bZuoSe) {
-        if (rfl((CMapImage*)((nint)a + 48)) != bZuoSe) {
-            rfk((CMapImage*)((nint)a + 48), bZuoSe);
+        if (CMapImage_IsZuoSe((CMapImage*)((nint)a + 48)) != bZuoSe) {
+            CMapImage_SetZuoSe((CMapImage*)((nint)a + 48), bZuoSe);
             CSealBase_SynchSealBaseObject((CSealBase*)a);
         }
     }
     internal static unsafe int CHuaBu_IsZuoSe(CHuaBu* a) {
-        int b = rfl((CMapImage*)((nint)a + 48));
+        int b = CMapImage_IsZuoSe((CMapImage*)((nint)a + 48));
         return b;
     }
     internal static unsafe uint CHuaBu_GetImageKey(CHuaBu* a) {
@@ -814,13 +814,13 @@ internal partial class Module1 {
         *(int*)((nint)a + 44) = bWeiTiao;
     }
     internal static unsafe void CHuaBu_SetMiDu(CHuaBu* a, int iMiDu) {
-        if (rfo((CMapImage*)((nint)a + 48)) != iMiDu) {
-            rfn((CMapImage*)((nint)a + 48), iMiDu);
+        if (CMapImage_GetMiDu((CMapImage*)((nint)a + 48)) != iMiDu) {
+            CMapImage_SetMiDu((CMapImage*)((nint)a + 48), iMiDu);
             CSealBase_SynchSealBaseObject((CSealBase*)a);
         }
     }
     internal static unsafe int CHuaBu_GetMiDu(CHuaBu* a) {
-        int b = rfo((CMapImage*)((nint)a + 48));
+        int b = CMapImage_GetMiDu((CMapImage*)((nint)a + 48));
         return b;
     }
     internal static unsafe __POSITION* CHuaBu_GetWitnessHeadPosition(CHuaBu* a) {

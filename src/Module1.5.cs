@@ -123,7 +123,7 @@ internal unsafe partial class Module1
                 pNewData = (CPoint*)(sdt((uint)((newSize * 8))));
                 // The used part of the old buffer is copied before the old buffer is released
                 // below. Releasing first would copy freed memory.
-                ndl((void*)(pNewData), (uint)((newSize * 8)), *((int*)((IntPtr)a + 4)), (uint)((*((int*)((IntPtr)a + 8)) * 8)));
+                Checked_memcpy_s((void*)(pNewData), (uint)((newSize * 8)), *((int*)((IntPtr)a + 4)), (uint)((*((int*)((IntPtr)a + 8)) * 8)));
                 memset((void*)((IntPtr)pNewData + (*((int*)((IntPtr)a + 8)) * 8)), 0, (uint)((nNewSize - *((int*)((IntPtr)a + 8))) * 8));
                 for (int i = 0; i < (nNewSize - *((int*)((IntPtr)a + 8))); i++)
                 {
@@ -149,7 +149,7 @@ internal unsafe partial class Module1
     /// Returns the address of an element. An index outside 0..count-1 throws instead of returning
     /// null.
     /// </summary>
-    internal static CPoint* rfa(an* a, int nIndex)
+    internal static CPoint* PointArray_ElementAt(an* a, int nIndex)
     {
         CPoint* result = default(CPoint*);
         if (((nIndex >= 0) && (nIndex < *((int*)((IntPtr)a + 8)))))
@@ -169,7 +169,7 @@ internal unsafe partial class Module1
     /// Moves nCount CPoint elements between the archive and the buffer. A null buffer is allowed
     /// only when nCount is zero.
     /// </summary>
-    internal static void rfc(CArchive* ar, CPoint* pElements, int nCount)
+    internal static void SerializePointElements(CArchive* ar, CPoint* pElements, int nCount)
     {
         int bValid;
         uint cbWrite;
@@ -240,39 +240,39 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void rfi(CMapImage* a, uint color)
+    internal static void CMapImage_SetColor(CMapImage* a, uint color)
     {
         *((int*)((IntPtr)a + 4)) = (int)(color);
     }
 
-    internal static void rfj(CMapImage* a, Gdiplus.Bitmap* pImage)
+    internal static void CMapImage_SetBitmap(CMapImage* a, Gdiplus.Bitmap* pImage)
     {
         *((int*)((IntPtr)a + 8)) = (int)pImage;
     }
 
-    internal static void rfk(CMapImage* a, int bZuoSe)
+    internal static void CMapImage_SetZuoSe(CMapImage* a, int bZuoSe)
     {
         *((int*)((IntPtr)a + 12)) = bZuoSe;
     }
 
-    internal static int rfl(CMapImage* a)
+    internal static int CMapImage_IsZuoSe(CMapImage* a)
     {
         int result = *((int*)((IntPtr)a + 12));
         return result;
     }
 
-    internal static Gdiplus.Bitmap* rfm(CMapImage* a)
+    internal static Gdiplus.Bitmap* CMapImage_GetBitmap(CMapImage* a)
     {
         Gdiplus.Bitmap* result = (Gdiplus.Bitmap*)(*((int*)((IntPtr)a + 8)));
         return result;
     }
 
-    internal static void rfn(CMapImage* a, int iMiDu)
+    internal static void CMapImage_SetMiDu(CMapImage* a, int iMiDu)
     {
         *((int*)((IntPtr)a + 16)) = iMiDu;
     }
 
-    internal static int rfo(CMapImage* a)
+    internal static int CMapImage_GetMiDu(CMapImage* a)
     {
         int result = *((int*)((IntPtr)a + 16));
         return result;
@@ -281,7 +281,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Field order must match between the two branches: color (+4), +12, +16, then the bitmap.
     /// </summary>
-    internal static void rfr(CMapImage* a, CArchive* ar)
+    internal static void CMapImage_Serialize(CMapImage* a, CArchive* ar)
     {
         lri((CObject*)a, ar);
         if ((maz(ar) != 0))
@@ -297,7 +297,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static Gdiplus.Status rfs(Gdiplus.TextureBrush* a, Gdiplus.WrapMode wrapMode)
+    internal static Gdiplus.Status TextureBrushSetWrapMode(Gdiplus.TextureBrush* a, Gdiplus.WrapMode wrapMode)
     {
         Gdiplus.Status result = nts((Gdiplus.Brush*)a, GdipSetTextureWrapMode(*((int*)((IntPtr)a + 4)), wrapMode));
         return result;
@@ -307,7 +307,7 @@ internal unsafe partial class Module1
     /// Returns the stored status and clears it to zero, so a second call reports success until a
     /// later GDI+ call fails.
     /// </summary>
-    internal static Gdiplus.Status rft(Gdiplus.Brush* a)
+    internal static Gdiplus.Status Brush_GetLastStatus(Gdiplus.Brush* a)
     {
         Gdiplus.Status ret = (Gdiplus.Status)(*((int*)((IntPtr)a + 8)));
         *((int*)((IntPtr)a + 8)) = 0;
@@ -315,7 +315,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void rfu(Gdiplus.TextureBrush* a)
+    internal static void TextureBrushDestruct(Gdiplus.TextureBrush* a)
     {
         ntt((Gdiplus.Brush*)a);
     }
@@ -393,7 +393,7 @@ internal unsafe partial class Module1
     /// count, halves the step and applies Richardson extrapolation with factors 4^j. It stops when
     /// two successive best estimates differ by less than kum, or after 14 rows.
     /// </summary>
-    internal static double rgd(CSegment* a)
+    internal static double CSegment_CalcLength(CSegment* a)
     {
         double T_to_order_2 = 0;
         double Next;
@@ -467,7 +467,7 @@ internal unsafe partial class Module1
     /// Bisects t in [0, 1] until the length from 0 to t, as given by rgc, is within 1.0 unit of
     /// dDist.
     /// </summary>
-    internal static double rgg(CSegment* a, double dDist)
+    internal static double CSegment_GetParamAtDistance(CSegment* a, double dDist)
     {
         double ret;
         double m, min = 0.0;
@@ -498,7 +498,7 @@ internal unsafe partial class Module1
     /// Runs the empty clean-up rfy. Bit 0 of A_0 decides whether the memory is also freed. The
     /// pointer is returned either way.
     /// </summary>
-    internal static void* rgk(CSegment* a, uint A_0)
+    internal static void* CSegment_ScalarDeletingDestructor(CSegment* a, uint A_0)
     {
         rfy(a);
         if ((A_0 & 1) != 0)
@@ -514,7 +514,7 @@ internal unsafe partial class Module1
     /// Total route length, summed from each segment's cached length. It is not recomputed by
     /// integration.
     /// </summary>
-    internal static double rgl(CRoutePath* a)
+    internal static double RoutePathGetLength(CRoutePath* a)
     {
         double length = 0;
 
@@ -531,7 +531,7 @@ internal unsafe partial class Module1
     /// for the angle at the remaining distance. A distance equal to a segment's length stays in
     /// that segment. A distance past the end returns 0.
     /// </summary>
-    internal static double rgn(CRoutePath* a, double dDist)
+    internal static double RoutePathGetAngleAtDistance(CRoutePath* a, double dDist)
     {
         double dTmpDis = 0;
         double theta = 0;
@@ -555,25 +555,25 @@ internal unsafe partial class Module1
         return rgn;
     }
 
-    internal static void rgo(CRoutePath* a, double dPosDis)
+    internal static void RoutePathSetPos(CRoutePath* a, double dPosDis)
     {
         *((double*)((IntPtr)a + 24)) = dPosDis;
     }
 
-    internal static void rgp(CRoutePath* a, double dOffsetDis)
+    internal static void RoutePathOffsetPos(CRoutePath* a, double dOffsetDis)
     {
         *((double*)((IntPtr)a + 24)) = *((double*)((IntPtr)a + 24)) + dOffsetDis;
     }
 
-    internal static double rgq(CRoutePath* a)
+    internal static double RoutePathGetCurAngle(CRoutePath* a)
     {
-        double result = rgn(a, *((double*)((IntPtr)a + 24)));
+        double result = RoutePathGetAngleAtDistance(a, *((double*)((IntPtr)a + 24)));
         return result;
     }
 
-    internal static Gdiplus.PointF* rgr(CRoutePath* a, Gdiplus.PointF* pF)
+    internal static Gdiplus.PointF* RoutePathGetCurPoint(CRoutePath* a, Gdiplus.PointF* pF)
     {
-        rgm(a, pF, *((double*)((IntPtr)a + 24)));
+        RoutePathGetPointAtDistance(a, pF, *((double*)((IntPtr)a + 24)));
         Gdiplus.PointF* result = pF;
         return result;
     }
@@ -582,10 +582,10 @@ internal unsafe partial class Module1
     /// Returns 1 while the position at +24 lies before the route end. The route total is summed
     /// again on each call.
     /// </summary>
-    internal static int rgs(CRoutePath* a)
+    internal static int RoutePathIsPosBeforeEnd(CRoutePath* a)
     {
         int rgs;
-        if ((*((double*)((IntPtr)a + 24)) < rgl(a)))
+        if ((*((double*)((IntPtr)a + 24)) < RoutePathGetLength(a)))
         {
             rgs = 1;
         }
@@ -603,7 +603,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static Gdiplus.GraphicsPath* rgw(CRidge* a)
+    internal static Gdiplus.GraphicsPath* CRidge_GetPath(CRidge* a)
     {
         Gdiplus.GraphicsPath* pathTemp = (Gdiplus.GraphicsPath*)(*((int*)((IntPtr)a + 16)));
         return pathTemp;
@@ -615,7 +615,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void rhe(ak* a)
+    internal static void SegmentArray_RemoveAll(ak* a)
     {
         rhl(a, 0, -1);
     }
@@ -623,7 +623,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same bounds-checked element access as slv. Elements are 4-byte segment pointers.
     /// </summary>
-    internal static CSegment** rhf(ak* a, int nIndex)
+    internal static CSegment** SegmentArray_ElementAt(ak* a, int nIndex)
     {
         CSegment** result = default(CSegment**);
         if (((nIndex >= 0) && (nIndex < *((int*)((IntPtr)a + 8)))))
@@ -658,10 +658,10 @@ internal unsafe partial class Module1
     /// <summary>
     /// Appends by growing the array one slot at its current count, and returns that index.
     /// </summary>
-    internal static int rhg(ak* a, CSegment* newElement)
+    internal static int SegmentArray_Add(ak* a, CSegment* newElement)
     {
         int nIndex = *((int*)((IntPtr)a + 8));
-        rhm(a, nIndex, newElement);
+        SegmentArray_SetAtGrow(a, nIndex, newElement);
         int result = nIndex;
         return result;
     }
@@ -670,7 +670,7 @@ internal unsafe partial class Module1
     /// On load, the array is resized to the stored count before rhn fills it, so the buffer already
     /// holds that many slots.
     /// </summary>
-    internal static void rhi(ak* a, CArchive* pArchive)
+    internal static void SegmentArray_Serialize(ak* a, CArchive* pArchive)
     {
         lri((CObject*)a, pArchive);
         if ((maz(pArchive) != 0))
@@ -784,7 +784,7 @@ internal unsafe partial class Module1
                     AfxThrowInvalidArgException();
                 }
                 pNewData = (CSegment**)(sdt((uint)((newSize * 4))));
-                ndl((void*)(pNewData), (uint)((newSize * 4)), *((int*)((IntPtr)a + 4)), (uint)((*((int*)((IntPtr)a + 8)) * 4)));
+                Checked_memcpy_s((void*)(pNewData), (uint)((newSize * 4)), *((int*)((IntPtr)a + 4)), (uint)((*((int*)((IntPtr)a + 8)) * 4)));
                 memset((void*)((IntPtr)pNewData + (*((int*)((IntPtr)a + 8)) * 4)), 0, (uint)((nNewSize - *((int*)((IntPtr)a + 8))) * 4));
                 for (int i = 0; i < (nNewSize - *((int*)((IntPtr)a + 8))); i++)
                 {
@@ -871,25 +871,25 @@ internal unsafe partial class Module1
     /// <summary>
     /// Alpha is the top byte of the packed ARGB value.
     /// </summary>
-    internal static byte rho(Gdiplus.Color* a)
+    internal static byte Color_GetAlpha(Gdiplus.Color* a)
     {
         byte ret = (byte)((*((int*)a) >> 24));
         return ret;
     }
 
-    internal static long rhp(long* _Time)
+    internal static long CrtTime(long* _Time)
     {
         long now = _time64(_Time);
         return now;
     }
 
-    internal static Gdiplus.Status rhq(Gdiplus.Pen* a, Gdiplus.LineCap startCap, Gdiplus.LineCap endCap, Gdiplus.DashCap dashCap)
+    internal static Gdiplus.Status Pen_SetLineCap(Gdiplus.Pen* a, Gdiplus.LineCap startCap, Gdiplus.LineCap endCap, Gdiplus.DashCap dashCap)
     {
         Gdiplus.Status result = Pen_SetStatus(a, GdipSetPenLineCap197819(*((int*)a), startCap, endCap, dashCap));
         return result;
     }
 
-    internal static void rhs(Gdiplus.PathData* a)
+    internal static void PathData_Destruct(Gdiplus.PathData* a)
     {
         if (*((int*)((IntPtr)a + 4)) != 0)
         {
@@ -902,7 +902,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static Gdiplus.PathData* rht(Gdiplus.PathData* a)
+    internal static Gdiplus.PathData* PathData_Construct(Gdiplus.PathData* a)
     {
         *((int*)a) = 0;
         *((int*)((IntPtr)a + 4)) = 0;
@@ -914,7 +914,7 @@ internal unsafe partial class Module1
     /// Integer power by repeated squaring. _Y = 5 (binary 101) multiplies in _X and _X^4. _Y = 0
     /// returns 1, and a negative _Y returns the reciprocal.
     /// </summary>
-    internal static double rhu(double _X, int _Y)
+    internal static double _Pow_int(double _X, int _Y)
     {
         uint n;
         if ((_Y >= 0))
@@ -961,7 +961,7 @@ internal unsafe partial class Module1
 
     internal static double pow(double _X, int _Y)
     {
-        double result = rhu(_X, _Y);
+        double result = _Pow_int(_X, _Y);
         return result;
     }
 
@@ -969,7 +969,7 @@ internal unsafe partial class Module1
     /// Returns 1 only when the index at +4 is -1 and the one at +8 is not. -1 marks an index as
     /// unset.
     /// </summary>
-    internal static int rhz(CSealBase* a)
+    internal static int CSealBase_HasSecondIndexOnly(CSealBase* a)
     {
         int bRet;
         if (((*((int*)((IntPtr)a + 4))) == -1)
@@ -989,7 +989,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Returns 1 when either index is set, that is, not -1.
     /// </summary>
-    internal static int ria(CSealBase* a)
+    internal static int CSealBase_HasAnyIndex(CSealBase* a)
     {
         int ria;
         if (((*((int*)((IntPtr)a + 4))) != -1)
@@ -1005,28 +1005,28 @@ internal unsafe partial class Module1
         return ria;
     }
 
-    internal static void rib(CSealBase* a, int index)
+    internal static void CSealBase_SetFirstIndex(CSealBase* a, int index)
     {
         *((int*)((IntPtr)a + 4)) = index;
     }
 
-    internal static void ric(CSealBase* a, int index)
+    internal static void CSealBase_SetSecondIndex(CSealBase* a, int index)
     {
         *((int*)((IntPtr)a + 8)) = index;
     }
 
-    internal static CPoint* rif(CSealBase* a, CPoint* cpRal)
+    internal static CPoint* CSealBase_GetCenterPoint(CSealBase* a, CPoint* cpRal)
     {
-        mmt((CRect*)((IntPtr)a + 12), cpRal);
+        CRect_CenterPoint((CRect*)((IntPtr)a + 12), cpRal);
         CPoint* result = cpRal;
         return result;
     }
 
-    internal static void rih(CSealBase* a)
+    internal static void CSealBase_SynchSealBaseObject(CSealBase* a)
     {
         if (*((int*)((IntPtr)a + 28 + 4)) != 0)
         {
-            scy((CGdiObject*)((IntPtr)a + 28));
+            CGdiObject_DeleteObject((CGdiObject*)((IntPtr)a + 28));
             *((int*)((IntPtr)a + 28 + 4)) = 0;
         }
     }
@@ -1035,9 +1035,9 @@ internal unsafe partial class Module1
     /// Version 0 streams carry only the rectangle and the +36 flag. Later versions add the two
     /// indices. Save and load must keep this field order.
     /// </summary>
-    internal static void rii(CSealBase* a, CArchive* ar)
+    internal static void CSealBase_Serialize(CSealBase* a, CArchive* ar)
     {
-        uint nVersion = sjt(ar);
+        uint nVersion = CArchive_GetObjectSchema(ar);
         if ((maz(ar) != 0))
         {
             if (nVersion == 0)
@@ -1075,13 +1075,13 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int rik(CSealBase* a)
+    internal static int CSealBase_IsLocked(CSealBase* a)
     {
         int result = *((int*)((IntPtr)a + 36));
         return result;
     }
 
-    internal static void ril(CSealBase* a, int bLocked)
+    internal static void CSealBase_SetLocked(CSealBase* a, int bLocked)
     {
         if (*((int*)((IntPtr)a + 36)) != bLocked)
         {
@@ -1106,13 +1106,13 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static CRuntimeClass* riq()
+    internal static CRuntimeClass* CSealLineBase_GetBaseClass()
     {
         CRuntimeClass* result = sar();
         return result;
     }
 
-    internal static int rix(CSealLineBase* a)
+    internal static int CSealLineBase_GetCurIndex(CSealLineBase* a)
     {
         int result = *((int*)((IntPtr)a + 52));
         return result;
@@ -1121,15 +1121,15 @@ internal unsafe partial class Module1
     /// <summary>
     /// An index at or beyond the point count is ignored, and the current index is kept.
     /// </summary>
-    internal static void riy(CSealLineBase* a, int iCurIndex)
+    internal static void CSealLineBase_SetCurIndex(CSealLineBase* a, int iCurIndex)
     {
-        if ((iCurIndex < req((an*)((IntPtr)a + 56))))
+        if ((iCurIndex < PointArray_GetSize((an*)((IntPtr)a + 56))))
         {
             *((int*)((IntPtr)a + 52)) = iCurIndex;
         }
     }
 
-    internal static int riz(CSealLineBase* a)
+    internal static int CSealLineBase_IsClosed(CSealLineBase* a)
     {
         int result = *((int*)((IntPtr)a + 48));
         return result;
@@ -1137,50 +1137,50 @@ internal unsafe partial class Module1
 
     internal static int rjg(CSealLineBase* a)
     {
-        int result = req((an*)((IntPtr)a + 56));
+        int result = PointArray_GetSize((an*)((IntPtr)a + 56));
         return result;
     }
 
-    internal static void rjl(CSealLineBase* a)
+    internal static void CSealLineBase_ResetPath(CSealLineBase* a)
     {
         GraphicsPath_Reset((Gdiplus.GraphicsPath*)((IntPtr)a + 76));
         rde((CItemBase*)(a));
     }
 
-    internal static void rjo(an* a)
+    internal static void PointArray_RemoveAll(an* a)
     {
         rez(a, 0, -1);
     }
 
-    internal static CPoint* slu(an* a, int nIndex)
+    internal static CPoint* PointArray_Item(an* a, int nIndex)
     {
-        CPoint* result = rfa(a, nIndex);
+        CPoint* result = PointArray_ElementAt(a, nIndex);
         return result;
     }
 
-    internal static void rjr(CCharSizeAnchor* a)
+    internal static void CCharSizeAnchor_Destruct(CCharSizeAnchor* a)
     {
-        rmg((CKuangAnchorBase*)(a));
+        CKuangAnchorBase_Destruct((CKuangAnchorBase*)(a));
     }
 
     /// <summary>
     /// Colors, size and rectangle are all set before rmj runs with the dc.
     /// </summary>
-    internal static void rjs(CCharSizeAnchor* a, CRect rcLog, CDC* dc, uint clrActi, uint clrNor, int iDevSize)
+    internal static void CCharSizeAnchor_DrawRect(CCharSizeAnchor* a, CRect rcLog, CDC* dc, uint clrActi, uint clrNor, int iDevSize)
     {
-        rml((CKuangAnchorBase*)(a), clrNor, clrActi);
-        rmm((CKuangAnchorBase*)(a), iDevSize);
-        rmi((CKuangAnchorBase*)(a), rcLog);
+        CKuangAnchorBase_SetColor((CKuangAnchorBase*)(a), clrNor, clrActi);
+        CKuangAnchorBase_SetDevSize((CKuangAnchorBase*)(a), iDevSize);
+        CKuangAnchorBase_SetRect((CKuangAnchorBase*)(a), rcLog);
         rmj((CKuangAnchorBase*)(a), dc);
     }
 
     /// <summary>
-    /// Remaps rmo's hit code r: r of 2 or 6 becomes 0, r of 3..5 drops by 1, and r of 7..8 drops by
+    /// Remaps CKuangAnchorBase_HitTest's hit code r: r of 2 or 6 becomes 0, r of 3..5 drops by 1, and r of 7..8 drops by
     /// 2. Any other code is returned unchanged.
     /// </summary>
-    internal static int rju(CCharSizeAnchor* a, CPoint ptLog)
+    internal static int CCharSizeAnchor_HitTest(CCharSizeAnchor* a, CPoint ptLog)
     {
-        int result = rmo((CKuangAnchorBase*)(a), ptLog);
+        int result = CKuangAnchorBase_HitTest((CKuangAnchorBase*)(a), ptLog);
         int iHit = result;
         iHit = (iHit - 2);
         switch (iHit)
@@ -1205,14 +1205,14 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static CRect* rjv(CCharSizeAnchor* a, CRect* b, CPoint ptLog)
+    internal static CRect* CCharSizeAnchor_GetDragRect(CCharSizeAnchor* a, CRect* b, CPoint ptLog)
     {
-        rmk((CKuangAnchorBase*)(a), b, ptLog);
+        CKuangAnchorBase_GetDragRect((CKuangAnchorBase*)(a), b, ptLog);
         CRect* result = b;
         return result;
     }
 
-    internal static void rka(CItemAnchor* a)
+    internal static void CItemAnchor_Reset(CItemAnchor* a)
     {
         *((int*)((IntPtr)a + 172)) = 0;
         *((int*)((IntPtr)a + 104)) = 0;
@@ -1220,10 +1220,10 @@ internal unsafe partial class Module1
         *((int*)((IntPtr)a + 108)) = 0;
         *((int*)((IntPtr)a + 112)) = 0;
         *((int*)((IntPtr)a + 116)) = 0;
-        rlq((ap*)((IntPtr)a + 84));
+        AnchorArray_RemoveAll((ap*)((IntPtr)a + 84));
     }
 
-    internal static void rkd(CItemAnchor* a, CItemBase* pItem, CPoint ptCent, CDC* dc)
+    internal static void CItemAnchor_AttachItem(CItemAnchor* a, CItemBase* pItem, CPoint ptCent, CDC* dc)
     {
         *((int*)((IntPtr)a + 104)) = (int)pItem;
         uint clrActi;
@@ -1231,12 +1231,12 @@ internal unsafe partial class Module1
         // states.
         uint clrNor = 12583024;
         clrActi = 12583024;
-        rml((CKuangAnchorBase*)(a), clrNor, clrActi);
-        rmm((CKuangAnchorBase*)(a), 8);
-        rkb(a, ptCent, dc);
+        CKuangAnchorBase_SetColor((CKuangAnchorBase*)(a), clrNor, clrActi);
+        CKuangAnchorBase_SetDevSize((CKuangAnchorBase*)(a), 8);
+        CItemAnchor_PlaceAt(a, ptCent, dc);
     }
 
-    internal static int rkg(CItemAnchor* a)
+    internal static int CItemAnchor_IsImageItem(CItemAnchor* a)
     {
         int rkg;
         if ((ryb(*((int*)((IntPtr)a + 104)), qnu()) != 0))
@@ -1252,13 +1252,13 @@ internal unsafe partial class Module1
         return rkg;
     }
 
-    internal static void rkn(CItemAnchor* a, CDC* dc, CSize szChar)
+    internal static void CItemAnchor_SetCharSize(CItemAnchor* a, CDC* dc, CSize szChar)
     {
-        rjt((CCharSizeAnchor*)((IntPtr)a + 64), szChar);
+        CCharSizeAnchor_SetCharSize((CCharSizeAnchor*)((IntPtr)a + 64), szChar);
         rmj((CKuangAnchorBase*)((IntPtr)a + 64), dc);
     }
 
-    internal static void rko(CItemAnchor* a, CSize szNew, CNetSeal3View* pView)
+    internal static void CItemAnchor_SetItemSize(CItemAnchor* a, CSize szNew, CNetSeal3View* pView)
     {
         // The resize is bracketed by rwy calls with codes 3 and 4 on the same item, before and
         // after SealAfx_SetSize.
@@ -1267,7 +1267,7 @@ internal unsafe partial class Module1
         rwy((CDocument*)(lrs(pView)), 0, 4, *((int*)((IntPtr)a + 104)));
     }
 
-    internal static int rkr(CItemAnchor* a, CNetSeal3View* pView, CDC* dc, int index)
+    internal static int CItemAnchor_RemoveAnchor(CItemAnchor* a, CNetSeal3View* pView, CDC* dc, int index)
     {
         int rkr;
         // An out-of-range index returns 0 and changes nothing.
@@ -1278,7 +1278,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            rlu((ap*)((IntPtr)a + 84), index, 1);
+            AnchorArray_RemoveAt((ap*)((IntPtr)a + 84), index, 1);
             rky(a, dc, pView);
             rkr = 1;
         }
@@ -1286,14 +1286,14 @@ internal unsafe partial class Module1
         return rkr;
     }
 
-    internal static CRect* rks(CItemAnchor* a, CRect* b)
+    internal static CRect* CItemAnchor_GetRect(CItemAnchor* a, CRect* b)
     {
-        rmn((CKuangAnchorBase*)(a), b);
+        CKuangAnchorBase_GetRect((CKuangAnchorBase*)(a), b);
         CRect* result = b;
         return result;
     }
 
-    internal static void rkw(CItemAnchor* a, CDC* dc)
+    internal static void CItemAnchor_Draw(CItemAnchor* a, CDC* dc)
     {
         // The flags at +108 and +112 decide whether the two frame anchors are drawn. The single
         // anchor at +20 is always drawn.
@@ -1302,7 +1302,7 @@ internal unsafe partial class Module1
             rmj((CKuangAnchorBase*)(a), dc);
         }
 
-        ptb((CSingleAnchorBase*)((IntPtr)a + 20), dc);
+        CSingleAnchorBase_Draw((CSingleAnchorBase*)((IntPtr)a + 20), dc);
         if (*((int*)((IntPtr)a + 112)) != 0)
         {
             rmj((CKuangAnchorBase*)((IntPtr)a + 64), dc);
@@ -1316,7 +1316,7 @@ internal unsafe partial class Module1
         {
             for (int i = 0; i < rlo((ap*)((IntPtr)a + 84)); i += 1)
             {
-                ptb((CSingleAnchorBase*)rls((ap*)((IntPtr)a + 84), i), dc);
+                CSingleAnchorBase_Draw((CSingleAnchorBase*)AnchorArray_ElementAt((ap*)((IntPtr)a + 84), i), dc);
             }
         }
     }
@@ -1330,7 +1330,7 @@ internal unsafe partial class Module1
         {
             for (int i = 0; i < rlo((ap*)((IntPtr)a + 84)); i += 1)
             {
-                ptd((CSingleAnchorBase*)slw((ap*)((IntPtr)a + 84), i), dc, pView);
+                CSingleAnchorBase_Redraw((CSingleAnchorBase*)AnchorArray_Item((ap*)((IntPtr)a + 84), i), dc, pView);
             }
         }
     }

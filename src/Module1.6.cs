@@ -9,43 +9,43 @@ unsafe partial class Module1
     internal static CNetSeal3Doc* lrs(int view) => lrs((CNetSeal3View*)view);
 
     /// <summary>Leaves a running node edit (window state 3); any other state is kept.</summary>
-    internal static void mcj(CNetSeal3View* a)
+    internal static void CNetSeal3View_EndNodeEdit(CNetSeal3View* a)
     {
         if (a->m_nWindowState == 3) { a->m_nWindowState = 0; lro((CWnd*)a, 1); }
     }
 
     /// <summary>Before node editing starts, the tracking frame gives way to the node marks.</summary>
-    internal static void miz(CNetSeal3View* a)
+    internal static void CNetSeal3View_ClearTrackRect(CNetSeal3View* a)
     {
-        mlf(&a->m_TrackRect);
+        CRect_SetRectEmpty(&a->m_TrackRect);
     }
 
     /// <summary>Starts node editing of pObj: it becomes the active item; bRedraw redraws the view.</summary>
-    internal static void mgj(CNetSeal3View* a, CObject* pObj, int bRedraw)
+    internal static void CNetSeal3View_BeginNodeEdit(CNetSeal3View* a, CObject* pObj, int bRedraw)
     {
-        mhz(a, null, (CItemBase*)pObj);
+        CNetSeal3View_SetActZi(a, null, (CItemBase*)pObj);
         if (bRedraw != 0) lro((CWnd*)a, 1);
     }
 
     /// <summary>Copies the selection onto the document's clipboard (mke then deletes it: a cut).</summary>
-    internal static void mkf(CNetSeal3View* a)
+    internal static void CNetSeal3View_CopySelection(CNetSeal3View* a)
     {
-        lzi(lrs(a), mbr(&a->m_actSeal));
+        CNetSeal3Doc_Copy(lrs(a), CSelectedObj_GetList(&a->m_actSeal));
     }
 
     /// <summary>Deletes the selection: its items leave the document, the selection and tracking frame are cleared.</summary>
-    internal static void mhn(CNetSeal3View* a)
+    internal static void CNetSeal3View_DeleteSelection(CNetSeal3View* a)
     {
-        CObList* list = mbr(&a->m_actSeal);
-        if (mnu(list) != 0) return;
+        CObList* list = CSelectedObj_GetList(&a->m_actSeal);
+        if (CObList_IsEmpty(list) != 0) return;
         if (a->m_pActZi != null && CObList_Find(list, (CObject*)a->m_pActZi) != null) a->m_pActZi = null;
         DocTakeOut(lrs(a), list);
-        pse(&a->m_actSeal, null);
-        mlf(&a->m_TrackRect);
+        CSelectedObj_SetObject(&a->m_actSeal, null);
+        CRect_SetRectEmpty(&a->m_TrackRect);
     }
 
     /// <summary>The frame keeps the cursor's last device point (for its position display) and redraws.</summary>
-    internal static void lqw(CChildFrame* a, CPoint ptDev)
+    internal static void CChildFrame_SetCursorPoint(CChildFrame* a, CPoint ptDev)
     {
         a->m_ptCursor = ptDev;
         lro((CWnd*)a, 0);
@@ -55,29 +55,29 @@ unsafe partial class Module1
     // A record holds the edited object, the place and size of the edited state in it, copies of that
     // state from before (old) and after (new) the edit (arena memory), and the seal to resync.
 
-    internal static void ppl(int recordCtrl, CEditRecord* pRecord)
+    internal static void CRecordCtrl_AddRecord(int recordCtrl, CEditRecord* pRecord)
     {
         var c = (CRecordCtrl*)recordCtrl;
         // A new edit drops the records that could still be redone. Every edit record's destructor
-        // (peq…pkj) only runs the base cleanup, so ppe stands for them all.
+        // (CEditLineStyle_Destruct…CEditRingTextDefAngle_Destruct) only runs the base cleanup, so ppe stands for them all.
         for (int i = c->m_nPos; i < c->m_nCount; i++)
         {
             var r = (CEditRecord*)*(int*)slv((ak*)c, i);
             ppe(r);
             delete(r);
         }
-        sfc(&c->m_records, c->m_nPos, -1);
-        c->m_nPos = nsd(&c->m_records, pRecord) + 1;
+        CPtrArray_SetSize(&c->m_records, c->m_nPos, -1);
+        c->m_nPos = CPtrArray_Add(&c->m_records, pRecord) + 1;
     }
 
     /// <summary>Undo: the last done record puts its old state back.</summary>
-    internal static void ppo(CRecordCtrl* a)
+    internal static void CRecordCtrl_Undo(CRecordCtrl* a)
     {
         if (a->m_nPos > 0) EditRecordApply(a, (CEditRecord*)*(int*)slv((ak*)a, --a->m_nPos), 0);
     }
 
     /// <summary>Redo: the next undone record puts its new state back.</summary>
-    internal static void ppp(CRecordCtrl* a)
+    internal static void CRecordCtrl_Redo(CRecordCtrl* a)
     {
         if (a->m_nPos < a->m_nCount) EditRecordApply(a, (CEditRecord*)*(int*)slv((ak*)a, a->m_nPos++), 1);
     }
@@ -95,7 +95,7 @@ unsafe partial class Module1
         var src = (byte*)(bNew != 0 ? r->m_pNew : r->m_pOld);
         var dst = (byte*)r->m_pTarget + r->m_nOffset;
         for (int i = 0; i < r->m_nSize; i++) dst[i] = src[i];
-        if (r->m_pSeal != 0) rih((CSealBase*)r->m_pSeal);
+        if (r->m_pSeal != 0) CSealBase_SynchSealBaseObject((CSealBase*)r->m_pSeal);
         // The record control sits in the view at +0xe0: its document redraws the object (hint 4).
         var doc = lrs((CNetSeal3View*)((byte*)c - 0xe0));
         if (doc != null) rwy((CDocument*)doc, 0, 4, (CObject*)r->m_pTarget);
@@ -103,20 +103,20 @@ unsafe partial class Module1
 
     // ---- the selection (CSelectedObj): the list of selected objects at +0 ----
 
-    internal static CObList* mbr(CSelectedObj* a) => (CObList*)a;
+    internal static CObList* CSelectedObj_GetList(CSelectedObj* a) => (CObList*)a;
 
-    internal static int pru(CSelectedObj* a) => ((CObList*)a)->m_nCount;
+    internal static int CSelectedObj_GetCount(CSelectedObj* a) => ((CObList*)a)->m_nCount;
 
     /// <summary>The selected object (the first one), seal or item; null when nothing is selected.</summary>
-    internal static CObject* prz(CSelectedObj* a) => ((CObList*)a)->m_nCount != 0 ? *CObList_GetHead((CObList*)a) : null;
+    internal static CObject* CSelectedObj_GetObject(CSelectedObj* a) => ((CObList*)a)->m_nCount != 0 ? *CObList_GetHead((CObList*)a) : null;
 
-    internal static CObject* prz(int a) => prz((CSelectedObj*)a);
+    internal static CObject* CSelectedObj_GetObject(int a) => CSelectedObj_GetObject((CSelectedObj*)a);
 
     /// <summary>The selected item (the selected object as an item).</summary>
-    internal static CItemBase* psa(CSelectedObj* a) => (CItemBase*)prz(a);
+    internal static CItemBase* psa(CSelectedObj* a) => (CItemBase*)CSelectedObj_GetObject(a);
 
     /// <summary>Selects pObj alone; null clears the selection.</summary>
-    internal static void pse(CSelectedObj* a, CObject* pObj)
+    internal static void CSelectedObj_SetObject(CSelectedObj* a, CObject* pObj)
     {
         CObList_RemoveAll((CObList*)a);
         if (pObj != null) CObList_AddTail((CObList*)a, pObj);
@@ -125,16 +125,16 @@ unsafe partial class Module1
     // ---- the document: its clipboard and its canvas seal m_actSeal (items at CHuaBu+68) ----
 
     /// <summary>Copy: the document's clipboard holds the listed objects.</summary>
-    internal static void lzi(CNetSeal3Doc* a, CObList* list)
+    internal static void CNetSeal3Doc_Copy(CNetSeal3Doc* a, CObList* list)
     {
         CObList_RemoveAll(&a->m_clipboard);
         for (var pos = CObList_GetHeadPosition(list); pos != null;) CObList_AddTail(&a->m_clipboard, *CObList_GetNext(list, &pos));
     }
 
     /// <summary>Cut: the listed objects go onto the clipboard and out of the document.</summary>
-    internal static void lzh(CNetSeal3Doc* a, CObList* list)
+    internal static void CNetSeal3Doc_Cut(CNetSeal3Doc* a, CObList* list)
     {
-        lzi(a, list);
+        CNetSeal3Doc_Copy(a, list);
         DocTakeOut(a, list);
     }
 
@@ -147,7 +147,7 @@ unsafe partial class Module1
             var at = CObList_Find(items, *CObList_GetNext(list, &pos));
             if (at != null) CObList_RemoveAt(items, at);
         }
-        rih((CSealBase*)&a->m_actSeal);
+        CSealBase_SynchSealBaseObject((CSealBase*)&a->m_actSeal);
         rwy((CDocument*)a, 0, 0, (CObject*)null);
     }
 
@@ -160,30 +160,29 @@ unsafe partial class Module1
         return a;
     }
 
-    /// <summary>CSealBaseO::Serialize: position and view, then the CSealBase part (as muc does).</summary>
-    internal static void mzl(CSealBaseO* a, CArchive* ar)
+    /// <summary>CSealBaseO::Serialize: position and view, then the CSealBase part (as CHuXSeal_Serialize does).</summary>
+    internal static void CSealBaseO_Serialize(CSealBaseO* a, CArchive* ar)
     {
-        if (muf(ar) != 0) sli(sli(ar, &a->m_position), &a->m_view);
+        if (CArchive_IsLoading(ar) != 0) sli(sli(ar, &a->m_position), &a->m_view);
         else slg(slg(ar, a->m_position), a->m_view);
-        rii((CSealBase*)a, ar);
+        CSealBase_Serialize((CSealBase*)a, ar);
     }
 
     /// <summary>The seal's selection mark: a focus frame round its rect (+12), XOR, so drawing it again erases it.</summary>
-    internal static void rim(CSealBase* a, CDC* dc)
+    internal static void CSealBase_DrawSelectMark(CSealBase* a, CDC* dc)
     {
-        mmi(dc, (tagRECT*)((byte*)a + 12));
+        CDC_DrawFocusRect(dc, (tagRECT*)((byte*)a + 12));
     }
 
     /// <summary>After a change the seal drops its cached drawing object (+28), so the next draw rebuilds it.</summary>
-    internal static void CSealBase_SynchSealBaseObject(CSealBase* a) => rih(a);
 
     /// <summary>Sets an item's size (cx, cy) in the fields its class keeps it in, then resyncs it.</summary>
     internal static int SealAfx_SetSize(int item, CSize size)
     {
         int h, w;
         if (ryb(item, qnu()) != 0) { h = 40; w = 44; }                           // CImageItem
-        else if (ryb(item, qzq()) != 0 || ryb(item, rdt()) != 0) { h = 92; w = 96; } // characters
-        else if (ryb(item, qth()) != 0 || ryb(item, rah()) != 0) { h = 48; w = 52; } // star, edge shapes
+        else if (ryb(item, CCommonText_GetThisClass()) != 0 || ryb(item, rdt()) != 0) { h = 92; w = 96; } // characters
+        else if (ryb(item, CStar_GetThisClass()) != 0 || ryb(item, rah()) != 0) { h = 48; w = 52; } // star, edge shapes
         else return 0;
         *(int*)(item + h) = size.cy;
         *(int*)(item + w) = size.cx;
@@ -196,19 +195,19 @@ unsafe partial class Module1
 
     // ---- items (CItemBase: +4 owner seal, +8 colour, +12/+16 centre; CLineBase adds +36..+47) ----
 
-    internal static uint rci(CItemBase* a) => *(uint*)((byte*)a + 8);
+    internal static uint CItemBase_GetColor(CItemBase* a) => *(uint*)((byte*)a + 8);
 
     /// <summary>SetColor: a real change, or bForce, stores the colour and resyncs the item.</summary>
-    internal static void rck(CItemBase* a, uint clr, int bForce)
+    internal static void CItemBase_SetColor(CItemBase* a, uint clr, int bForce)
     {
-        if (bForce == 0 && rci(a) == clr) return;
+        if (bForce == 0 && CItemBase_GetColor(a) == clr) return;
         *(uint*)((byte*)a + 8) = clr;
         rde(a);
     }
 
-    internal static int rct(CItemBase* a) => *(int*)((byte*)a + 12);
+    internal static int CItemBase_GetCenterX(CItemBase* a) => *(int*)((byte*)a + 12);
 
-    internal static int rcv(CItemBase* a) => *(int*)((byte*)a + 16);
+    internal static int CItemBase_GetCenterY(CItemBase* a) => *(int*)((byte*)a + 16);
 
     internal static CHuaBu* rdd(CItemBase* a) => (CHuaBu*)*(int*)((byte*)a + 4);
 
@@ -218,29 +217,29 @@ unsafe partial class Module1
     internal static void rde(CItemBase* a)
     {
         var seal = rdd(a);
-        if (seal != null) rih((CSealBase*)seal);
+        if (seal != null) CSealBase_SynchSealBaseObject((CSealBase*)seal);
     }
 
     /// <summary>CItemBase::Serialize: the owner seal (as an object reference), the colour, the centre and the rest up to +36.</summary>
-    internal static void rdf(CItemBase* a, CArchive* ar)
+    internal static void CItemBase_Serialize(CItemBase* a, CArchive* ar)
     {
         lri((CObject*)a, ar);
         if (maz(ar) != 0) CArchive_WriteObject(ar, (CObject*)*(int*)((byte*)a + 4));
-        else *(int*)((byte*)a + 4) = sdn(ar, qmb());
+        else *(int*)((byte*)a + 4) = sdn(ar, CHuaBu_GetThisClass());
         ArInts(ar, (byte*)a, 8, 36);
     }
 
     /// <summary>CLineBase::Serialize: the item part, then the line's fields +36..+47.</summary>
-    internal static void rdj(CLineBase* a, CArchive* ar)
+    internal static void CLineBase_Serialize(CLineBase* a, CArchive* ar)
     {
-        rdf((CItemBase*)a, ar);
+        CItemBase_Serialize((CItemBase*)a, ar);
         ArInts(ar, (byte*)a, 36, 48);
     }
 
     /// <summary>CHasEdgeStyleGraph::Serialize: the line part, then the shape's fields +48..+119 (edge style at +56).</summary>
     internal static void rbk(CHasEdgeStyleGraph* a, CArchive* ar)
     {
-        rdj((CLineBase*)a, ar);
+        CLineBase_Serialize((CLineBase*)a, ar);
         ArInts(ar, (byte*)a, 48, 120);
     }
 
@@ -252,7 +251,7 @@ unsafe partial class Module1
     internal static void CCommonText_Serialize(CCommonText* a, CArchive* ar)
     {
         var p = (byte*)a;
-        rdj((CLineBase*)a, ar);
+        CLineBase_Serialize((CLineBase*)a, ar);
         ArInts(ar, p, 48, 68);
         var strs = (CStringArray*)(p + 68);
         if (maz(ar) != 0)
@@ -261,7 +260,7 @@ unsafe partial class Module1
             slg(ar, n);
             for (int i = 0; i < n; i++)
             {
-                char* s = rxc((ATL.cv*)StringArray_GetAt(strs, i));
+                char* s = CSimpleStringT_GetString((ATL.cv*)StringArray_GetAt(strs, i));
                 int len = 0;
                 while (s[len] != 0) len++;
                 slg(ar, len);
@@ -278,17 +277,17 @@ unsafe partial class Module1
                 sli(ar, &len);
                 var s = (char*)ArenaAlloc((len + 1) * 2);
                 ndk(ar, s, (uint)(len * 2));
-                sci(strs, i, s);
+                StringArray_SetAtGrow(strs, i, s);
                 ArenaFree(s);
             }
         }
         ArInts(ar, p, 92, 116);
-        rhb((CRidge*)(p + 156), ar);
+        CRidge_Serialize((CRidge*)(p + 156), ar);
         ArInts(ar, p, 176, 196);
     }
 
     /// <summary>CRidge::Serialize: two ints, the colour (ARGB) and two bytes; the cached path (+16) is not stored.</summary>
-    internal static void rhb(CRidge* a, CArchive* ar)
+    internal static void CRidge_Serialize(CRidge* a, CArchive* ar)
     {
         var p = (byte*)a;
         ArInts(ar, p, 0, 12);
@@ -296,7 +295,7 @@ unsafe partial class Module1
     }
 
     /// <summary>CCharInfo::operator=: the whole glyph record after the object slot.</summary>
-    internal static CCharInfo* qyz(CCharInfo* a, CCharInfo* src)
+    internal static CCharInfo* CCharInfo_Assign(CCharInfo* a, CCharInfo* src)
     {
         for (int i = 4; i < sizeof(CCharInfo); i++) ((byte*)a)[i] = ((byte*)src)[i];
         return a;
@@ -337,7 +336,7 @@ unsafe partial class Module1
         ndk(ar, bits, (uint)(w * h * 4));
         GdipCreateBitmapFromScan0(w, h, w * 4, PixelFormat32bppARGB, bits, &img);
         var bmp = (Gdiplus.Image*)ArenaAlloc(sizeof(Gdiplus.Bitmap));
-        mma(bmp, (Gdiplus.GpImage*)img);
+        Image_SetNativeImage(bmp, (Gdiplus.GpImage*)img);
         return (int)bmp;
     }
 

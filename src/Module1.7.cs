@@ -4,7 +4,7 @@ internal unsafe partial class Module1
     // ---- segments and route paths ----
 
     /// <summary>
-    /// Arc length of the segment over [t0, t1]: the Romberg integration of the speed rgb that rgd
+    /// Arc length of the segment over [t0, t1]: the Romberg integration of the speed rgb that CSegment_CalcLength
     /// does over [0, 1], with the same kum tolerance and 14-row cap.
     /// </summary>
     internal static double rgc(CSegment* a, double t0, double t1)
@@ -42,16 +42,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Point at dDist along the route: the segment holding it is found as rgn does (a distance equal to
-    /// a segment's length stays in it), the parameter there by rgg. Past the end the result is left as it is.
+    /// Point at dDist along the route: the segment holding it is found as RoutePathGetAngleAtDistance does (a distance equal to
+    /// a segment's length stays in it), the parameter there by CSegment_GetParamAtDistance. Past the end the result is left as it is.
     /// </summary>
-    internal static void rgm(CRoutePath* a, Gdiplus.PointF* pF, double dDist)
+    internal static void RoutePathGetPointAtDistance(CRoutePath* a, Gdiplus.PointF* pF, double dDist)
     {
         for (int i = 0, c = rhd((ak*)a); i < c; i++)
         {
             var seg = (CSegment*)*(int*)slv((ak*)a, i);
             double len = rge(seg);
-            if (dDist <= len) { SegPoint(seg, rgg(seg, dDist), (float*)pF); return; }
+            if (dDist <= len) { SegPoint(seg, CSegment_GetParamAtDistance(seg, dDist), (float*)pF); return; }
             dDist -= len;
         }
     }
@@ -59,11 +59,11 @@ internal unsafe partial class Module1
     // ---- ring text: one word's glyphs laid along the route from its current position ----
 
     // Rule type 0: the lower arc, run from left to right; the glyphs stand on the route, tops to the centre.
-    internal static Gdiplus.GraphicsPath* qrt(CRingText* a, CWord* pWord, Gdiplus.Graphics* pg, Gdiplus.Brush* br, CRoutePath* pRoute, Gdiplus.FontFamily* pFontfamily) =>
+    internal static Gdiplus.GraphicsPath* RingTextWordPathStanding(CRingText* a, CWord* pWord, Gdiplus.Graphics* pg, Gdiplus.Brush* br, CRoutePath* pRoute, Gdiplus.FontFamily* pFontfamily) =>
         RingWord(a, pWord, pg, br, pRoute, pFontfamily, false);
 
     // Other rule types: the upper arc, run clockwise; the glyphs hang from the route, tops outwards.
-    internal static Gdiplus.GraphicsPath* qru(CRingText* a, CWord* pWord, Gdiplus.Graphics* pg, Gdiplus.Brush* br, CRoutePath* pRoute, Gdiplus.FontFamily* pFontfamily) =>
+    internal static Gdiplus.GraphicsPath* RingTextWordPathHanging(CRingText* a, CWord* pWord, Gdiplus.Graphics* pg, Gdiplus.Brush* br, CRoutePath* pRoute, Gdiplus.FontFamily* pFontfamily) =>
         RingWord(a, pWord, pg, br, pRoute, pFontfamily, true);
 
     /// <summary>
@@ -82,18 +82,18 @@ internal unsafe partial class Module1
         var path = (Gdiplus.GraphicsPath*)GdipAlloc(8);
         GdipCreatePath(Gdiplus.FillMode.FillModeAlternate, path);
         Gdiplus.StringFormat fmt;
-        ntb(&fmt, 0x5000, 0); // NoWrap | NoClip
-        nsz(&fmt, Gdiplus.StringAlignment.StringAlignmentCenter);
+        StringFormat_Construct(&fmt, 0x5000, 0); // NoWrap | NoClip
+        StringFormat_SetAlignment(&fmt, Gdiplus.StringAlignment.StringAlignmentCenter);
         var cell = new Gdiplus.RectF { X = -cx / 2, Y = hang ? 0 : -cy, Width = cx, Height = cy };
         CCharInfo info;
         Gdiplus.PointF pt, prev = default;
         double ang = 0, prevAng = 0;
         for (int i = 0, n = WordGetLength(pWord); i < n; i++)
         {
-            rgp(pRoute, cx / 2);
+            RoutePathOffsetPos(pRoute, cx / 2);
             pt = default;
-            rgr(pRoute, &pt);
-            ang = rgq(pRoute);
+            RoutePathGetCurPoint(pRoute, &pt);
+            ang = RoutePathGetCurAngle(pRoute);
             if (i > 0) // from the previous glyph's frame into this one's
             {
                 double c = cos(ang), s = sin(ang), vx = prev.X - pt.X, vy = prev.Y - pt.Y;
@@ -104,10 +104,10 @@ internal unsafe partial class Module1
             nns(path, GdipAddPathString(*(int*)path, &code, 1, *(int*)pFontfamily, style, cy, &cell, *(int*)&fmt));
             prev = pt;
             prevAng = ang;
-            rgp(pRoute, cx / 2);
+            RoutePathOffsetPos(pRoute, cx / 2);
         }
         PathTurn(path, ang, prev.X, prev.Y);
-        nta(&fmt);
+        StringFormat_Destruct(&fmt);
         if (pg != null && br != null) Graphics_FillPath(pg, br, path);
         return path;
     }
@@ -126,18 +126,18 @@ internal unsafe partial class Module1
 
     static Gdiplus.Point* PixelPoints(an* pts)
     {
-        int n = req(pts);
+        int n = PointArray_GetSize(pts);
         var b = (Gdiplus.Point*)OperatorNewArray((uint)(n * 8));
-        for (int i = 0; i < n; i++) b[i] = *(Gdiplus.Point*)rfa(pts, i);
+        for (int i = 0; i < n; i++) b[i] = *(Gdiplus.Point*)PointArray_ElementAt(pts, i);
         return b;
     }
 
-    internal static Gdiplus.Point* riw(CSealLineBase* a) => PixelPoints((an*)((nint)a + 56));
+    internal static Gdiplus.Point* CSealLineBase_GetPixelPoints(CSealLineBase* a) => PixelPoints((an*)((nint)a + 56));
 
     // A line character keeps its points in the CPoint array at +192 (m_points).
-    internal static Gdiplus.Point* rdy(CLineCharacterBase* a) => PixelPoints(&a->m_points);
+    internal static Gdiplus.Point* CLineCharacterBase_GetPixelPoints(CLineCharacterBase* a) => PixelPoints(&a->m_points);
 
-    internal static int reb(CLineCharacterBase* a) => req(&a->m_points);
+    internal static int CLineCharacterBase_GetPointCount(CLineCharacterBase* a) => PointArray_GetSize(&a->m_points);
 
     // ---- anchors ----
     // A frame anchor (CKuangAnchorBase) keeps eight handles, single anchors numbered clockwise from the
@@ -153,13 +153,13 @@ internal unsafe partial class Module1
     }
 
     /// <summary>~CKuangAnchorBase: frees the handles.</summary>
-    internal static void rmg(CKuangAnchorBase* a)
+    internal static void CKuangAnchorBase_Destruct(CKuangAnchorBase* a)
     {
         ArenaFree((void*)a->m_pHandles);
         a->m_pHandles = 0;
     }
 
-    internal static void rmi(CKuangAnchorBase* a, CRect rcLog)
+    internal static void CKuangAnchorBase_SetRect(CKuangAnchorBase* a, CRect rcLog)
     {
         var h = Handles(a);
         for (int i = 0; i < 8; i++)
@@ -169,19 +169,19 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static CRect* rmn(CKuangAnchorBase* a, CRect* b)
+    internal static CRect* CKuangAnchorBase_GetRect(CKuangAnchorBase* a, CRect* b)
     {
         var h = Handles(a);
-        return lrn(b, h[0].m_x, h[0].m_y, h[4].m_x, h[4].m_y);
+        return CRect_Construct(b, h[0].m_x, h[0].m_y, h[4].m_x, h[4].m_y);
     }
 
-    internal static void rml(CKuangAnchorBase* a, uint clrNor, uint clrActi)
+    internal static void CKuangAnchorBase_SetColor(CKuangAnchorBase* a, uint clrNor, uint clrActi)
     {
         var h = Handles(a);
         for (int i = 0; i < 8; i++) { h[i].m_clrNor = clrNor; h[i].m_clrActi = clrActi; }
     }
 
-    internal static void rmm(CKuangAnchorBase* a, int iDevSize)
+    internal static void CKuangAnchorBase_SetDevSize(CKuangAnchorBase* a, int iDevSize)
     {
         var h = Handles(a);
         for (int i = 0; i < 8; i++) h[i].m_iDevSize = iDevSize;
@@ -192,15 +192,15 @@ internal unsafe partial class Module1
     {
         var h = Handles(a);
         CRect rc;
-        mme(rmn(a, &rc));
+        CRect_NormalizeRect(CKuangAnchorBase_GetRect(a, &rc));
         var brush = CreateSolidBrush(h[0].m_clrNor);
         FrameRect(dc->m_hDC, (tagRECT*)&rc, brush);
         DeleteObject(brush);
-        for (int i = 0; i < 8; i++) ptb(h + i, dc);
+        for (int i = 0; i < 8; i++) CSingleAnchorBase_Draw(h + i, dc);
     }
 
-    /// <summary>HitTest: the handle (as last drawn) under ptLog, 0 if none; it becomes the active handle that a drag (rmk) moves.</summary>
-    internal static int rmo(CKuangAnchorBase* a, CPoint ptLog)
+    /// <summary>HitTest: the handle (as last drawn) under ptLog, 0 if none; it becomes the active handle that a drag (CKuangAnchorBase_GetDragRect) moves.</summary>
+    internal static int CKuangAnchorBase_HitTest(CKuangAnchorBase* a, CPoint ptLog)
     {
         var h = Handles(a);
         a->m_iHit = 0;
@@ -211,9 +211,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The frame rect with the edges of the active handle moved to ptLog (unchanged if none is active).</summary>
-    internal static CRect* rmk(CKuangAnchorBase* a, CRect* b, CPoint ptLog)
+    internal static CRect* CKuangAnchorBase_GetDragRect(CKuangAnchorBase* a, CRect* b, CPoint ptLog)
     {
-        rmn(a, b);
+        CKuangAnchorBase_GetRect(a, b);
         int i = a->m_iHit - 1;
         if (i < 0) return b;
         if (kx[i] == 0) b->left = ptLog.x; else if (kx[i] == 2) b->right = ptLog.x;
@@ -222,20 +222,20 @@ internal unsafe partial class Module1
     }
 
     /// <summary>CCharSizeAnchor: the frame takes the character size about its centre.</summary>
-    internal static void rjt(CCharSizeAnchor* a, CSize szChar)
+    internal static void CCharSizeAnchor_SetCharSize(CCharSizeAnchor* a, CSize szChar)
     {
         CRect rc;
         CPoint c;
-        mmt(rmn((CKuangAnchorBase*)a, &rc), &c);
+        CRect_CenterPoint(CKuangAnchorBase_GetRect((CKuangAnchorBase*)a, &rc), &c);
         int x = c.x - szChar.cx / 2, y = c.y - szChar.cy / 2;
-        rmi((CKuangAnchorBase*)a, *lrn(&rc, x, y, x + szChar.cx, y + szChar.cy));
+        CKuangAnchorBase_SetRect((CKuangAnchorBase*)a, *CRect_Construct(&rc, x, y, x + szChar.cx, y + szChar.cy));
     }
 
     /// <summary>
     /// CItemAnchor: the centre anchor (+20) goes to ptCent in the frame's colours and size, both frames
     /// (this one and the character-size frame at +64) are centred on it with their sizes kept, and all is drawn.
     /// </summary>
-    internal static void rkb(CItemAnchor* a, CPoint ptCent, CDC* dc)
+    internal static void CItemAnchor_PlaceAt(CItemAnchor* a, CPoint ptCent, CDC* dc)
     {
         var c = (CSingleAnchorBase*)((nint)a + 20);
         *c = *Handles((CKuangAnchorBase*)a);
@@ -245,36 +245,36 @@ internal unsafe partial class Module1
             var f = (CKuangAnchorBase*)((nint)a + off);
             CRect rc;
             CPoint m;
-            mmt(rmn(f, &rc), &m);
-            pem(&rc, rc.left + ptCent.x - m.x, rc.top + ptCent.y - m.y);
-            rmi(f, rc);
+            CRect_CenterPoint(CKuangAnchorBase_GetRect(f, &rc), &m);
+            CRect_MoveToXY(&rc, rc.left + ptCent.x - m.x, rc.top + ptCent.y - m.y);
+            CKuangAnchorBase_SetRect(f, rc);
         }
-        rkw(a, dc);
+        CItemAnchor_Draw(a, dc);
     }
 
     /// <summary>
     /// Draw: a square of iDevSize device pixels about the point, in the active or normal colour. Its
     /// logical rect is kept for hit tests.
     /// </summary>
-    internal static void ptb(CSingleAnchorBase* a, CDC* dc)
+    internal static void CSingleAnchorBase_Draw(CSingleAnchorBase* a, CDC* dc)
     {
         var p = new tagPOINT { x = a->m_x, y = a->m_y };
-        mmn(dc, &p, 1);
+        CDC_LPtoDP(dc, &p, 1);
         int s = a->m_iDevSize, l = p.x - s / 2, t = p.y - s / 2;
-        lrn((CRect*)&a->m_rcLog, l, t, l + s, t + s);
-        mmh(dc, &a->m_rcLog);
-        mme((CRect*)&a->m_rcLog);
+        CRect_Construct((CRect*)&a->m_rcLog, l, t, l + s, t + s);
+        CDC_DPtoLP(dc, &a->m_rcLog);
+        CRect_NormalizeRect((CRect*)&a->m_rcLog);
         var brush = CreateSolidBrush(a->m_bActive != 0 ? a->m_clrActi : a->m_clrNor);
         FillRect(dc->m_hDC, &a->m_rcLog, brush);
         DeleteObject(brush);
     }
 
     /// <summary>Update in the view: the area last drawn is invalidated there, then the anchor is drawn as it is now.</summary>
-    internal static void ptd(CSingleAnchorBase* a, CDC* dc, CNetSeal3View* pView)
+    internal static void CSingleAnchorBase_Redraw(CSingleAnchorBase* a, CDC* dc, CNetSeal3View* pView)
     {
         tagRECT r = a->m_rcLog;
-        mmn(dc, &r);
-        mmf((CWnd*)pView, &r, 1);
-        ptb(a, dc);
+        CDC_LPtoDP(dc, &r);
+        CWnd_InvalidateRect((CWnd*)pView, &r, 1);
+        CSingleAnchorBase_Draw(a, dc);
     }
 }

@@ -14,14 +14,14 @@ internal unsafe partial class Module1
     // keyboard, 0x9c window that had the focus, 0xa0 prefixes shown, 0xb0 HMENU of the open popup,
     // 0xb4 alpha image list, 0xdc command ids of its images, 0xf0 draw style, 0xf4 prefixes kept,
     // 0xf8 active. There is no modal menu loop here: a popup is "open" while 0xb0 holds its menu
-    // and its button is pressed; meanwhile the message-filter hook (eby, nwn) hands the menu's
-    // input (CallMsgFilter, MSGF_MENU) to nwo for the bar in ebz.
+    // and its button is pressed; meanwhile the message-filter hook (eby, CMenuBar_MsgFilterHook) hands the menu's
+    // input (CallMsgFilter, MSGF_MENU) to CMenuBar_OnMenuInput for the bar in ebz.
 
     /// <summary>Command id of button i (TB_GETBUTTON), -1 when there is none.</summary>
     static int MenuBarCmd(CMenuBar* a, int i)
     {
         var b = (_TBBUTTON*)H8Tmp;
-        return obc((CToolBarCtrl*)a, i, b) != 0 ? b->idCommand : -1;
+        return CToolBarCtrl_GetButton((CToolBarCtrl*)a, i, b) != 0 ? b->idCommand : -1;
     }
 
     /// <summary>Ends the open popup: its button comes up and the hook is taken away.</summary>
@@ -44,26 +44,26 @@ internal unsafe partial class Module1
     /// is kept at 0xb0 and the WH_MSGFILTER hook is set for this bar until the popup ends. An item
     /// with no popup is a command: it is posted to the frame as WM_COMMAND instead.
     /// </summary>
-    internal static void nwm(CMenuBar* a, int nIndex, CPoint ptPos)
+    internal static void CMenuBar_TrackPopup(CMenuBar* a, int nIndex, CPoint ptPos)
     {
         int byKey = *(int*)((nint)a + 0x98);
         if (*(int*)((nint)a + 0xb0) != 0) MenuBarEndPopup(a);
         if (nIndex < 0 || nIndex >= *(int*)((nint)a + 0x88)) return;
         *(int*)((nint)a + 0x8c) = nIndex;
-        nyf((CToolBarCtrl*)a, nIndex);
+        CToolBarCtrl_SetHotItem((CToolBarCtrl*)a, nIndex);
         var menu = *(CMenu**)((nint)a + 120);
-        CMenu* sub = nyl(menu, nIndex);
+        CMenu* sub = CMenu_GetSubMenu(menu, nIndex);
         if (sub == null || *(int*)((nint)sub + 4) == 0)
         {
             *(int*)((nint)a + 0x98) = 0;
-            nyg((CWnd*)rxq((CWnd*)a), 0x111, GetMenuItemID(*(int*)((nint)menu + 4), nIndex) & 0xffff, 0);
+            CWnd_PostMessage((CWnd*)rxq((CWnd*)a), 0x111, GetMenuItemID(*(int*)((nint)menu + 4), nIndex) & 0xffff, 0);
             return;
         }
         nyh((CToolBarCtrl*)a, MenuBarCmd(a, nIndex), 1);
         *(int*)((nint)a + 0xb0) = *(int*)((nint)sub + 4);
         *(int*)((nint)a + 0x98) = byKey;
         ebz = a;
-        eby = SetWindowsHookExW(-1, &nwn, 0, GetCurrentThreadId());
+        eby = SetWindowsHookExW(-1, &CMenuBar_MsgFilterHook, 0, GetCurrentThreadId());
     }
 
     /// <summary>Opens the popup of the current item (0x8c) below its button.</summary>
@@ -72,18 +72,18 @@ internal unsafe partial class Module1
         int i = *(int*)((nint)a + 0x8c);
         var rc = (tagRECT*)(H8Tmp + 32);
         SetRectEmpty(rc);
-        nvl((CToolBarCtrl*)a, i, rc);
+        CToolBarCtrl_GetItemRect((CToolBarCtrl*)a, i, rc);
         CPoint pt;
-        nwm(a, i, *lvk(&pt, rc->left, rc->bottom));
+        CMenuBar_TrackPopup(a, i, *lvk(&pt, rc->left, rc->bottom));
     }
 
     /// <summary>
     /// The hook's filter while a popup is open; 1 eats the message. Escape ends the popup and leaves
-    /// its item hot; Left and Right open the neighbouring item (wrapping, through nws) as from the
+    /// its item hot; Left and Right open the neighbouring item (wrapping, through CMenuBar_OnOpenCurrentItem) as from the
     /// keyboard. The mouse over another button opens that one; a click on the open item's button
     /// ends the popup; a click off the buttons ends it and goes on.
     /// </summary>
-    internal static int nwo(CMenuBar* a, tagMSG* pMsg)
+    internal static int CMenuBar_OnMenuInput(CMenuBar* a, tagMSG* pMsg)
     {
         uint message = pMsg->message, key = pMsg->wParam;
         int cur = *(int*)((nint)a + 0x8c);
@@ -92,7 +92,7 @@ internal unsafe partial class Module1
             if (key == 27)
             {
                 MenuBarEndPopup(a);
-                nyf((CToolBarCtrl*)a, cur);
+                CToolBarCtrl_SetHotItem((CToolBarCtrl*)a, cur);
                 return 1;
             }
             if (key == 37 || key == 39)
@@ -100,7 +100,7 @@ internal unsafe partial class Module1
                 MenuBarEndPopup(a);
                 *(int*)((nint)a + 0x8c) = key == 37 ? cur - 1 : cur + 1;
                 *(int*)((nint)a + 0x98) = 1;
-                nws(a, 0, 0);
+                CMenuBar_OnOpenCurrentItem(a, 0, 0);
                 return 1;
             }
             return 0;
@@ -110,7 +110,7 @@ internal unsafe partial class Module1
         var pt = (tagPOINT*)(H8Tmp + 48);
         *pt = pMsg->pt;
         nyk((CWnd*)a, pt);
-        int hit = nyi((CToolBarCtrl*)a, pt);
+        int hit = CToolBarCtrl_HitTest((CToolBarCtrl*)a, pt);
         if (hit >= 0 && hit < *(int*)((nint)a + 0x88))
         {
             if (hit != cur)
@@ -142,8 +142,8 @@ internal unsafe partial class Module1
         {
             int old = *(int*)((nint)a + 0x9c);
             *(int*)((nint)a + 0x9c) = 0;
-            if (old != 0) sga(old);
-            nyf((CToolBarCtrl*)a, -1);
+            if (old != 0) CWnd_SetFocus(old);
+            CToolBarCtrl_SetHotItem((CToolBarCtrl*)a, -1);
             nxf(a, 0);
             return;
         }
@@ -151,17 +151,17 @@ internal unsafe partial class Module1
         if (focus == null || *(int*)((nint)focus + 32) != *(int*)((nint)a + 32))
         {
             *(int*)((nint)a + 0x9c) = (int)(nint)focus;
-            sga((int)(nint)a);
+            CWnd_SetFocus((int)(nint)a);
         }
         *(int*)((nint)a + 0x8c) = n;
-        nyf((CToolBarCtrl*)a, n);
+        CToolBarCtrl_SetHotItem((CToolBarCtrl*)a, n);
     }
 
     /// <summary>
     /// Mnemonic: the button whose text underlines nChar (TB_MAPACCELERATORW, then
     /// TB_COMMANDTOINDEX) opens as from the keyboard; 1 when one matched.
     /// </summary>
-    internal static int nwv(CMenuBar* a, uint nChar)
+    internal static int CMenuBar_OpenByMnemonic(CMenuBar* a, uint nChar)
     {
         var id = (uint*)(H8Tmp + 56);
         *id = 0;
@@ -178,13 +178,13 @@ internal unsafe partial class Module1
     static int MenuBarImage(CMenuBar* a, uint id)
     {
         var ids = (CUIntArray*)((nint)a + 0xdc);
-        for (int i = 0; i < nxs(ids); i++)
-            if (*nxq(ids, i) == id) return i;
+        for (int i = 0; i < CUIntArray_GetSize(ids); i++)
+            if (*CUIntArray_ElementAt(ids, i) == id) return i;
         return -1;
     }
 
     /// <summary>
-    /// A popup item of the menu bar, drawn flat (nxj) or classic (nxk): menu colour; a separator
+    /// A popup item of the menu bar, drawn flat (CMenuBar_DrawItemFlat) or classic (CMenuBar_DrawItemClassic): menu colour; a separator
     /// (id 0) is an etched line. Flat: a face-coloured icon column, a selected enabled item filled
     /// with the highlight and framed dark, a checked item's icon box framed with the highlight.
     /// Classic: the text part highlighted; a checked item without an image gets the dithered check
@@ -239,7 +239,7 @@ internal unsafe partial class Module1
         }
         if (image >= 0)
         {
-            int list = (int)(nint)nvu((CAlphaImageList*)((nint)a + 0xb4), off ? 2 : sel ? 1 : 0), cx = 16, cy = 16;
+            int list = (int)(nint)CAlphaImageList_GetImageList((CAlphaImageList*)((nint)a + 0xb4), off ? 2 : sel ? 1 : 0), cx = 16, cy = 16;
             ImageList_GetIconSize(list, &cx, &cy);
             ImageList_Draw(list, image, hdc, (box->left + box->right - cx) / 2, (box->top + box->bottom - cy) / 2, 1);
         }
@@ -254,21 +254,21 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Flat owner-draw of a popup item (flag 0xf0 set); see MenuBarDrawItem.</summary>
-    internal static void nxj(CMenuBar* a, tagDRAWITEMSTRUCT* lpDrawItemStruct) => MenuBarDrawItem(a, lpDrawItemStruct, true);
+    internal static void CMenuBar_DrawItemFlat(CMenuBar* a, tagDRAWITEMSTRUCT* lpDrawItemStruct) => MenuBarDrawItem(a, lpDrawItemStruct, true);
 
     /// <summary>Classic owner-draw of a popup item (flag 0xf0 clear); see MenuBarDrawItem.</summary>
-    internal static void nxk(CMenuBar* a, tagDRAWITEMSTRUCT* lpDrawItemStruct) => MenuBarDrawItem(a, lpDrawItemStruct, false);
+    internal static void CMenuBar_DrawItemClassic(CMenuBar* a, tagDRAWITEMSTRUCT* lpDrawItemStruct) => MenuBarDrawItem(a, lpDrawItemStruct, false);
 
     /// <summary>
     /// Loads bitmap nID (square images as high as the bitmap, side by side) and makes from it the
-    /// three lists at 4, 12 and 20 (normal, hot, disabled; handles at 8, 16, 24 for nvu). 1 when
+    /// three lists at 4, 12 and 20 (normal, hot, disabled; handles at 8, 16, 24 for CAlphaImageList_GetImageList). 1 when
     /// the bitmap loaded.
     /// </summary>
-    internal static int nvs(CAlphaImageList* a, uint nID)
+    internal static int CAlphaImageList_Create(CAlphaImageList* a, uint nID)
     {
         var bmp = (CBitmap*)(H8Tmp + 64);
         var bm = (int*)(H8Tmp + 96);
-        if (nrv(bmp, nID) == 0) return 0;
+        if (CBitmap_LoadBitmap(bmp, nID) == 0) return 0;
         bm[1] = bm[2] = 0;
         GetObjectW(mmx((CGdiObject*)bmp), 24, bm);
         int cy = bm[2], n = cy > 0 ? bm[1] / cy : 0;
@@ -278,7 +278,7 @@ internal unsafe partial class Module1
             CImageList_Create(list, cy, cy, 0x20, n, 0);
             ImageList_Add(*(int*)((nint)list + 4), (HBITMAP__*)mmx((CGdiObject*)bmp), null);
         }
-        scy((CGdiObject*)bmp);
+        CGdiObject_DeleteObject((CGdiObject*)bmp);
         return 1;
     }
 
@@ -289,27 +289,27 @@ internal unsafe partial class Module1
     /// Re-layout after a resize: the three caption buttons of the menu control (at 228) go to the
     /// right end of the bar, square, 4 pixels lower than the bar, 2 apart, then are repainted.
     /// </summary>
-    internal static void ocw(CMyToolBarInMenu* a)
+    internal static void ToolBarInMenu_RecalcLayout(CMyToolBarInMenu* a)
     {
         var control = *(CMenuControl**)((nint)a + 228);
         if (control == null) return;
         var rc = (tagRECT*)(H8Tmp + 32);
         SetRectEmpty(rc);
-        lvl((CWnd*)a, rc);
+        CWnd_GetWindowRect((CWnd*)a, rc);
         int width = rc->right - rc->left, size = rc->bottom - rc->top - 4;
         for (int i = 0; i < 3; i++)
         {
             int x = width - (3 - i) * (size + 2);
             CRect_SetRect((CRect*)((nint)control + 8 + i * 16), x, 2, x + size, 2 + size);
         }
-        ocf(control);
+        MenuControl_Repaint(control);
     }
 
     /// <summary>
     /// Repaints the three caption buttons in the owner (RDW_INVALIDATE | RDW_ERASE | RDW_UPDATENOW
     /// on each rect) while they are shown; the hot button at 4 is kept.
     /// </summary>
-    internal static void ocf(CMenuControl* a)
+    internal static void MenuControl_Repaint(CMenuControl* a)
     {
         if (*(int*)((nint)a + 64) == 0) return;
         CWnd* owner = *(CWnd**)((nint)a + 68);
@@ -326,12 +326,12 @@ internal unsafe partial class Module1
     /// rows less the visible height, 0 when all fit (the wheel handler clamps to it). A position
     /// past it is pulled back.
     /// </summary>
-    internal static void ogb(CImgListBase* a)
+    internal static void ImgListBase_RecalcLayout(CImgListBase* a)
     {
         var rc = (tagRECT*)(H8Tmp + 32);
         SetRectEmpty(rc);
-        lvl((CWnd*)a, rc);
-        int height = ImgListBase_GetItemHeight(a), count = nse((CImageList*)((nint)a + 116));
+        CWnd_GetWindowRect((CWnd*)a, rc);
+        int height = ImgListBase_GetItemHeight(a), count = CImageList_GetImageCount((CImageList*)((nint)a + 116));
         int perRow = Math.Max(1, (rc->right - rc->left) / height);
         int rows = (count + perRow - 1) / perRow;
         int max = Math.Max(0, rows * height - (rc->bottom - rc->top));
@@ -341,32 +341,32 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Refresh after the list style changed: back to the top, no hot item, re-laid out, repainted.</summary>
-    internal static void ogk(CImgListBase* a)
+    internal static void ImgListBase_Refresh(CImgListBase* a)
     {
         *(int*)((nint)a + 128) = -1;
         *(int*)((nint)a + 140) = 0;
-        ogb(a);
+        ImgListBase_RecalcLayout(a);
         lro((CWnd*)a, 1);
     }
 
     /// <summary>CMinImgList::SetListStyle: keeps the style at 124 and refreshes the list.</summary>
-    internal static void oiu(CMinImgList* a, CImgListBase.LIST lstStyle)
+    internal static void CMinImgList_SetListStyle(CMinImgList* a, CImgListBase.LIST lstStyle)
     {
         *(int*)((nint)a + 124) = (int)lstStyle;
-        ogk((CImgListBase*)a);
+        ImgListBase_Refresh((CImgListBase*)a);
     }
 
     // ---- controls ----
 
     /// <summary>CPropertyCheck::SetCheck: the state the control keeps at 116, then a repaint.</summary>
-    internal static void qce(CPropertyCheck* a, int bCheck)
+    internal static void CPropertyCheck_SetCheck(CPropertyCheck* a, int bCheck)
     {
         *(int*)((nint)a + 116) = bCheck;
         lro((CWnd*)a, 1);
     }
 
     /// <summary>CPropertyBiaoQian::EnableWindow: the label is enabled or greyed, then repainted.</summary>
-    internal static void qbg(CPropertyBiaoQian* a, int bEnable)
+    internal static void CPropertyBiaoQian_EnableWindow(CPropertyBiaoQian* a, int bEnable)
     {
         shd((CWnd*)a, bEnable);
         lro((CWnd*)a, 1);
@@ -402,7 +402,7 @@ internal unsafe partial class Module1
     /// 4 bytes each): each page that may show for the view and page is updated and shown, the rest
     /// hidden. The pending flag at 0xd4 is cleared.
     /// </summary>
-    internal static void ovj(CProperMainDlg* a)
+    internal static void CProperMainDlg_UpdatePages(CProperMainDlg* a)
     {
         *(int*)((nint)a + 0xd4) = 0;
         var view = (CNetSeal3View*)(nint)(*(int*)((nint)a + 216));
@@ -424,10 +424,10 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// CSeal2's update of its controls (as UpdateData): 0 puts the page's data into its controls
-    /// through its DoDataExchange, nonzero takes it back. Its update handler (oxa) passes 0.
+    /// through its DoDataExchange, nonzero takes it back. Its update handler (CSeal2_OnUpdate) passes 0.
     /// </summary>
-    internal static void oxb(CSeal2* a, int bSaveAndValidate) => sid((CWnd*)a, bSaveAndValidate);
+    internal static void CSeal2_UpdateData(CSeal2* a, int bSaveAndValidate) => CWnd_UpdateData((CWnd*)a, bSaveAndValidate);
 
-    /// <summary>CTieTuDlg's update of its controls, as oxb (oza passes 0).</summary>
-    internal static void ozf(CTieTuDlg* a, int bSaveAndValidate) => sid((CWnd*)a, bSaveAndValidate);
+    /// <summary>CTieTuDlg's update of its controls, as CSeal2_UpdateData (CTieTuDlg_OnUpdate passes 0).</summary>
+    internal static void CTieTuDlg_UpdateData(CTieTuDlg* a, int bSaveAndValidate) => CWnd_UpdateData((CWnd*)a, bSaveAndValidate);
 }

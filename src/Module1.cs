@@ -32,7 +32,7 @@ internal partial class Module1
         }
         // The repaint runs on every call, hit or miss, so a button that just stopped being hot is
         // redrawn as normal.
-        ocf(control);
+        MenuControl_Repaint(control);
         return *(int*)((nint)control + 4) >= 0 ? 1 : 0;
     }
 
@@ -50,7 +50,7 @@ internal partial class Module1
         {
             return 0;
         }
-        CMDIChildWnd* child = rwn(frame, 0);
+        CMDIChildWnd* child = CMDIFrameWnd_MDIGetActive(frame, 0);
         if (child == null)
         {
             return 0;
@@ -87,14 +87,14 @@ internal partial class Module1
         // Passes the event to the default handler first, then refreshes the menu control so that
         // no button is left drawn hot.
         rwj((CWnd*)toolBar);
-        ocf(*(CMenuControl**)((nint)toolBar + 228));
+        MenuControl_Repaint(*(CMenuControl**)((nint)toolBar + 228));
     }
 
     internal static unsafe void ToolBarInMenu_OnSize(CMyToolBarInMenu* toolBar, uint nType, int cx, int cy)
     {
         // The base handler runs before the re-layout so the new client size is already in place.
         ntz((CWnd*)toolBar, nType, cx, cy);
-        ocw(toolBar);
+        ToolBarInMenu_RecalcLayout(toolBar);
     }
 
     internal static unsafe uint ToolBarInMenu_GetButtonResourceId(CMyToolBarInMenu* toolBar, uint uIndex)
@@ -231,12 +231,12 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* MyToolBase_GetBaseClass()
     {
-        return shb();
+        return CToolBar_GetThisClass();
     }
 
     internal static unsafe AFX_MSGMAP* MyToolBase_GetMessageMap(CMyToolBase* toolBase)
     {
-        return oei();
+        return CMyToolBase_GetThisMessageMap();
     }
 
     internal static unsafe CImageList* ToolBarCtrl_SetDisabledImageList(CToolBarCtrl* toolBar, CImageList* pImageList)
@@ -247,12 +247,12 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* MyTabCtrl_GetBaseClass()
     {
-        return shj();
+        return CTabCtrl_GetThisClass();
     }
 
     internal static unsafe AFX_MSGMAP* MyTabCtrl_GetMessageMap(CMyTabCtrl* tabCtrl)
     {
-        return oex();
+        return CMyTabCtrl_GetThisMessageMap();
     }
 
     internal static unsafe void MyTabCtrl_OnLButtonDown(CMyTabCtrl* tabCtrl, uint nFlags, CPoint point)
@@ -303,12 +303,12 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* ImgListBase_GetBaseClass()
     {
-        return shu();
+        return CStatic_GetThisClass();
     }
 
     internal static unsafe AFX_MSGMAP* ImgListBase_GetMessageMap(CImgListBase* list)
     {
-        return ofx();
+        return CImgListBase_GetThisMessageMap();
     }
 
     /// <summary>
@@ -346,7 +346,7 @@ internal partial class Module1
     {
         ntz((CWnd*)list, nType, cx, cy);
         // Re-layout runs after the base handler so it sees the new size.
-        ogb(list);
+        ImgListBase_RecalcLayout(list);
     }
 
     internal static unsafe int ImageList_RemoveAt(CImageList* imageList, int nImage)
@@ -420,7 +420,7 @@ internal partial class Module1
     {
         // 48 is the handle offset's partner. The status is routed through the image so it is also
         // recorded as its last status.
-        return mlz((Gdiplus.Image*)bitmap, GdipCreateHBITMAPFromBitmap(*(int*)((nint)bitmap + 4), hbmReturn, ntw(colorBackground)));
+        return mlz((Gdiplus.Image*)bitmap, GdipCreateHBITMAPFromBitmap(*(int*)((nint)bitmap + 4), hbmReturn, Color_GetValue(colorBackground)));
     }
 
     internal static unsafe Gdiplus.Rect* Rect_Construct(Gdiplus.Rect* rect)
@@ -434,7 +434,7 @@ internal partial class Module1
 
     internal static unsafe void StringArray_RemoveAll(CStringArray* array)
     {
-        sho(array, 0, -1);
+        StringArray_SetSize(array, 0, -1);
     }
 
     internal static unsafe int ImgListBase_GetItemHeight(CImgListBase* list)
@@ -450,7 +450,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* JiHeBar_GetMessageMap(CJiHeBar* bar)
     {
-        return ohl();
+        return CJiHeBar_GetThisMessageMap();
     }
 
     internal static unsafe void JiHeBar_SetListStyle(CJiHeBar* bar, CImgListBase.LIST lstStyle)
@@ -459,8 +459,8 @@ internal partial class Module1
         // way.
         if (*(int*)((nint)bar + 744) != (int)lstStyle)
         {
-            oiu((CMinImgList*)((nint)bar + 564), lstStyle);
-            ogk((CImgListBase*)((nint)bar + 372));
+            CMinImgList_SetListStyle((CMinImgList*)((nint)bar + 564), lstStyle);
+            ImgListBase_Refresh((CImgListBase*)((nint)bar + 372));
         }
         *(int*)((nint)bar + 744) = (int)lstStyle;
     }
@@ -493,12 +493,12 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* LarImgList_GetBaseClass()
     {
-        return ofr();
+        return CImgListBase_GetThisClass();
     }
 
     internal static unsafe AFX_MSGMAP* LarImgList_GetMessageMap(CLarImgList* list)
     {
-        return oif();
+        return CLarImgList_GetThisMessageMap();
     }
 
     internal static unsafe void Wnd_DefaultMouseHandler(CWnd* wnd, uint nFlags, CPoint point)
@@ -514,28 +514,28 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* MinImgList_GetBaseClass()
     {
-        return ofr();
+        return CImgListBase_GetThisClass();
     }
 
     internal static unsafe AFX_MSGMAP* MinImgList_GetMessageMap(CMinImgList* list)
     {
-        return oit();
+        return CMinImgList_GetThisMessageMap();
     }
 
     internal static unsafe CRuntimeClass* MyScrolBar_GetBaseClass()
     {
-        return shu();
+        return CStatic_GetThisClass();
     }
 
     internal static unsafe AFX_MSGMAP* MyScrolBar_GetMessageMap(CMyScrolBar* scrollBar)
     {
-        return oje();
+        return CMyScrolBar_GetThisMessageMap();
     }
 
     internal static unsafe void MyScrolBar_PreSubclassWindow(CMyScrolBar* scrollBar)
     {
         *(int*)((nint)scrollBar + 116) = GetSystemMetrics(3);
-        rxr((CWnd*)scrollBar, 31u, 13u, 0u);
+        CWnd_ModifyStyle((CWnd*)scrollBar, 31u, 13u, 0u);
     }
 
     internal static unsafe int MyScrolBar_OnMouseLeave(CMyScrolBar* scrollBar, uint wParam, int lParam)
@@ -599,7 +599,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* MyButton_GetMessageMap(CMyButton* button)
     {
-        return ojr();
+        return CMyButton_GetThisMessageMap();
     }
 
     internal static unsafe int MyButton_OnToolHitTest(CMyButton* button, CPoint point, tagTOOLINFOW* pTI)
@@ -608,7 +608,7 @@ internal partial class Module1
         *(int*)((nint)pTI + 12) = *(int*)((nint)button + 32);
         *(int*)((nint)pTI + 4) = *(int*)((nint)pTI + 4) | 1073741825;
         *(int*)((nint)pTI + 36) = -1;
-        return sib((CWnd*)button);
+        return CWnd_GetDlgCtrlID((CWnd*)button);
     }
 
     internal static unsafe void MyButton_SetBackColor(CMyButton* button, uint clrBack)
@@ -623,9 +623,9 @@ internal partial class Module1
         // brush.
         if (*(int*)((nint)button + 120) != 0)
         {
-            scy((CGdiObject*)((nint)button + 116));
+            CGdiObject_DeleteObject((CGdiObject*)((nint)button + 116));
         }
-        nrm((CBrush*)((nint)button + 116), (uint)(*(int*)((nint)button + 124)));
+        CBrush_CreateSolidBrush((CBrush*)((nint)button + 116), (uint)(*(int*)((nint)button + 124)));
         lro((CWnd*)button, 1);
     }
 
@@ -641,7 +641,7 @@ internal partial class Module1
 
     internal static unsafe void MyButton_PreSubclassWindow(CMyButton* button)
     {
-        sht((CWnd*)button);
+        CWnd_PreSubclassWindow((CWnd*)button);
         sdi((CWnd*)button, 1);
         uint style = Button_GetButtonStyle((CButton*)button);
         // 11 is BS_OWNERDRAW, so the button is drawn through DrawItem.
@@ -668,7 +668,7 @@ internal partial class Module1
             return 0;
         }
         // -1 converts through the null terminator.
-        return WideCharToMultiByte(nnu(), 0u, wcstr, -1, mbstr, (int)count, 0, 0);
+        return WideCharToMultiByte(AtlGetConversionACP(), 0u, wcstr, -1, mbstr, (int)count, 0, 0);
     }
 
     internal static unsafe void ToolPane_SetButtonBackColor(CToolPane* pane, uint clr)
@@ -731,19 +731,19 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* ToolPane_GetMessageMap(CToolPane* pane)
     {
-        return okn();
+        return CToolPane_GetThisMessageMap();
     }
 
     internal static unsafe CSize* ToolPane_CalcDynamicLayout(CToolPane* pane, CSize* result, int nLength, uint nMode)
     {
         // The pane always reports a fixed 66 by 420 size, whatever length or mode is asked.
-        lya(result, 66, 420);
+        CSize_Construct(result, 66, 420);
         return result;
     }
 
     internal static unsafe int ToolPane_OnInitDialog(CToolPane* pane)
     {
-        sid((CWnd*)pane, 0);
+        CWnd_UpdateData((CWnd*)pane, 0);
         return 1;
     }
 
@@ -806,7 +806,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* AnhorDlg_GetMessageMap(CAnhorDlg* dialog)
     {
-        return oln();
+        return CAnhorDlg_GetThisMessageMap();
     }
 
     internal static unsafe int AnhorDlg_CanShow(CAnhorDlg* dialog, CNetSeal3View* pView, int iPage)
@@ -836,7 +836,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* BtnDlg_GetMessageMap(CBtnDlg* dialog)
     {
-        return oma();
+        return CBtnDlg_GetThisMessageMap();
     }
 
     internal static unsafe void BtnDlg_UpdateControls(CBtnDlg* dialog)
@@ -878,16 +878,16 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* DrawModeDlg_GetMessageMap(CDrawModeDlg* dialog)
     {
-        return oml();
+        return CDrawModeDlg_GetThisMessageMap();
     }
 
     internal static unsafe int DrawModeDlg_CanShow(CDrawModeDlg* dialog, CNetSeal3View* pView, int iPage)
     {
         // The base check stores the graph at 196, so it is read after it. Shows only on page 1,
-        // and only for the qgf class and when the base check passes.
+        // and only for the CArc_GetThisClass class and when the base check passes.
         int shown = pei((CPrepertyDlgBase*)dialog, pView, iPage);
         CObject* graph = *(CObject**)((nint)dialog + 196);
-        if (shown != 0 && graph != null && ryb(graph, qgf()) != 0 && iPage == 1)
+        if (shown != 0 && graph != null && ryb(graph, CArc_GetThisClass()) != 0 && iPage == 1)
         {
             return 1;
         }
@@ -907,12 +907,12 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* EditBoxdlg_GetMessageMap(CEditBoxdlg* dialog)
     {
-        return omz();
+        return CEditBoxdlg_GetThisMessageMap();
     }
 
     internal static unsafe bool String_Equals(ATL.cj* str1, ATL.cj* str2)
     {
-        return sbc(str1, rxc((ATL.cv*)str2)) != 0;
+        return CString_OperatorEquals(str1, CSimpleStringT_GetString((ATL.cv*)str2)) != 0;
     }
 
     internal static unsafe int GetObject(void* h, int c, void* pv)
@@ -945,7 +945,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* EnableWeiTiaoDlg_GetMessageMap(CEnableWeiTiaoDlg* dialog)
     {
-        return onq();
+        return CEnableWeiTiaoDlg_GetThisMessageMap();
     }
 
     internal static unsafe void EnableWeiTiaoDlg_UpdateControls(CEnableWeiTiaoDlg* dialog)
@@ -955,11 +955,11 @@ internal partial class Module1
         {
             return;
         }
-        if (ryb(graph, qmb()) != 0)
+        if (ryb(graph, CHuaBu_GetThisClass()) != 0)
         {
             // Normalises any non-zero value to 1 before it is passed to the check.
             int isEnabled = CHuaBu_IsWeiTiao((CHuaBu*)graph) != 0 ? 1 : 0;
-            qce((CPropertyCheck*)((nint)dialog + 320), isEnabled);
+            CPropertyCheck_SetCheck((CPropertyCheck*)((nint)dialog + 320), isEnabled);
         }
     }
 
@@ -998,7 +998,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* ExtendStyleDlg_GetMessageMap(CExtendStyleDlg* dialog)
     {
-        return oog();
+        return CExtendStyleDlg_GetThisMessageMap();
     }
 
     internal static unsafe int ExtendStyleDlg_CanShow(CExtendStyleDlg* dialog, CNetSeal3View* pView, int iPage)
@@ -1012,7 +1012,7 @@ internal partial class Module1
         }
         if (iPage == 1)
         {
-            if (ryb(graph, qgf()) != 0 || ryb(graph, qit()) != 0)
+            if (ryb(graph, CArc_GetThisClass()) != 0 || ryb(graph, CCenterRoundWire_GetThisClass()) != 0)
             {
                 return 1;
             }

@@ -1,17 +1,17 @@
 unsafe partial class Module1
 {
-    internal static void mgh(CNetSeal3View* a)
+    internal static void CNetSeal3View_EnterNodeEdit(CNetSeal3View* a)
     {
-        mcj(a);
+        CNetSeal3View_EndNodeEdit(a);
         var pItem = psa(&a->m_actSeal);
         // The edit state is entered only when the selected item passes one of the two ryb checks
         // against the runtime classes from rir and rdt; other selections leave the view unchanged.
         if (ryb((CObject*)pItem, rir()) != 0 || ryb((CObject*)pItem, rdt()) != 0)
         {
-            miz(a);
+            CNetSeal3View_ClearTrackRect(a);
             a->m_menuItem = 40;
-            // m_menuItem is set to 40 before mgj runs, and m_nWindowState becomes 3 only after it.
-            mgj(a, prz(&a->m_actSeal), 1);
+            // m_menuItem is set to 40 before CNetSeal3View_BeginNodeEdit runs, and m_nWindowState becomes 3 only after it.
+            CNetSeal3View_BeginNodeEdit(a, CSelectedObj_GetObject(&a->m_actSeal), 1);
             a->m_nWindowState = 3;
         }
     }
@@ -20,9 +20,9 @@ unsafe partial class Module1
     /// Destructor helper: bit 0 of A_0 says whether the memory is freed as well; the pointer is
     /// returned even after delete and must not be used in that case.
     /// </summary>
-    internal static void* mgq(ATL.cj* a, uint A_0)
+    internal static void* CString_DeletingDestruct(ATL.cj* a, uint A_0)
     {
-        ryg(a);
+        CString_Destruct(a);
         if ((A_0 & 1) != 0)
         {
             delete((void*)a);
@@ -32,43 +32,43 @@ unsafe partial class Module1
         return v2;
     }
 
-    internal static void mhg(CNetSeal3View* a)
+    internal static void CNetSeal3View_SelectTool47(CNetSeal3View* a)
     {
         // Read-only mode blocks choosing this tool; m_menuItem keeps its previous value.
         if (a->m_bReadOnly != 0) { return; }
         a->m_menuItem = 47;
     }
 
-    internal static void mhi(CNetSeal3View* a)
+    internal static void CNetSeal3View_SelectTool48(CNetSeal3View* a)
     {
         // Same read-only guard as above, for tool 48.
         if (a->m_bReadOnly != 0) { return; }
         a->m_menuItem = 48;
     }
 
-    internal static void mhp(CNetSeal3View *a)
+    internal static void CNetSeal3View_OnEditUndo(CNetSeal3View *a)
     {
-        ppo(&a->m_recordCtrl);
+        CRecordCtrl_Undo(&a->m_recordCtrl);
     }
 
-    internal static void mhr(CNetSeal3View* a)
+    internal static void CNetSeal3View_OnEditRedo(CNetSeal3View* a)
     {
-        ppp(&a->m_recordCtrl);
+        CRecordCtrl_Redo(&a->m_recordCtrl);
     }
 
-    internal static void mhy(CNetSeal3View* a, CDC* dc, CSealBase* pActSeal)
+    internal static void CNetSeal3View_SetActSeal(CNetSeal3View* a, CDC* dc, CSealBase* pActSeal)
     {
         // Re-selecting the current seal is a no-op; otherwise the old seal is drawn again, which
         // can erase its highlight, before the new one is drawn.
         if ((CSealBase*)a->m_pActSeal == pActSeal) { return; }
         // The old seal must be drawn before m_pActSeal is replaced, because it is reached only
         // through that pointer.
-        if (a->m_pActSeal != null) { rim(a->m_pActSeal, dc); }
+        if (a->m_pActSeal != null) { CSealBase_DrawSelectMark(a->m_pActSeal, dc); }
         a->m_pActSeal = pActSeal;
-        if (a->m_pActSeal != null) { rim(a->m_pActSeal, dc); }
+        if (a->m_pActSeal != null) { CSealBase_DrawSelectMark(a->m_pActSeal, dc); }
     }
 
-    internal static void mhz(CNetSeal3View* a, CDC* dc, CItemBase* pActSeal)
+    internal static void CNetSeal3View_SetActZi(CNetSeal3View* a, CDC* dc, CItemBase* pActSeal)
     {
         // Same pointer means nothing to update; this avoids a redundant pair of document update
         // notifications.
@@ -90,28 +90,28 @@ unsafe partial class Module1
         }
     }
 
-    internal static int miy(CNetSeal3View* a, CDC* pDC)
+    internal static int CNetSeal3View_OnEraseBkgnd(CNetSeal3View* a, CDC* pDC)
     {
         return (true?1 : 0);
     }
 
-    internal static void mjd(CNetSeal3View* a)
+    internal static void CNetSeal3View_UpdateParentFrame(CNetSeal3View* a)
     {
         var pChild = (CChildFrame*)rxq((CWnd*)a);
         if (pChild != null)
             lro((CWnd*)pChild, 1);
     }
 
-    internal static void mjd(CNetSeal3View* a, CPoint ptDev)
+    internal static void CNetSeal3View_UpdateParentFrame(CNetSeal3View* a, CPoint ptDev)
     {
         var pChild = (CChildFrame*)rxq((CWnd*)a);
         if (pChild != null)
-            lqw(pChild, ptDev);
+            CChildFrame_SetCursorPoint(pChild, ptDev);
     }
 
-    internal static int mjm(CNetSeal3View* a, tagCREATESTRUCTW* lpCreateStruct)
+    internal static int CNetSeal3View_OnCreate(CNetSeal3View* a, tagCREATESTRUCTW* lpCreateStruct)
     {
-        if (sby((CView*)a, lpCreateStruct) == -1)
+        if (CView_OnCreate((CView*)a, lpCreateStruct) == -1)
             return -1;
         sdi((CWnd*)a, 1);
         return 0;
@@ -119,38 +119,38 @@ unsafe partial class Module1
 
     internal static void mke(CNetSeal3View* a)
     {
-        mkf(a);
-        mhn(a);
+        CNetSeal3View_CopySelection(a);
+        CNetSeal3View_DeleteSelection(a);
     }
 
     // 复制
-    internal static void mkl(CNetSeal3View* a)
+    internal static void CNetSeal3View_OnEditCopy(CNetSeal3View* a)
     {
         // Copy places the selection on the document clipboard and then sends document update hint
         // 4 with that same list.
-        CObList* list = mbr(&a->m_actSeal);
-        lzi(lrs(a), list);
+        CObList* list = CSelectedObj_GetList(&a->m_actSeal);
+        CNetSeal3Doc_Copy(lrs(a), list);
         rwy((CDocument*)lrs(a), 0, 4, (CObject*)list);
     }
 
     // 剪切
-    internal static void mkm(CNetSeal3View* a)
+    internal static void CNetSeal3View_OnEditCut(CNetSeal3View* a)
     {
         // Cut hands the selection to the document, clears it, and empties the tracking rectangle
         // so no stale frame remains on screen.
-        CObList* list = mbr(&a->m_actSeal);
-        lzh(lrs(a), list);
-        pse(&a->m_actSeal, null);
-        mlf(&(a->m_TrackRect));
+        CObList* list = CSelectedObj_GetList(&a->m_actSeal);
+        CNetSeal3Doc_Cut(lrs(a), list);
+        CSelectedObj_SetObject(&a->m_actSeal, null);
+        CRect_SetRectEmpty(&(a->m_TrackRect));
     }
 
-    internal static void mkp(CNetSeal3View* a)
+    internal static void CNetSeal3View_SelectHuaBu(CNetSeal3View* a)
     {
-        pse(&a->m_actSeal, (CObject*)&(lrs(a)->m_actSeal));
+        CSelectedObj_SetObject(&a->m_actSeal, (CObject*)&(lrs(a)->m_actSeal));
     }
 
     // 锁定
-    internal static void mkq(CNetSeal3View* a)
+    internal static void CNetSeal3View_OnToolLock(CNetSeal3View* a)
     {
         // Acts as a toggle: the first call selects lock (49) and resets the window state to 0, and
         // a second call switches to 52 without touching the window state.
@@ -165,7 +165,7 @@ unsafe partial class Module1
         }
     }
 
-    internal static void mkt(CNetSeal3View* a)
+    internal static void CNetSeal3View_ToggleReadOnly(CNetSeal3View* a)
     {
         // Flips read-only between exactly 0 and 1, so any nonzero value counts as on and ends up
         // as 0.
@@ -177,18 +177,18 @@ unsafe partial class Module1
         a->m_bReadOnly = nTemp;
     }
 
-    internal static int mky(CNetSeal3View* a, tagMSG* pMsg)
+    internal static int CNetSeal3View_PreTranslateMessage(CNetSeal3View* a, tagMSG* pMsg)
     {
         // Bit 0x80 of GetKeyState means the key is currently down, so this fires for any key-down
         // message while Delete is held, not only for the Delete keystroke itself.
         if (pMsg->message == WM_KEYDOWN && ((int)GetKeyState(VK_DELETE) & 128) != 0)
         {
-            mhn(a);
+            CNetSeal3View_DeleteSelection(a);
             return 1;
         }
         // After base translation the shared tooltip is given a maximum width of 140 pixels, which
         // makes TTM_SETMAXTIPWIDTH wrap long tips onto several lines.
-        var iRet = sbe((CWnd*)a, pMsg);
+        var iRet = CWnd_PreTranslateMessage((CWnd*)a, pMsg);
         var pThreadState = AfxGetModuleThreadState();
         var pToolTip = pThreadState->m_pToolTip;
         if (pToolTip != null)
@@ -219,28 +219,28 @@ unsafe partial class Module1
         return v1;
     }
 
-    internal static void mlf(CRect* a)
+    internal static void CRect_SetRectEmpty(CRect* a)
     {
         SetRectEmpty((tagRECT*)a);
     }
 
-    internal static void mlg(COleDataObject* a)
+    internal static void COleDataObject_Destruct(COleDataObject* a)
     {
-        sbk(a);
+        COleDataObject_Release(a);
     }
 
-    internal static int mlh(CWnd* a)
+    internal static int CWnd_OpenClipboard(CWnd* a)
     {
         return OpenClipboard(a->m_hWnd);
     }
 
-    internal static int mli(CPen* a, int nPenStyle, int nWidth, uint crColor)
+    internal static int CPen_CreatePen(CPen* a, int nPenStyle, int nWidth, uint crColor)
     {
         var v4 = scx((CGdiObject*)a, (void*)CreatePen(nPenStyle, nWidth, crColor));
         return v4;
     }
 
-    internal static CCreateContext* mlk(CCreateContext* a)
+    internal static CCreateContext* CCreateContext_Construct(CCreateContext* a)
     {
         // Zeroes the first 20 bytes, which assumes the 32-bit layout of CCreateContext (five
         // pointers).
@@ -248,7 +248,7 @@ unsafe partial class Module1
         return a;
     }
 
-    internal static Gdiplus.Status mll(Gdiplus.Image* a, char* filename, _GUID* clsidEncoder, Gdiplus.EncoderParameters* encoderParams)
+    internal static Gdiplus.Status Image_Save(Gdiplus.Image* a, char* filename, _GUID* clsidEncoder, Gdiplus.EncoderParameters* encoderParams)
     {
         // A failure status is also stored in lastStatus; success leaves any earlier error in
         // place.
@@ -256,7 +256,7 @@ unsafe partial class Module1
         return v4;
     }
 
-    internal static Gdiplus.Status mlm(Gdiplus.Image* a, Gdiplus.ColorPalette* palette)
+    internal static Gdiplus.Status Image_SetPalette(Gdiplus.Image* a, Gdiplus.ColorPalette* palette)
     {
         var v3 = mlz(a, GdipSetImagePalette(a->nativeImage, palette));
         return v3;
@@ -269,13 +269,13 @@ unsafe partial class Module1
         return (uint)((int)b | ((int)g << 8) | ((int)r << 16) | ((int)a << 24));
     }
 
-    internal static Gdiplus.Status mlo(Gdiplus.Image* a, Gdiplus.ColorPalette* palette, int size)
+    internal static Gdiplus.Status Image_GetPalette(Gdiplus.Image* a, Gdiplus.ColorPalette* palette, int size)
     {
         var v4 = mlz(a, GdipGetImagePalette(a->nativeImage, palette, size));
         return v4;
     }
 
-    internal static Gdiplus.Point* mlq(Gdiplus.Point* a, int x, int y)
+    internal static Gdiplus.Point* Point_Construct(Gdiplus.Point* a, int x, int y)
     {
         a->X = x;
         a->Y = y;
@@ -301,7 +301,7 @@ unsafe partial class Module1
         return v3;
     }
 
-    internal static Gdiplus.Status mlt(Gdiplus.Image* a)
+    internal static Gdiplus.Status Image_GetLastStatus(Gdiplus.Image* a)
     {
         // Reads and resets in one step, so a second call returns Ok until a new failure is
         // recorded.
@@ -311,9 +311,9 @@ unsafe partial class Module1
         return v1;
     }
 
-    internal static void mlv(Gdiplus.Metafile* a)
+    internal static void Metafile_Destruct(Gdiplus.Metafile* a)
     {
-        mmc((Gdiplus.Image*)a);
+        Image_Destruct((Gdiplus.Image*)a);
     }
 
     internal static Gdiplus.Status mlz(Gdiplus.Image* a, Gdiplus.Status status)
@@ -333,12 +333,12 @@ unsafe partial class Module1
         return rs;
     }
 
-    internal static void mma(Gdiplus.Image* a, Gdiplus.GpImage* nativeImage)
+    internal static void Image_SetNativeImage(Gdiplus.Image* a, Gdiplus.GpImage* nativeImage)
     {
         a->nativeImage = nativeImage;
     }
 
-    internal static void mme(CRect* a)
+    internal static void CRect_NormalizeRect(CRect* a)
     {
         int v3;
         // Normalizes the rectangle by swapping edges; for example left=50, right=10 becomes
@@ -357,44 +357,44 @@ unsafe partial class Module1
         }
     }
 
-    internal static void mmf(CWnd* a, tagRECT* lpRect, int bErase)
+    internal static void CWnd_InvalidateRect(CWnd* a, tagRECT* lpRect, int bErase)
     {
         InvalidateRect(a->m_hWnd, lpRect, bErase);
     }
 
-    internal static void mmg(CWnd* a, uint nFlags, CPoint point)
+    internal static void CWnd_OnMouseMove(CWnd* a, uint nFlags, CPoint point)
     {
         rwj(a);
     }
 
-    internal static CRect* lrn(CRect* a, tagRECT* lpSrcRect)
+    internal static CRect* CRect_Construct(CRect* a, tagRECT* lpSrcRect)
     {
         CopyRect((tagRECT*)a, lpSrcRect);
         return a;
     }
 
-    internal static void mmh(CDC* a, tagPOINT* lpPoints, int nCount)
+    internal static void CDC_DPtoLP(CDC* a, tagPOINT* lpPoints, int nCount)
     {
         DPtoLP(a->m_hAttribDC, lpPoints, nCount);
     }
 
-    internal static void mmi(CDC* a, tagRECT* lpRect)
+    internal static void CDC_DrawFocusRect(CDC* a, tagRECT* lpRect)
     {
         DrawFocusRect(a->m_hDC, lpRect);
     }
 
-    internal static int mmj(CDC* a, tagRECT* lpRect)
+    internal static int CDC_Rectangle(CDC* a, tagRECT* lpRect)
     {
         return Rectangle(a->m_hDC, lpRect->left, lpRect->top, lpRect->right, lpRect->bottom);
     }
 
-    internal static CBrush *mmk(HBRUSH__* hBrush)
+    internal static CBrush *CBrush_FromHandle(HBRUSH__* hBrush)
     {
         var v2 = (CBrush*)scg((void*)hBrush);
         return v2;
     }
 
-    internal static CPoint* mml(CPoint* a, CPoint* b)
+    internal static CPoint* CPoint_Negate(CPoint* a, CPoint* b)
     {
         // Writes the negated point into b, so (3, -4) becomes (-3, 4); a itself is not changed.
         lvk(b, (int)(0 - a->x), (int)(0 - a->y));
@@ -402,28 +402,28 @@ unsafe partial class Module1
         return v1;
     }
 
-    internal static void mmn(CDC* a, tagRECT* lpRect)
+    internal static void CDC_LPtoDP(CDC* a, tagRECT* lpRect)
     {
         // Treats the RECT as two POINTs (top-left and bottom-right) and converts both corners in
         // one call.
         LPtoDP(a->m_hAttribDC, (tagPOINT*)lpRect, 2);
     }
 
-    internal static int mmo(CStringArray* a, char* newElement)
+    internal static int StringArray_Add(CStringArray* a, char* newElement)
     {
         // Appends at index m_nSize and returns that index, so an empty array returns 0.
         var v2 = a->m_nSize;
-        sci(a, v2, newElement);
+        StringArray_SetAtGrow(a, v2, newElement);
         var v1 = v2;
         return v1;
     }
 
-    internal static void mmn(CDC* a, tagPOINT* lpPoints, int nCount)
+    internal static void CDC_LPtoDP(CDC* a, tagPOINT* lpPoints, int nCount)
     {
         LPtoDP(a->m_hAttribDC, lpPoints, nCount);
     }
 
-    internal static CPoint* mmt(CRect* a, CPoint* c)
+    internal static CPoint* CRect_CenterPoint(CRect* a, CPoint* c)
     {
         // Midpoint uses integer division that truncates toward zero; for example left=0, right=5
         // gives 2, and left=-5, right=0 gives -2.
@@ -434,7 +434,7 @@ unsafe partial class Module1
         return v1;
     }
 
-    internal static int mmw(CDC* a, int x, int y, int nWidth, int nHeight, CDC* pSrcDC, int xSrc, int ySrc, uint dwRop)
+    internal static int CDC_BitBlt(CDC* a, int x, int y, int nWidth, int nHeight, CDC* pSrcDC, int xSrc, int ySrc, uint dwRop)
     {
         var v10 = BitBlt(a->m_hDC, x, y, nWidth, nHeight, mnh(pSrcDC), xSrc, ySrc, dwRop);
         return v10;
@@ -453,13 +453,13 @@ unsafe partial class Module1
         return v1;
     }
 
-    internal static CBitmap* mmy(CDC* a, CBitmap* pBitmap)
+    internal static CBitmap* CDC_SelectObject(CDC* a, CBitmap* pBitmap)
     {
-        var v2 = (CBitmap*)scw(a->m_hDC, mmx((CGdiObject*)pBitmap));
+        var v2 = (CBitmap*)CDC_SelectGdiObject(a->m_hDC, mmx((CGdiObject*)pBitmap));
         return v2;
     }
 
-    internal static int mmz(CBitmap* a, CDC* pDC, int nWidth, int nHeight)
+    internal static int CBitmap_CreateCompatibleBitmap(CBitmap* a, CDC* pDC, int nWidth, int nHeight)
     {
         var v5 = scx((CGdiObject*)a, (void*)CreateCompatibleBitmap(pDC->m_hDC, nWidth, nHeight));
         return v5;
@@ -470,7 +470,7 @@ unsafe partial class Module1
         return a;
     }
 
-    internal static void mmh(CDC* a, tagRECT* lpRect)
+    internal static void CDC_DPtoLP(CDC* a, tagRECT* lpRect)
     {
         DPtoLP(a->m_hAttribDC, (tagPOINT*)lpRect, 2);
     }
@@ -486,20 +486,20 @@ unsafe partial class Module1
         return v1;
     }
 
-    internal static int mni(CDC* a, CDC* pDC)
+    internal static int CDC_CreateCompatibleDC(CDC* a, CDC* pDC)
     {
         // A null pDC gives a DC compatible with the screen, because mnh maps null to a null HDC.
         var v2 = CreateCompatibleDC(mnh(pDC));
-        var v3 = ryt(a, v2);
+        var v3 = CDC_Attach(a, v2);
         return v3;
     }
 
-    internal static void mnj(CRect* a, int x, int y)
+    internal static void CRect_InflateRect(CRect* a, int x, int y)
     {
         InflateRect((tagRECT*)a, x, y);
     }
 
-    internal static int mnl(CDC* a)
+    internal static int CDC_IsPrinting(CDC* a)
     {
         return a->m_bPrinting;
     }
@@ -519,17 +519,17 @@ unsafe partial class Module1
         return rs;
     }
 
-    internal static void mns(Gdiplus.Graphics* a)
+    internal static void Graphics_Destruct(Gdiplus.Graphics* a)
     {
         GdipDeleteGraphics(a->nativeGraphics);
     }
 
-    internal static void mnt(Gdiplus.Graphics* a, Gdiplus.GpGraphics* graphics)
+    internal static void Graphics_SetNativeGraphics(Gdiplus.Graphics* a, Gdiplus.GpGraphics* graphics)
     {
         a->nativeGraphics = graphics;
     }
 
-    internal static int mnu(CObList* a)
+    internal static int CObList_IsEmpty(CObList* a)
     {
         int v1;
         // Returns 1 only when the list has no elements.
@@ -545,17 +545,17 @@ unsafe partial class Module1
         return;
     }
 
-    internal static int mog(CSealBaseO* a)
+    internal static int CSealBaseO_GetPosition(CSealBaseO* a)
     {
         return a->m_position;
     }
 
-    internal static uint moh(CSealBaseO* a)
+    internal static uint CSealBaseO_GetView(CSealBaseO* a)
     {
         return (uint)(a->m_view);
     }
 
-    internal static int moi(CEllipseSeal* a, CWenZi* wenzi)
+    internal static int CEllipseSeal_GetWenZi1(CEllipseSeal* a, CWenZi* wenzi)
     {
         // Each accessor copies one fixed slot (1 to 4) out into the given text through ncx and always
         // reports success.
@@ -563,25 +563,25 @@ unsafe partial class Module1
         return 1;
     }
 
-    internal static int moj(CEllipseSeal* a, CWenZi* wenzi)
+    internal static int CEllipseSeal_GetWenZi2(CEllipseSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi2);
         return 1;
     }
 
-    internal static int mok(CEllipseSeal* a, CWenZi* wenzi)
+    internal static int CEllipseSeal_GetWenZi3(CEllipseSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi3);
         return 1;
     }
 
-    internal static int mol(CEllipseSeal* a, CWenZi* wenzi)
+    internal static int CEllipseSeal_GetWenZi4(CEllipseSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi4);
         return 1;
     }
 
-    internal static CRuntimeClass* mon()
+    internal static CRuntimeClass* CEllipseSeal_GetBaseClass()
     {
         var v1 = sar();
         return v1;
@@ -589,7 +589,7 @@ unsafe partial class Module1
 
     internal static CArchive* mor(CArchive* ar, CEllipseSeal* *pOb)
     {
-        *pOb = (CEllipseSeal*)sdn(ar, moo());
+        *pOb = (CEllipseSeal*)sdn(ar, CEllipseSeal_GetThisClass());
         var v0 = ar;
         return v0;
     }
@@ -601,7 +601,7 @@ unsafe partial class Module1
         return a;
     }
 
-    internal static AFX_CLASSINIT *moy(AFX_CLASSINIT* a, CRuntimeClass* pNewClass)
+    internal static AFX_CLASSINIT *AFX_CLASSINIT_Construct(AFX_CLASSINIT* a, CRuntimeClass* pNewClass)
     {
         AfxClassInit(pNewClass);
         return a;
@@ -614,36 +614,36 @@ unsafe partial class Module1
         return a;
     }
 
-    internal static void moz(Gdiplus.GraphicsPath* a)
+    internal static void GraphicsPath_Destruct(Gdiplus.GraphicsPath* a)
     {
         GdipDeletePath(a->nativePath);
     }
 
-    internal static int mpa(CEllipseXSeal* a, CWenZi* wenzi)
+    internal static int CEllipseXSeal_GetWenZi1(CEllipseXSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi1);
         return 1;
     }
 
-    internal static int mpb(CEllipseXSeal* a, CWenZi* wenzi)
+    internal static int CEllipseXSeal_GetWenZi2(CEllipseXSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi2);
         return 1;
     }
 
-    internal static int mpc(CEllipseXSeal* a, CWenZi* wenzi)
+    internal static int CEllipseXSeal_GetWenZi3(CEllipseXSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi3);
         return 1;
     }
 
-    internal static int mpd(CEllipseXSeal* a, CWenZi* wenzi)
+    internal static int CEllipseXSeal_GetWenZi4(CEllipseXSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi4);
         return 1;
     }
 
-    internal static CRuntimeClass* mpf()
+    internal static CRuntimeClass* CEllipseXSeal_GetBaseClass()
     {
         var v1 = sar();
         return v1;
@@ -651,36 +651,36 @@ unsafe partial class Module1
 
     internal static CArchive* mor(CArchive* ar, CEllipseXSeal* *pOb)
     {
-        *pOb = (CEllipseXSeal*)sdn(ar, mpg());
+        *pOb = (CEllipseXSeal*)sdn(ar, CEllipseXSeal_GetThisClass());
         var v0 = ar;
         return v0;
     }
 
-    internal static int mpo(CEllipseZLSeal* a, CWenZi* wenzi)
+    internal static int CEllipseZLSeal_GetWenZi1(CEllipseZLSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi1);
         return 1;
     }
 
-    internal static int mpp(CEllipseZLSeal* a, CWenZi* wenzi)
+    internal static int CEllipseZLSeal_GetWenZi2(CEllipseZLSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi2);
         return 1;
     }
 
-    internal static int mpq(CEllipseZLSeal* a, CWenZi* wenzi)
+    internal static int CEllipseZLSeal_GetWenZi3(CEllipseZLSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi3);
         return 1;
     }
 
-    internal static int mpr(CEllipseZLSeal* a, CWenZi* wenzi)
+    internal static int CEllipseZLSeal_GetWenZi4(CEllipseZLSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi4);
         return 1;
     }
 
-    internal static CRuntimeClass* mpt()
+    internal static CRuntimeClass* CEllipseZLSeal_GetBaseClass()
     {
         var v1 = sar();
         return v1;
@@ -688,36 +688,36 @@ unsafe partial class Module1
 
     internal static CArchive* mor(CArchive* ar, CEllipseZLSeal* *pOb)
     {
-        *pOb = (CEllipseZLSeal*)sdn(ar, mpu());
+        *pOb = (CEllipseZLSeal*)sdn(ar, CEllipseZLSeal_GetThisClass());
         var v0 = ar;
         return v0;
     }
 
-    internal static int mqc(CEllipseZLSeal1* a, CWenZi* wenzi)
+    internal static int CEllipseZLSeal1_GetWenZi1(CEllipseZLSeal1* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi1);
         return 1;
     }
 
-    internal static int mqd(CEllipseZLSeal1* a, CWenZi* wenzi)
+    internal static int CEllipseZLSeal1_GetWenZi2(CEllipseZLSeal1* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi2);
         return 1;
     }
 
-    internal static int mqe(CEllipseZLSeal1* a, CWenZi* wenzi)
+    internal static int CEllipseZLSeal1_GetWenZi3(CEllipseZLSeal1* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi3);
         return 1;
     }
 
-    internal static int mqf(CEllipseZLSeal1* a, CWenZi* wenzi)
+    internal static int CEllipseZLSeal1_GetWenZi4(CEllipseZLSeal1* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi4);
         return 1;
     }
 
-    internal static CRuntimeClass* mqh()
+    internal static CRuntimeClass* CEllipseZLSeal1_GetBaseClass()
     {
         var v1 = sar();
         return v1;
@@ -725,36 +725,36 @@ unsafe partial class Module1
 
     internal static CArchive* mor(CArchive* ar, CEllipseZLSeal1* *pOb)
     {
-        *pOb = (CEllipseZLSeal1*)sdn(ar, mqi());
+        *pOb = (CEllipseZLSeal1*)sdn(ar, CEllipseZLSeal1_GetThisClass());
         var v0 = ar;
         return v0;
     }
 
-    internal static int mqq(CFaPZYSeal* a, CWenZi* wenzi)
+    internal static int CFaPZYSeal_GetWenZi1(CFaPZYSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi1);
         return 1;
     }
 
-    internal static int mqr(CFaPZYSeal* a, CWenZi* wenzi)
+    internal static int CFaPZYSeal_GetWenZi2(CFaPZYSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi2);
         return 1;
     }
 
-    internal static int mqs(CFaPZYSeal* a, CWenZi* wenzi)
+    internal static int CFaPZYSeal_GetWenZi3(CFaPZYSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi3);
         return 1;
     }
 
-    internal static int mqt(CFaPZYSeal* a, CWenZi* wenzi)
+    internal static int CFaPZYSeal_GetWenZi4(CFaPZYSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi4);
         return 1;
     }
 
-    internal static CRuntimeClass* mqv()
+    internal static CRuntimeClass* CFaPZYSeal_GetBaseClass()
     {
         var v1 = sar();
         return v1;
@@ -762,36 +762,36 @@ unsafe partial class Module1
 
     internal static CArchive* mor(CArchive* ar, CFaPZYSeal* *pOb)
     {
-        *pOb = (CFaPZYSeal*)sdn(ar, mqw());
+        *pOb = (CFaPZYSeal*)sdn(ar, CFaPZYSeal_GetThisClass());
         var v0 = ar;
         return v0;
     }
 
-    internal static int mre(CFCWSeal* a, CWenZi* wenzi)
+    internal static int CFCWSeal_GetWenZi1(CFCWSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi1);
         return 1;
     }
 
-    internal static int mrf(CFCWSeal* a, CWenZi* wenzi)
+    internal static int CFCWSeal_GetWenZi2(CFCWSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi2);
         return 1;
     }
 
-    internal static int mrg(CFCWSeal* a, CWenZi* wenzi)
+    internal static int CFCWSeal_GetWenZi3(CFCWSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi3);
         return 1;
     }
 
-    internal static int mrh(CFCWSeal* a, CWenZi* wenzi)
+    internal static int CFCWSeal_GetWenZi4(CFCWSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi4);
         return 1;
     }
 
-    internal static CRuntimeClass* mrj()
+    internal static CRuntimeClass* CFCWSeal_GetBaseClass()
     {
         var v1 = sar();
         return v1;
@@ -799,36 +799,36 @@ unsafe partial class Module1
 
     internal static CArchive* mor(CArchive* ar, CFCWSeal* *pOb)
     {
-        *pOb = (CFCWSeal*)sdn(ar, mrk());
+        *pOb = (CFCWSeal*)sdn(ar, CFCWSeal_GetThisClass());
         var v0 = ar;
         return v0;
     }
 
-    internal static int mrs(CFZhuanlunSeal1* a, CWenZi* wenzi)
+    internal static int CFZhuanlunSeal1_GetWenZi1(CFZhuanlunSeal1* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi1);
         return 1;
     }
 
-    internal static int mrt(CFZhuanlunSeal1* a, CWenZi* wenzi)
+    internal static int CFZhuanlunSeal1_GetWenZi2(CFZhuanlunSeal1* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi2);
         return 1;
     }
 
-    internal static int mru(CFZhuanlunSeal1* a, CWenZi* wenzi)
+    internal static int CFZhuanlunSeal1_GetWenZi3(CFZhuanlunSeal1* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi3);
         return 1;
     }
 
-    internal static int mrv(CFZhuanlunSeal1* a, CWenZi* wenzi)
+    internal static int CFZhuanlunSeal1_GetWenZi4(CFZhuanlunSeal1* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi4);
         return 1;
     }
 
-    internal static CRuntimeClass* mrx()
+    internal static CRuntimeClass* CFZhuanlunSeal1_GetBaseClass()
     {
         var v1 = sar();
         return v1;
@@ -836,36 +836,36 @@ unsafe partial class Module1
 
     internal static CArchive* mor(CArchive* ar, CFZhuanlunSeal1* *pOb)
     {
-        *pOb = (CFZhuanlunSeal1*)sdn(ar, mry());
+        *pOb = (CFZhuanlunSeal1*)sdn(ar, CFZhuanlunSeal1_GetThisClass());
         var v0 = ar;
         return v0;
     }
 
-    internal static int msh(CFZhuanlunSeal2* a, CWenZi* wenzi)
+    internal static int CFZhuanlunSeal2_GetWenZi1(CFZhuanlunSeal2* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi1);
         return 1;
     }
 
-    internal static int msi(CFZhuanlunSeal2* a, CWenZi* wenzi)
+    internal static int CFZhuanlunSeal2_GetWenZi2(CFZhuanlunSeal2* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi2);
         return 1;
     }
 
-    internal static int msj(CFZhuanlunSeal2* a, CWenZi* wenzi)
+    internal static int CFZhuanlunSeal2_GetWenZi3(CFZhuanlunSeal2* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi3);
         return 1;
     }
 
-    internal static int msk(CFZhuanlunSeal2* a, CWenZi* wenzi)
+    internal static int CFZhuanlunSeal2_GetWenZi4(CFZhuanlunSeal2* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi4);
         return 1;
     }
 
-    internal static CRuntimeClass* msm()
+    internal static CRuntimeClass* CFZhuanlunSeal2_GetBaseClass()
     {
         var v1 = sar();
         return v1;
@@ -873,18 +873,18 @@ unsafe partial class Module1
 
     internal static CArchive* mor(CArchive* ar, CFZhuanlunSeal2* *pOb)
     {
-        *pOb = (CFZhuanlunSeal2*)sdn(ar, msn());
+        *pOb = (CFZhuanlunSeal2*)sdn(ar, CFZhuanlunSeal2_GetThisClass());
         var v0 = ar;
         return v0;
     }
 
-    internal static int msv(CHengLiangZiFSeal* a, CWenZi* wenzi)
+    internal static int CHengLiangZiFSeal_GetWenZi1(CHengLiangZiFSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi1);
         return 1;
     }
 
-    internal static CRuntimeClass* msx()
+    internal static CRuntimeClass* CHengLiangZiFSeal_GetBaseClass()
     {
         var v1 = sar();
         return v1;
@@ -892,18 +892,18 @@ unsafe partial class Module1
 
     internal static CArchive* mor(CArchive* ar, CHengLiangZiFSeal* *pOb)
     {
-        *pOb = (CHengLiangZiFSeal*)sdn(ar, msy());
+        *pOb = (CHengLiangZiFSeal*)sdn(ar, CHengLiangZiFSeal_GetThisClass());
         var v0 = ar;
         return v0;
     }
 
-    internal static int mtg(CHuanPWenZiSeal* a, CWenZi* wenzi)
+    internal static int CHuanPWenZiSeal_GetWenZi1(CHuanPWenZiSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi1);
         return 1;
     }
 
-    internal static CRuntimeClass* mti()
+    internal static CRuntimeClass* CHuanPWenZiSeal_GetBaseClass()
     {
         var v1 = sar();
         return v1;
@@ -911,27 +911,27 @@ unsafe partial class Module1
 
     internal static CArchive* mor(CArchive* ar, CHuanPWenZiSeal* *pOb)
     {
-        *pOb = (CHuanPWenZiSeal*)sdn(ar, mtj());
+        *pOb = (CHuanPWenZiSeal*)sdn(ar, CHuanPWenZiSeal_GetThisClass());
         var v0 = ar;
         return v0;
     }
 
-    internal static int mtr(CHuXSeal* a)
+    internal static int CHuXSeal_GetKind(CHuXSeal* a)
     {
         return a->m_nKind;
     }
 
-    internal static int mts(CHuXSeal* a)
+    internal static int CHuXSeal_GetKind1(CHuXSeal* a)
     {
         return a->m_nKind_1;
     }
 
-    internal static int mtt(CHuXSeal* a)
+    internal static int CHuXSeal_GetKind2(CHuXSeal* a)
     {
         return a->m_nKind_2;
     }
 
-    internal static CRuntimeClass* mtv()
+    internal static CRuntimeClass* CHuXSeal_GetBaseClass()
     {
         var v1 = sar();
         return v1;
@@ -939,20 +939,20 @@ unsafe partial class Module1
 
     internal static CArchive* mor(CArchive* ar, CHuXSeal* *pOb)
     {
-        *pOb = (CHuXSeal*)sdn(ar, mtw());
+        *pOb = (CHuXSeal*)sdn(ar, CHuXSeal_GetThisClass());
         var v0 = ar;
         return v0;
     }
 
-    internal static void muc(CHuXSeal* a, CArchive* ar)
+    internal static void CHuXSeal_Serialize(CHuXSeal* a, CArchive* ar)
     {
         // Storing and loading must keep the order m_nKind, m_nKind_1, m_nKind_2 and then the base
         // part, or existing files will read the wrong fields.
-        if (muf(ar) != 0)
+        if (CArchive_IsLoading(ar) != 0)
             sli(sli(sli(ar, &a->m_nKind), &a->m_nKind_1), &a->m_nKind_2);
         else
             slg(slg(slg(ar, a->m_nKind), a->m_nKind_1), a->m_nKind_2);
-        mzl((CSealBaseO*)a, ar);
+        CSealBaseO_Serialize((CSealBaseO*)a, ar);
     }
 
     internal static CArchive* sli(CArchive* a, int* i)
@@ -961,7 +961,7 @@ unsafe partial class Module1
         return v1;
     }
 
-    internal static int muf(CArchive* a)
+    internal static int CArchive_IsLoading(CArchive* a)
     {
         int v1;
         // Bit 0 of m_nMode marks a loading archive, so nonzero here means reading.
@@ -972,31 +972,31 @@ unsafe partial class Module1
         return v1;
     }
 
-    internal static int mug(CJuXinXSeal* a, CWenZi* wenzi)
+    internal static int CJuXinXSeal_GetWenZi1(CJuXinXSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi1);
         return 1;
     }
 
-    internal static int muh(CJuXinXSeal* a, CWenZi* wenzi)
+    internal static int CJuXinXSeal_GetWenZi2(CJuXinXSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi2);
         return 1;
     }
 
-    internal static int mui(CJuXinXSeal* a, CWenZi* wenzi)
+    internal static int CJuXinXSeal_GetWenZi3(CJuXinXSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi3);
         return 1;
     }
 
-    internal static int muj(CJuXinXSeal* a, CWenZi* wenzi)
+    internal static int CJuXinXSeal_GetWenZi4(CJuXinXSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi4);
         return 1;
     }
 
-    internal static CRuntimeClass* mul()
+    internal static CRuntimeClass* CJuXinXSeal_GetBaseClass()
     {
         var v1 = sar();
         return v1;
@@ -1004,18 +1004,18 @@ unsafe partial class Module1
 
     internal static CArchive* mor(CArchive* ar, CJuXinXSeal* *pOb)
     {
-        *pOb = (CJuXinXSeal*)sdn(ar, mum());
+        *pOb = (CJuXinXSeal*)sdn(ar, CJuXinXSeal_GetThisClass());
         var v0 = ar;
         return v0;
     }
 
-    internal static int muu(CLiangZiSeal* a, CWenZi* wenzi)
+    internal static int CLiangZiSeal_GetWenZi1(CLiangZiSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi1);
         return 1;
     }
 
-    internal static CRuntimeClass* muw()
+    internal static CRuntimeClass* CLiangZiSeal_GetBaseClass()
     {
         var v1 = sar();
         return v1;
@@ -1023,36 +1023,36 @@ unsafe partial class Module1
 
     internal static CArchive* mor(CArchive* ar, CLiangZiSeal* *pOb)
     {
-        *pOb = (CLiangZiSeal*)sdn(ar, mux());
+        *pOb = (CLiangZiSeal*)sdn(ar, CLiangZiSeal_GetThisClass());
         var v0 = ar;
         return v0;
     }
 
-    internal static int mvf(CLingXXSeal* a, CWenZi* wenzi)
+    internal static int CLingXXSeal_GetWenZi1(CLingXXSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi1);
         return 1;
     }
 
-    internal static int mvg(CLingXXSeal* a, CWenZi* wenzi)
+    internal static int CLingXXSeal_GetWenZi2(CLingXXSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi2);
         return 1;
     }
 
-    internal static int mvh(CLingXXSeal* a, CWenZi* wenzi)
+    internal static int CLingXXSeal_GetWenZi3(CLingXXSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi3);
         return 1;
     }
 
-    internal static int mvi(CLingXXSeal* a, CWenZi* wenzi)
+    internal static int CLingXXSeal_GetWenZi4(CLingXXSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi4);
         return 1;
     }
 
-    internal static CRuntimeClass* mvk()
+    internal static CRuntimeClass* CLingXXSeal_GetBaseClass()
     {
         var v1 = sar();
         return v1;
@@ -1060,36 +1060,36 @@ unsafe partial class Module1
 
     internal static CArchive* mor(CArchive* ar, CLingXXSeal* *pOb)
     {
-        *pOb = (CLingXXSeal*)sdn(ar, mvl());
+        *pOb = (CLingXXSeal*)sdn(ar, CLingXXSeal_GetThisClass());
         var v0 = ar;
         return v0;
     }
 
-    internal static int mvt(CLinXingSeal* a, CWenZi* wenzi)
+    internal static int CLinXingSeal_GetWenZi1(CLinXingSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi1);
         return 1;
     }
 
-    internal static int mvu(CLinXingSeal* a, CWenZi* wenzi)
+    internal static int CLinXingSeal_GetWenZi2(CLinXingSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi2);
         return 1;
     }
 
-    internal static int mvv(CLinXingSeal* a, CWenZi* wenzi)
+    internal static int CLinXingSeal_GetWenZi3(CLinXingSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi3);
         return 1;
     }
 
-    internal static int mvw(CLinXingSeal* a, CWenZi* wenzi)
+    internal static int CLinXingSeal_GetWenZi4(CLinXingSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi4);
         return 1;
     }
 
-    internal static CRuntimeClass* mvy()
+    internal static CRuntimeClass* CLinXingSeal_GetBaseClass()
     {
         var v1 = sar();
         return v1;
@@ -1097,18 +1097,18 @@ unsafe partial class Module1
 
     internal static CArchive* mor(CArchive* ar, CLinXingSeal* *pOb)
     {
-        *pOb = (CLinXingSeal*)sdn(ar, mvz());
+        *pOb = (CLinXingSeal*)sdn(ar, CLinXingSeal_GetThisClass());
         var v0 = ar;
         return v0;
     }
 
-    internal static int mwh(CQieJXSeal* a, CWenZi* wenzi)
+    internal static int CQieJXSeal_GetWenZi1(CQieJXSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi1);
         return 1;
     }
 
-    internal static int mwi(CQieJXSeal* a, CWenZi* wenzi)
+    internal static int CQieJXSeal_GetWenZi2(CQieJXSeal* a, CWenZi* wenzi)
     {
         ncx(wenzi, &a->m_WenZi2);
         return 1;

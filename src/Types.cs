@@ -38,7 +38,7 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Explicit, Size = 20)] internal struct CKuangAnchorBase { [FieldOffset(4)] public int m_pHandles; [FieldOffset(8)] public int m_iHit; } // 8 CSingleAnchorBase handles (arena, int slot); last hit 0..8
 [StructLayout(LayoutKind.Explicit, Size = 148)] internal struct CLarImgList { }
 [StructLayout(LayoutKind.Explicit, Size = 48)] internal struct CLineBase { }
-[StructLayout(LayoutKind.Explicit, Size = 212)] internal struct CLineCharacterBase { [FieldOffset(192)] public an m_points; } // CPoint array (rdy, reb)
+[StructLayout(LayoutKind.Explicit, Size = 212)] internal struct CLineCharacterBase { [FieldOffset(192)] public an m_points; } // CPoint array (CLineCharacterBase_GetPixelPoints, CLineCharacterBase_GetPointCount)
 [StructLayout(LayoutKind.Explicit, Size = 116)] internal struct CLineStyleComBox { }
 [StructLayout(LayoutKind.Explicit, Size = 436)] internal struct CLoadImageDlg { }
 [StructLayout(LayoutKind.Explicit, Size = 20)] internal struct CMapImage { }
@@ -65,7 +65,7 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Explicit, Size = 200)] internal struct CPrepertyDlgBase { }
 [StructLayout(LayoutKind.Explicit, Size = 120)] internal struct CPrism { }
 [StructLayout(LayoutKind.Explicit, Size = 120)] internal struct CPropStyleComBox { }
-[StructLayout(LayoutKind.Explicit, Size = 356)] internal struct CProperMainDlg { } // 216 view, 220 page index, 224 page count, 228 the pages (ovj)
+[StructLayout(LayoutKind.Explicit, Size = 356)] internal struct CProperMainDlg { } // 216 view, 220 page index, 224 page count, 228 the pages (CProperMainDlg_UpdatePages)
 [StructLayout(LayoutKind.Explicit, Size = 116)] internal struct CPropertyBiaoQian { }
 [StructLayout(LayoutKind.Explicit, Size = 120)] internal struct CPropertyCheck { }
 [StructLayout(LayoutKind.Explicit, Size = 116)] internal struct CPropertyStatic { }

@@ -44,11 +44,11 @@ internal unsafe partial class Module1
     }
 
     // ATL::Checked::memcpy_s: an error throws (AtlThrow(E_INVALIDARG) in MFC).
-    internal static void ndl(void* dst, uint dstSize, void* src, uint count)
+    internal static void Checked_memcpy_s(void* dst, uint dstSize, void* src, uint count)
     {
         if (memcpy_s(dst, dstSize, src, count) != 0) AfxThrowInvalidArgException();
     }
-    internal static void ndl(void* dst, uint dstSize, int src, uint count) => ndl(dst, dstSize, (void*)(nint)src, count);
+    internal static void Checked_memcpy_s(void* dst, uint dstSize, int src, uint count) => Checked_memcpy_s(dst, dstSize, (void*)(nint)src, count);
 
     internal static double fabs(double x) => Math.Abs(x);
     internal static double atan2(double y, double x) => Math.Atan2(y, x);

@@ -370,10 +370,10 @@ internal unsafe partial class Module1
 
     // ---- C++ wrapper pieces (GdiplusBase, ~Image, ~Brush, GraphicsPath::SetStatus and its deleting destructor) ----
     internal static void GdiplusBase_Delete(void* p) => ArenaFree(p);
-    internal static void mmc(Image* a) => GdipDisposeImage(a->nativeImage);
+    internal static void Image_Destruct(Image* a) => GdipDisposeImage(a->nativeImage);
     internal static void ntt(Brush* a) => GdipDeleteBrush(a->nativeBrush);
     /// <summary>Only failures are stored, so the last error stays recorded.</summary>
     internal static Status GraphicsPath_SetStatus(GraphicsPath* a, Status status) { if (status != Status.Ok) a->lastResult = status; return status; }
     internal static Status nns(GraphicsPath* a, Status status) => GraphicsPath_SetStatus(a, status);
-    internal static void* nbm(GraphicsPath* a, uint flags) { moz(a); if ((flags & 1u) != 0u) GdiplusBase_Delete(a); return a; }
+    internal static void* GraphicsPath_ScalarDeletingDestructor(GraphicsPath* a, uint flags) { GraphicsPath_Destruct(a); if ((flags & 1u) != 0u) GdiplusBase_Delete(a); return a; }
 }

@@ -124,39 +124,36 @@ internal unsafe partial class Module1
 
     internal static CRuntimeClass* sar() => Mfc("CObject", 4, null);
     internal static CRuntimeClass* CCmdTarget_GetThisClass() => Mfc("CCmdTarget", 32, &sar);
-    internal static CRuntimeClass* sfn() => Mfc("CWnd", 116, &CCmdTarget_GetThisClass);
-    internal static CRuntimeClass* CDialog_GetThisClass() => Mfc("CDialog", 152, &sfn);
-    internal static CRuntimeClass* sii() => CDialog_GetThisClass();
+    internal static CRuntimeClass* CWnd_GetThisClass() => Mfc("CWnd", 116, &CCmdTarget_GetThisClass);
+    internal static CRuntimeClass* CDialog_GetThisClass() => Mfc("CDialog", 152, &CWnd_GetThisClass);
     // ? base of CPrepertyDlgBase: a CDialog family class 20 bytes larger than CDialog (first field 172)
-    internal static CRuntimeClass* siq() => Mfc("CDialogEx", 172, &sii);
-    internal static CRuntimeClass* CButton_GetThisClass() => Mfc("CButton", 116, &sfn);
-    internal static CRuntimeClass* sik() => CButton_GetThisClass();
-    internal static CRuntimeClass* CComboBox_GetThisClass() => Mfc("CComboBox", 116, &sfn);
-    internal static CRuntimeClass* sgq() => CComboBox_GetThisClass();
-    internal static CRuntimeClass* shu() => Mfc("CStatic", 116, &sfn);
-    internal static CRuntimeClass* shj() => Mfc("CTabCtrl", 116, &sfn);
-    internal static CRuntimeClass* CControlBar_GetThisClass() => Mfc("CControlBar", 152, &sfn);
-    internal static CRuntimeClass* shb() => Mfc("CToolBar", 220, &CControlBar_GetThisClass);
-    internal static CRuntimeClass* sft() => Mfc("CReBar", 188, &CControlBar_GetThisClass);
+    internal static CRuntimeClass* CDialogEx_GetThisClass() => Mfc("CDialogEx", 172, &CDialog_GetThisClass);
+    internal static CRuntimeClass* CButton_GetThisClass() => Mfc("CButton", 116, &CWnd_GetThisClass);
+    internal static CRuntimeClass* CComboBox_GetThisClass() => Mfc("CComboBox", 116, &CWnd_GetThisClass);
+    internal static CRuntimeClass* CStatic_GetThisClass() => Mfc("CStatic", 116, &CWnd_GetThisClass);
+    internal static CRuntimeClass* CTabCtrl_GetThisClass() => Mfc("CTabCtrl", 116, &CWnd_GetThisClass);
+    internal static CRuntimeClass* CControlBar_GetThisClass() => Mfc("CControlBar", 152, &CWnd_GetThisClass);
+    internal static CRuntimeClass* CToolBar_GetThisClass() => Mfc("CToolBar", 220, &CControlBar_GetThisClass);
+    internal static CRuntimeClass* CReBar_GetThisClass() => Mfc("CReBar", 188, &CControlBar_GetThisClass);
     internal static CRuntimeClass* shy() => Mfc("CDialogBar", 200, &CControlBar_GetThisClass);
-    internal static CRuntimeClass* CView_GetThisClass() => Mfc("CView", 120, &sfn);
+    internal static CRuntimeClass* CView_GetThisClass() => Mfc("CView", 120, &CWnd_GetThisClass);
     internal static CRuntimeClass* CScrollView_GetThisClass() => Mfc("CScrollView", 200, &CView_GetThisClass);
     internal static CRuntimeClass* CPreviewView_GetThisClass() => Mfc("CPreviewView", 348, &CScrollView_GetThisClass);
-    internal static CRuntimeClass* CFrameWnd_GetThisClass() => Mfc("CFrameWnd", 272, &sfn);
+    internal static CRuntimeClass* CFrameWnd_GetThisClass() => Mfc("CFrameWnd", 272, &CWnd_GetThisClass);
     internal static CRuntimeClass* CMDIFrameWnd_GetThisClass() => Mfc("CMDIFrameWnd", 276, &CFrameWnd_GetThisClass);
     internal static CRuntimeClass* CMDIChildWnd_GetThisClass() => Mfc("CMDIChildWnd", 276, &CFrameWnd_GetThisClass);
     internal static CRuntimeClass* CDocument_GetThisClass() => Mfc("CDocument", 96, &CCmdTarget_GetThisClass);
 
     // GetThisMessageMap of MFC's classes: the base maps of the program's maps.
-    internal static AFX_MSGMAP* CWnd_GetThisMessageMap() => sfn()->m_pMessageMap;
-    internal static AFX_MSGMAP* CDialog_GetThisMessageMap() => sii()->m_pMessageMap;
-    internal static AFX_MSGMAP* CDialogEx_GetThisMessageMap() => siq()->m_pMessageMap;
-    internal static AFX_MSGMAP* CButton_GetThisMessageMap() => sik()->m_pMessageMap;
-    internal static AFX_MSGMAP* CComboBox_GetThisMessageMap() => sgq()->m_pMessageMap;
-    internal static AFX_MSGMAP* CStatic_GetThisMessageMap() => shu()->m_pMessageMap;
-    internal static AFX_MSGMAP* CTabCtrl_GetThisMessageMap() => shj()->m_pMessageMap;
-    internal static AFX_MSGMAP* CToolBar_GetThisMessageMap() => shb()->m_pMessageMap;
-    internal static AFX_MSGMAP* CReBar_GetThisMessageMap() => sft()->m_pMessageMap;
+    internal static AFX_MSGMAP* CWnd_GetThisMessageMap() => CWnd_GetThisClass()->m_pMessageMap;
+    internal static AFX_MSGMAP* CDialog_GetThisMessageMap() => CDialog_GetThisClass()->m_pMessageMap;
+    internal static AFX_MSGMAP* CDialogEx_GetThisMessageMap() => CDialogEx_GetThisClass()->m_pMessageMap;
+    internal static AFX_MSGMAP* CButton_GetThisMessageMap() => CButton_GetThisClass()->m_pMessageMap;
+    internal static AFX_MSGMAP* CComboBox_GetThisMessageMap() => CComboBox_GetThisClass()->m_pMessageMap;
+    internal static AFX_MSGMAP* CStatic_GetThisMessageMap() => CStatic_GetThisClass()->m_pMessageMap;
+    internal static AFX_MSGMAP* CTabCtrl_GetThisMessageMap() => CTabCtrl_GetThisClass()->m_pMessageMap;
+    internal static AFX_MSGMAP* CToolBar_GetThisMessageMap() => CToolBar_GetThisClass()->m_pMessageMap;
+    internal static AFX_MSGMAP* CReBar_GetThisMessageMap() => CReBar_GetThisClass()->m_pMessageMap;
     internal static AFX_MSGMAP* CDialogBar_GetThisMessageMap() => shy()->m_pMessageMap;
     internal static AFX_MSGMAP* CView_GetThisMessageMap() => CView_GetThisClass()->m_pMessageMap;
     internal static AFX_MSGMAP* CPreviewView_GetThisMessageMap() => CPreviewView_GetThisClass()->m_pMessageMap;
@@ -226,7 +223,7 @@ internal unsafe partial class Module1
         if (message == 0x111)
         {
             nint f = Virt(wnd, VtOnCommand);
-            done = (f != 0 ? ((delegate*<void*, uint, int, int>)f)(wnd, wParam, lParam) : sfo(wnd, wParam, lParam)) != 0;
+            done = (f != 0 ? ((delegate*<void*, uint, int, int>)f)(wnd, wParam, lParam) : CWnd_OnCommand(wnd, wParam, lParam)) != 0;
             r = 1;
         }
         else if (message == 0x4E) done = OnNotify(wnd, lParam, &r) != 0;
@@ -254,7 +251,7 @@ internal unsafe partial class Module1
     /// (entries nMessage 0xBD11 = WM_REFLECT_BASE + WM_COMMAND, nCode, nID = nLastID = 0), then
     /// routed by OnCmdMsg as (nID = LOWORD(wParam), nCode = HIWORD(wParam)); menus and accelerators give code 0.
     /// </summary>
-    internal static int sfo(CWnd* wnd, uint wParam, int lParam)
+    internal static int CWnd_OnCommand(CWnd* wnd, uint wParam, int lParam)
     {
         uint id = wParam & 0xFFFF;
         int code = (int)(wParam >> 16);
@@ -423,7 +420,7 @@ internal unsafe partial class Module1
     internal static uint sdu(CArchive* ar) { ushort w = Get<ushort>(ar); return w != 0xFFFF ? w : Get<uint>(ar); }
 
     // GetObjectSchema: the schema of the object being read, once; then (UINT)-1.
-    internal static uint sjt(CArchive* ar) { uint n = ar->m_nObjectSchema; ar->m_nObjectSchema = uint.MaxValue; return n; }
+    internal static uint CArchive_GetObjectSchema(CArchive* ar) { uint n = ar->m_nObjectSchema; ar->m_nObjectSchema = uint.MaxValue; return n; }
 
     static void SerializeObject(void* ob, CArchive* ar)
     {
@@ -530,7 +527,7 @@ internal unsafe partial class Module1
         *rPosition = (__POSITION*)(nint)n[1];
         return (CObject**)(n + 2);
     }
-    internal static void mbd(CObList* l, __POSITION* pos, CObject* ob) => ((int*)pos)[2] = (int)ob; // SetAt
+    internal static void CObList_SetAt(CObList* l, __POSITION* pos, CObject* ob) => ((int*)pos)[2] = (int)ob; // SetAt
 
     static __POSITION* ListInsert(CObList* l, int prev, int next, CObject* ob)
     {
@@ -561,7 +558,7 @@ internal unsafe partial class Module1
         }
         l->m_pNodeHead = l->m_pNodeTail = l->m_nCount = 0;
     }
-    internal static void sir(CObList* l) => CObList_RemoveAll(l); // ~CObList
+    internal static void CObList_Destruct(CObList* l) => CObList_RemoveAll(l); // ~CObList
 
     /// <summary>CObList::Find: the position of ob after startAfter (null = from the head), or null.</summary>
     internal static __POSITION* CObList_Find(CObList* l, CObject* ob, __POSITION* startAfter = null)
@@ -572,38 +569,38 @@ internal unsafe partial class Module1
     }
 
     // ---- CArray-shaped arrays: the 4-byte ones share ak's SetSize (rhl) and bounds-checked access (slv) ----
-    internal static void rhm(ak* a, int nIndex, CSegment* newElement) // SetAtGrow
+    internal static void SegmentArray_SetAtGrow(ak* a, int nIndex, CSegment* newElement) // SetAtGrow
     {
         if (nIndex < 0) AfxThrowInvalidArgException();
         if (nIndex >= *(int*)((nint)a + 8)) rhl(a, nIndex + 1, -1);
         *(int*)(nint)(*(int*)((nint)a + 4) + nIndex * 4) = (int)newElement;
     }
-    internal static void PathArray_SetAtGrow(am* a, int nIndex, Gdiplus.GraphicsPath* newElement) => rhm((ak*)a, nIndex, (CSegment*)newElement);
-    internal static void qyb(qx* a, int nNewSize, int nGrowBy) => rhl((ak*)a, nNewSize, nGrowBy);
-    internal static void qyc(qx* a, int nIndex, CWord* newElement) => rhm((ak*)a, nIndex, (CSegment*)newElement);
-    internal static void qyd(CArchive* ar, int pElements, int nCount) => rhn(ar, (CSegment**)(nint)pElements, nCount);
-    internal static void sfc(CPtrArray* a, int nNewSize, int nGrowBy) => rhl((ak*)a, nNewSize, nGrowBy);
-    internal static void sex(CPtrArray* a, int nIndex, void* newElement) => rhm((ak*)a, nIndex, (CSegment*)newElement);
-    internal static void sgg(CUIntArray* a, int nNewSize, int nGrowBy) => rhl((ak*)a, nNewSize, nGrowBy);
-    internal static void sgd(CUIntArray* a, int nIndex, uint newElement) => rhm((ak*)a, nIndex, (CSegment*)(nint)newElement);
+    internal static void PathArray_SetAtGrow(am* a, int nIndex, Gdiplus.GraphicsPath* newElement) => SegmentArray_SetAtGrow((ak*)a, nIndex, (CSegment*)newElement);
+    internal static void WordArray_SetSize(qx* a, int nNewSize, int nGrowBy) => rhl((ak*)a, nNewSize, nGrowBy);
+    internal static void WordArray_SetAtGrow(qx* a, int nIndex, CWord* newElement) => SegmentArray_SetAtGrow((ak*)a, nIndex, (CSegment*)newElement);
+    internal static void SerializeWordElements(CArchive* ar, int pElements, int nCount) => rhn(ar, (CSegment**)(nint)pElements, nCount);
+    internal static void CPtrArray_SetSize(CPtrArray* a, int nNewSize, int nGrowBy) => rhl((ak*)a, nNewSize, nGrowBy);
+    internal static void CPtrArray_SetAtGrow(CPtrArray* a, int nIndex, void* newElement) => SegmentArray_SetAtGrow((ak*)a, nIndex, (CSegment*)newElement);
+    internal static void CUIntArray_SetSize(CUIntArray* a, int nNewSize, int nGrowBy) => rhl((ak*)a, nNewSize, nGrowBy);
+    internal static void CUIntArray_SetAtGrow(CUIntArray* a, int nIndex, uint newElement) => SegmentArray_SetAtGrow((ak*)a, nIndex, (CSegment*)(nint)newElement);
     internal static int ppr(CObArray* a, int nIndex) => *(int*)slv((ak*)a, nIndex); // GetAt
-    internal static int req(an* a) => *(int*)((nint)a + 8); // GetSize
+    internal static int PointArray_GetSize(an* a) => *(int*)((nint)a + 8); // GetSize
 
     // ap: CArray of CSingleAnchorBase by value.
     internal static int rlo(ap* a) => *(int*)((nint)a + 8);
     internal static int rlp(ap* a) => rlo(a) == 0 ? 1 : 0;
-    internal static void rlq(ap* a) // RemoveAll = SetSize(0, -1)
+    internal static void AnchorArray_RemoveAll(ap* a) // RemoveAll = SetSize(0, -1)
     {
         rws(*(int*)((nint)a + 4));
         *(int*)((nint)a + 4) = *(int*)((nint)a + 8) = *(int*)((nint)a + 12) = 0;
     }
-    internal static CSingleAnchorBase* rls(ap* a, int nIndex)
+    internal static CSingleAnchorBase* AnchorArray_ElementAt(ap* a, int nIndex)
     {
         if (nIndex < 0 || nIndex >= rlo(a)) AfxThrowInvalidArgException();
         return (CSingleAnchorBase*)(nint)(*(int*)((nint)a + 4) + nIndex * sizeof(CSingleAnchorBase));
     }
-    internal static CSingleAnchorBase* slw(ap* a, int nIndex) => rls(a, nIndex);
-    internal static void rlu(ap* a, int nIndex, int nCount) // RemoveAt: the rest moves down
+    internal static CSingleAnchorBase* AnchorArray_Item(ap* a, int nIndex) => AnchorArray_ElementAt(a, nIndex);
+    internal static void AnchorArray_RemoveAt(ap* a, int nIndex, int nCount) // RemoveAt: the rest moves down
     {
         int size = rlo(a), es = sizeof(CSingleAnchorBase);
         if (nIndex < 0 || nCount < 0 || nIndex + nCount > size) AfxThrowInvalidArgException();
@@ -618,34 +615,34 @@ internal unsafe partial class Module1
     internal static string CStringGet(ATL.cj* s) => s->m_pszData == 0 ? "" : new string((char*)(nint)s->m_pszData);
     internal static void CStringSet(ATL.cj* s, string v)
     {
-        ryg(s);
+        CString_Destruct(s);
         if (v.Length != 0) s->m_pszData = (int)ArenaString(v);
     }
-    internal static void ryg(ATL.cj* s) // ~CString
+    internal static void CString_Destruct(ATL.cj* s) // ~CString
     {
         rws(s->m_pszData);
         s->m_pszData = 0;
     }
-    internal static char* rxc(ATL.cv* s) => s->m_pszData != 0 ? (char*)(nint)s->m_pszData // operator PCXSTR
+    internal static char* CSimpleStringT_GetString(ATL.cv* s) => s->m_pszData != 0 ? (char*)(nint)s->m_pszData // operator PCXSTR
         : emptyString != null ? emptyString : (emptyString = ArenaString(""));
     // operator==(const CStringT&, PCXSTR): 1 when equal (String_Equals tests it != 0)
-    internal static int sbc(ATL.cj* s, char* psz) => CStringGet(s) == new string(psz) ? 1 : 0;
+    internal static int CString_OperatorEquals(ATL.cj* s, char* psz) => CStringGet(s) == new string(psz) ? 1 : 0;
 
-    internal static void sho(CStringArray* a, int nNewSize, int nGrowBy) // SetSize: dropped strings are freed
+    internal static void StringArray_SetSize(CStringArray* a, int nNewSize, int nGrowBy) // SetSize: dropped strings are freed
     {
-        for (int i = nNewSize; i >= 0 && i < a->m_nSize; i++) ryg(StringArray_GetAt(a, i));
+        for (int i = nNewSize; i >= 0 && i < a->m_nSize; i++) CString_Destruct(StringArray_GetAt(a, i));
         rhl((ak*)a, nNewSize, nGrowBy);
     }
-    internal static void sci(CStringArray* a, int nIndex, char* newElement) // SetAtGrow
+    internal static void StringArray_SetAtGrow(CStringArray* a, int nIndex, char* newElement) // SetAtGrow
     {
         if (nIndex < 0) AfxThrowInvalidArgException();
-        if (nIndex >= a->m_nSize) sho(a, nIndex + 1, -1);
+        if (nIndex >= a->m_nSize) StringArray_SetSize(a, nIndex + 1, -1);
         CStringSet(StringArray_GetAt(a, nIndex), new string(newElement));
     }
     internal static void sig(CStringArray* a, CStringArray* src) // Copy: a becomes a copy of src
     {
         if (a == src) return;
-        sho(a, src->m_nSize, -1);
+        StringArray_SetSize(a, src->m_nSize, -1);
         for (int i = 0; i < src->m_nSize; i++) CStringSet(StringArray_GetAt(a, i), CStringGet(StringArray_GetAt(src, i)));
     }
 }

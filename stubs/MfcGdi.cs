@@ -45,7 +45,7 @@ internal unsafe partial class Module1
     internal static CGdiObject* scg(void* hObject) => (CGdiObject*)FromHandle((nint)hObject);
 
     /// <summary>CGdiObject::DeleteObject: Detach, then ::DeleteObject.</summary>
-    internal static int scy(CGdiObject* a)
+    internal static int CGdiObject_DeleteObject(CGdiObject* a)
     {
         int h = a->m_hObject;
         if (h == 0) return 0;
@@ -54,14 +54,14 @@ internal unsafe partial class Module1
         return DeleteObject((void*)h);
     }
 
-    internal static int nrm(CBrush* a, uint crColor) => scx((CGdiObject*)a, CreateSolidBrush(crColor));
+    internal static int CBrush_CreateSolidBrush(CBrush* a, uint crColor) => scx((CGdiObject*)a, CreateSolidBrush(crColor));
     // Resources are blank placeholders of a fixed size (the GDI stand-in's LoadBitmapW), whatever the id.
-    internal static int nrv(CBitmap* a, uint nIDResource) =>
+    internal static int CBitmap_LoadBitmap(CBitmap* a, uint nIDResource) =>
         scx((CGdiObject*)a, LoadBitmapW(AfxFindResourceHandle(nIDResource, 2), (ushort)nIDResource));
 
     // ---- CDC ----
     /// <summary>CDC::Attach: the handle becomes m_hDC and m_hAttribDC.</summary>
-    internal static int ryt(CDC* a, HDC__* hDC)
+    internal static int CDC_Attach(CDC* a, HDC__* hDC)
     {
         if (AttachHandle(a, (nint)hDC) == 0) return 0;
         a->m_hAttribDC = a->m_hDC;
@@ -69,23 +69,23 @@ internal unsafe partial class Module1
     }
 
     /// <summary>CDC::SelectGdiObject: the previous object's wrapper.</summary>
-    internal static CGdiObject* scw(int hDC, void* hObject) => scg(SelectObject(hDC, hObject));
+    internal static CGdiObject* CDC_SelectGdiObject(int hDC, void* hObject) => scg(SelectObject(hDC, hObject));
 
     // ---- CImageList, CMenu ----
     internal static int CImageList_Create(CImageList* a, int cx, int cy, uint nFlags, int nInitial, int nGrow) =>
         AttachHandle(a, (nint)ImageList_Create(cx, cy, nFlags, nInitial, nGrow));
     internal static CImageList* sgy(int hImageList) => (CImageList*)FromHandle(hImageList);
-    internal static CMenu* sgc(int hMenu) => (CMenu*)FromHandle(hMenu);
-    internal static int sgh(CMenu* a, int hMenu) => AttachHandle(a, hMenu);
+    internal static CMenu* CMenu_FromHandle(int hMenu) => (CMenu*)FromHandle(hMenu);
+    internal static int CMenu_Attach(CMenu* a, int hMenu) => AttachHandle(a, hMenu);
 
     // ---- CRect, CPoint, CSize ----
-    internal static CRect* lrn(CRect* a, int l, int t, int r, int b) { SetRect((tagRECT*)a, l, t, r, b); return a; } // CRect(l, t, r, b)
-    internal static int lrl(CRect* a) => a->right - a->left;
-    internal static void lvd(CRect* a, int y) { a->bottom = a->bottom - a->top + y; a->top = y; } // MoveToY
+    internal static CRect* CRect_Construct(CRect* a, int l, int t, int r, int b) { SetRect((tagRECT*)a, l, t, r, b); return a; } // CRect(l, t, r, b)
+    internal static int CRect_Width(CRect* a) => a->right - a->left;
+    internal static void CRect_MoveToY(CRect* a, int y) { a->bottom = a->bottom - a->top + y; a->top = y; } // MoveToY
     internal static CPoint* lvk(CPoint* a) { a->x = 0; a->y = 0; return a; }
     internal static CPoint* lvk(CPoint* a, int x, int y) { a->x = x; a->y = y; return a; }
-    internal static CSize* lya(CSize* a, int cx, int cy) { a->cx = cx; a->cy = cy; return a; }
+    internal static CSize* CSize_Construct(CSize* a, int cx, int cy) { a->cx = cx; a->cy = cy; return a; }
     internal static int mbj(CRect* a, tagPOINT point) => PtInRect((tagRECT*)a, point);
 
-    internal static uint nnu() => 3; // _AtlGetConversionACP: CP_THREAD_ACP
+    internal static uint AtlGetConversionACP() => 3; // _AtlGetConversionACP: CP_THREAD_ACP
 }

@@ -50,7 +50,7 @@ internal unsafe partial class Module1
         cs->hMenu = id;
         cs->lpszClass = (int)(nint)ArenaString(cls);
         if (SendMessage(h, 1, 0u, cs) == -1) { DestroyWindow(h); w->m_hWnd = 0; return 0; }
-        if (ryb((CObject*)w, sii()) != 0 || ryb((CObject*)w, shy()) != 0) SendMessage(h, 0x110, 0u, 0); // WM_INITDIALOG
+        if (ryb((CObject*)w, CDialog_GetThisClass()) != 0 || ryb((CObject*)w, shy()) != 0) SendMessage(h, 0x110, 0u, 0); // WM_INITDIALOG
         return h;
     }
 
@@ -60,7 +60,7 @@ internal unsafe partial class Module1
         w->m_hWnd = h;
         WndSetObject(h, w);
         nint f = Virt(w, VtPreSubclassWindow);
-        if (f != 0) ((delegate*<void*, void>)f)(w); else sht(w);
+        if (f != 0) ((delegate*<void*, void>)f)(w); else CWnd_PreSubclassWindow(w);
         return 1;
     }
 
@@ -97,7 +97,7 @@ internal unsafe partial class Module1
         if (o != null) return (CWnd*)o;
         if (!HandleObjs.TryGetValue(hWnd, out nint t))
         {
-            HandleObjs[hWnd] = t = (nint)NewObject(sfn());
+            HandleObjs[hWnd] = t = (nint)NewObject(CWnd_GetThisClass());
             ((CWnd*)t)->m_hWnd = hWnd;
         }
         return (CWnd*)t;
@@ -111,12 +111,12 @@ internal unsafe partial class Module1
     internal static int lvp(CWnd* a, uint message, uint wParam, int lParam) => SendMessage(a->m_hWnd, message, wParam, lParam);
     internal static int lvp(int pWnd, uint message, uint wParam, int lParam) => lvp((CWnd*)(nint)pWnd, message, wParam, lParam);
     internal static int lvp(CWnd* a, uint message, uint wParam, HMENU__* lParam) => lvp(a, message, wParam, (int)(nint)lParam);
-    internal static void lvl(CWnd* a, tagRECT* lpRect) => GetWindowRect(a->m_hWnd, lpRect);
-    internal static int sib(CWnd* a) => GetDlgCtrlID(a->m_hWnd);
+    internal static void CWnd_GetWindowRect(CWnd* a, tagRECT* lpRect) => GetWindowRect(a->m_hWnd, lpRect);
+    internal static int CWnd_GetDlgCtrlID(CWnd* a) => GetDlgCtrlID(a->m_hWnd);
     internal static void CWnd_UpdateWindow(CWnd* a) => UpdateWindow(a->m_hWnd);
-    internal static CWnd* sga(int pWnd) => rxy(SetFocus(((CWnd*)(nint)pWnd)->m_hWnd));
+    internal static CWnd* CWnd_SetFocus(int pWnd) => rxy(SetFocus(((CWnd*)(nint)pWnd)->m_hWnd));
     internal static void lrf(CWnd* a, CDataExchange* pDX) { } // CWnd::DoDataExchange
-    internal static void sht(CWnd* a) { }                     // CWnd::PreSubclassWindow
+    internal static void CWnd_PreSubclassWindow(CWnd* a) { }                     // CWnd::PreSubclassWindow
     internal static int shv(CWnd* a, uint nID, CWnd* pParent) => SubclassWindow(a, DlgChild(pParent, (int)nID, a));
 
     /// <summary>CWnd::ScreenToClient(LPRECT): both corners.</summary>
@@ -127,7 +127,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>CWnd::ModifyStyle: 0 when the style is unchanged; nFlags adds a SetWindowPos.</summary>
-    internal static int rxr(CWnd* a, uint dwRemove, uint dwAdd, uint nFlags)
+    internal static int CWnd_ModifyStyle(CWnd* a, uint dwRemove, uint dwAdd, uint nFlags)
     {
         uint old = (uint)GetWindowLongW(a->m_hWnd, -16), now = old & ~dwRemove | dwAdd;
         if (old == now) return 0;
@@ -154,8 +154,8 @@ internal unsafe partial class Module1
     internal static int rwj(CWnd* a) => DefWindowProcW(a->m_hWnd, AfxLastSentMsg.message, AfxLastSentMsg.wParam, AfxLastSentMsg.lParam);
 
     // Base handlers whose MFC body is Default().
-    internal static void nri(CWnd* a, uint nFlags, CPoint point) => rwj(a);
-    internal static void sij(CWnd* a, CWnd* pOldWnd) => rwj(a);
+    internal static void CWnd_OnLButtonDown(CWnd* a, uint nFlags, CPoint point) => rwj(a);
+    internal static void CWnd_OnSetFocus(CWnd* a, CWnd* pOldWnd) => rwj(a);
     internal static void CWnd_OnNcCalcSize(CWnd* a, int bCalcValidRects, tagNCCALCSIZE_PARAMS* lpncsp) => rwj(a);
 
     /// <summary>CWnd::EnableToolTips: marks the window (WF_TOOLTIPS); the tool tip is made when a mouse message comes.</summary>
@@ -170,14 +170,14 @@ internal unsafe partial class Module1
     /// with tool tips enabled, no mouse button down, makes the thread's shared CToolTipCtrl once.
     /// Never translates (0).
     /// </summary>
-    internal static int sbe(CWnd* a, tagMSG* pMsg)
+    internal static int CWnd_PreTranslateMessage(CWnd* a, tagMSG* pMsg)
     {
         uint m = pMsg->message;
         var ts = AfxGetModuleThreadState();
         if ((a->m_nFlags & 4) != 0 && (m == 0x200 || m == 0xA0 || m == 0x202 || m == 0x205 || m == 0x208)
             && GetKeyState(1) >= 0 && GetKeyState(2) >= 0 && GetKeyState(4) >= 0 && ts->m_pToolTip == null)
         {
-            var tip = (CWnd*)NewObject(sfn());
+            var tip = (CWnd*)NewObject(CWnd_GetThisClass());
             CWnd_CreateStub(tip, "tooltips_class32", 0x80000001, a, 0); // WS_POPUP | TTS_ALWAYSTIP
             ts->m_pToolTip = (CToolTipCtrl*)tip;
         }
@@ -185,7 +185,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>~CControlBar: destroys the bar's window.</summary>
-    internal static void sfr(CControlBar* a)
+    internal static void CControlBar_Destruct(CControlBar* a)
     {
         var w = (CWnd*)a;
         if (w->m_hWnd != 0) { DestroyWindow(w->m_hWnd); w->m_hWnd = 0; }
@@ -194,7 +194,7 @@ internal unsafe partial class Module1
     // ---- dialogs and data exchange ----
 
     /// <summary>CWnd::UpdateData: the DoDataExchange virtual with a CDataExchange (0 = data to the controls).</summary>
-    internal static int sid(CWnd* a, int bSaveAndValidate)
+    internal static int CWnd_UpdateData(CWnd* a, int bSaveAndValidate)
     {
         var dx = (CDataExchange*)ArenaAlloc(sizeof(CDataExchange));
         dx->m_bSaveAndValidate = bSaveAndValidate;
@@ -207,7 +207,7 @@ internal unsafe partial class Module1
     /// <summary>CDialog::OnInitDialog: UpdateData(FALSE); TRUE sets the focus to the first control.</summary>
     internal static int sie(CDialog* a)
     {
-        sid((CWnd*)a, 0);
+        CWnd_UpdateData((CWnd*)a, 0);
         return 1;
     }
 
@@ -228,7 +228,7 @@ internal unsafe partial class Module1
             GetWindowTextW(h, buf, n + 1);
             CStringSet(value, new string(buf));
         }
-        else SetWindowTextW(h, rxc((ATL.cv*)value));
+        else SetWindowTextW(h, CSimpleStringT_GetString((ATL.cv*)value));
     }
 
     // ---- views, documents, frames ----
@@ -263,7 +263,7 @@ internal unsafe partial class Module1
     internal static void rwy(CDocument* a, int pSender, int lHint, int pHint) => rwy(a, pSender, lHint, (CObject*)(nint)pHint);
 
     /// <summary>CView::OnCreate: Default, then the view joins the creation context's document (CCreateContext.m_pCurrentDoc @4).</summary>
-    internal static int sby(CView* a, tagCREATESTRUCTW* lpcs)
+    internal static int CView_OnCreate(CView* a, tagCREATESTRUCTW* lpcs)
     {
         if (rwj((CWnd*)a) == -1) return -1;
         int ctx = lpcs->lpCreateParams;
@@ -271,14 +271,14 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    internal static int CPreviewView_OnCreate(CPreviewView* a, tagCREATESTRUCTW* lpCreateStruct) => sby((CView*)a, lpCreateStruct);
+    internal static int CPreviewView_OnCreate(CPreviewView* a, tagCREATESTRUCTW* lpCreateStruct) => CView_OnCreate((CView*)a, lpCreateStruct);
 
     /// <summary>CMDIFrameWnd::MDIGetActive: the MDI client's active child (pbMaximized, a BOOL*, as int).</summary>
-    internal static CMDIChildWnd* rwn(CMDIFrameWnd* a, int pbMaximized) =>
+    internal static CMDIChildWnd* CMDIFrameWnd_MDIGetActive(CMDIFrameWnd* a, int pbMaximized) =>
         (CMDIChildWnd*)rxy(SendMessage(a->m_hWndMDIClient, 0x229, 0u, pbMaximized));
 
     /// <summary>COleDataObject::Release: no COM here; the enumerator, data object and clipboard flag are cleared.</summary>
-    internal static void sbk(COleDataObject* a)
+    internal static void COleDataObject_Release(COleDataObject* a)
     {
         var p = (int*)a;
         p[0] = p[1] = p[3] = 0;

@@ -7,7 +7,7 @@ using System;
         /// </summary>
         internal static void CanvasSwitchItem(CHuaBu* canvas, __POSITION* pos, CItemBase* newItem)
         {
-            mbd((CObList*)((nint)canvas + 68), pos, (CObject*)newItem);
+            CObList_SetAt((CObList*)((nint)canvas + 68), pos, (CObject*)newItem);
         }
 
         /// <summary>
@@ -15,8 +15,8 @@ using System;
         /// </summary>
         internal static void CanvasDraw(CHuaBu* canvas)
         {
-            sir((CObList*)((nint)canvas + 68));
-            rih((CSealBase*)canvas);
+            CObList_Destruct((CObList*)((nint)canvas + 68));
+            CSealBase_SynchSealBaseObject((CSealBase*)canvas);
         }
 
         internal static void CanvasDrawSealMarks(CHuaBu* canvas)
@@ -122,7 +122,7 @@ using System;
         /// </summary>
         internal static CRect* ImageItemGetRect(CImageItem* item, CRect* rect)
         {
-            lrn(rect, rct((CItemBase*)item) - *(int*)((nint)item + 44) / 2, rcv((CItemBase*)item) - *(int*)((nint)item + 40) / 2, rct((CItemBase*)item) + *(int*)((nint)item + 44) / 2, rcv((CItemBase*)item) + *(int*)((nint)item + 40) / 2);
+            CRect_Construct(rect, CItemBase_GetCenterX((CItemBase*)item) - *(int*)((nint)item + 44) / 2, CItemBase_GetCenterY((CItemBase*)item) - *(int*)((nint)item + 40) / 2, CItemBase_GetCenterX((CItemBase*)item) + *(int*)((nint)item + 44) / 2, CItemBase_GetCenterY((CItemBase*)item) + *(int*)((nint)item + 40) / 2);
             CRect* result = rect;
             return result;
         }
@@ -141,8 +141,8 @@ using System;
         /// </summary>
         internal static void ImageItemSerialize(CImageItem* item, CArchive* ar)
         {
-            rdf((CItemBase*)item, ar);
-            rhb((CRidge*)((nint)item + 68), ar);
+            CItemBase_Serialize((CItemBase*)item, ar);
+            CRidge_Serialize((CRidge*)((nint)item + 68), ar);
             if (maz(ar) != 0)
             {
                 slg(slg(ar, *(int*)((nint)item + 40)), *(int*)((nint)item + 44));
@@ -250,7 +250,7 @@ using System;
 
         internal static uint SealAfx_GetCOLOR(CItemBase* pItem)
         {
-            uint color = rci(pItem);
+            uint color = CItemBase_GetColor(pItem);
             return color;
         }
 
@@ -259,7 +259,7 @@ using System;
         /// </summary>
         internal static int SealAfx_SetCOLOR(CItemBase* pItem, uint clr)
         {
-            rck(pItem, clr, 1);
+            CItemBase_SetColor(pItem, clr, 1);
             int result = 1;
             return result;
         }
@@ -326,7 +326,7 @@ using System;
 
         internal static CArchive* ReadObject(CArchive* ar, CPrism** pOb)
         {
-            *(int*)pOb = sdn(ar, qqd());
+            *(int*)pOb = sdn(ar, CPrism_GetThisClass());
             return ar;
         }
 
@@ -338,13 +338,13 @@ using System;
 
         internal static CArchive* ReadObject(CArchive* ar, CRectangle** pOb)
         {
-            *(int*)pOb = sdn(ar, qqq());
+            *(int*)pOb = sdn(ar, CRectangle_GetThisClass());
             return ar;
         }
 
         internal static CRuntimeClass* RingTextGetBaseClass()
         {
-            CRuntimeClass* baseClass = qzq();
+            CRuntimeClass* baseClass = CCommonText_GetThisClass();
             return baseClass;
         }
 
@@ -445,11 +445,11 @@ using System;
             Gdiplus.GraphicsPath* path;
             if (RingTextGetRuleType(ringText) != 0)
             {
-                path = qru(ringText, pWord, pg, br, pRoute, pFontfamily);
+                path = RingTextWordPathHanging(ringText, pWord, pg, br, pRoute, pFontfamily);
             }
             else
             {
-                path = qrt(ringText, pWord, pg, br, pRoute, pFontfamily);
+                path = RingTextWordPathStanding(ringText, pWord, pg, br, pRoute, pFontfamily);
             }
             Gdiplus.GraphicsPath* result = path;
             return result;
@@ -499,7 +499,7 @@ using System;
 
         internal static CArchive* ReadObject(CArchive* ar, CRoundRectangle** pOb)
         {
-            *(int*)pOb = sdn(ar, qry());
+            *(int*)pOb = sdn(ar, CRoundRectangle_GetThisClass());
             return ar;
         }
 
@@ -530,7 +530,7 @@ using System;
 
         internal static CArchive* ReadObject(CArchive* ar, CSpline** pOb)
         {
-            *(int*)pOb = sdn(ar, qsn());
+            *(int*)pOb = sdn(ar, CSpline_GetThisClass());
             return ar;
         }
 
@@ -540,8 +540,8 @@ using System;
         /// </summary>
         internal static void SplineCurve(CSpline* spline, Gdiplus.GraphicsPath* path)
         {
-            Gdiplus.Point* points = riw((CSealLineBase*)spline);
-            if (riz((CSealLineBase*)spline) != 0)
+            Gdiplus.Point* points = CSealLineBase_GetPixelPoints((CSealLineBase*)spline);
+            if (CSealLineBase_IsClosed((CSealLineBase*)spline) != 0)
             {
                 GraphicsPathAddClosedCurve(path, points, rjg((CSealLineBase*)spline));
             }
@@ -572,7 +572,7 @@ using System;
 
         internal static CArchive* ReadObject(CArchive* ar, CSplineCharacter** pOb)
         {
-            *(int*)pOb = sdn(ar, qsy());
+            *(int*)pOb = sdn(ar, CSplineCharacter_GetThisClass());
             return ar;
         }
 
@@ -581,14 +581,14 @@ using System;
         /// </summary>
         internal static void SplineCharacterCurve(CSplineCharacter* character, Gdiplus.GraphicsPath* path)
         {
-            Gdiplus.Point* points = rdy((CLineCharacterBase*)character);
-            if (ozl((CLineCharacterBase*)character) != 0)
+            Gdiplus.Point* points = CLineCharacterBase_GetPixelPoints((CLineCharacterBase*)character);
+            if (CLineCharacterBase_IsClosed((CLineCharacterBase*)character) != 0)
             {
-                GraphicsPathAddClosedCurve(path, points, reb((CLineCharacterBase*)character));
+                GraphicsPathAddClosedCurve(path, points, CLineCharacterBase_GetPointCount((CLineCharacterBase*)character));
             }
             else
             {
-                GraphicsPathAddCurve(path, points, reb((CLineCharacterBase*)character));
+                GraphicsPathAddCurve(path, points, CLineCharacterBase_GetPointCount((CLineCharacterBase*)character));
             }
             delete((void*)points);
         }
@@ -601,7 +601,7 @@ using System;
 
         internal static CArchive* ReadObject(CArchive* ar, CStar** pOb)
         {
-            *(int*)pOb = sdn(ar, qth());
+            *(int*)pOb = sdn(ar, CStar_GetThisClass());
             return ar;
         }
 
@@ -616,7 +616,7 @@ using System;
 
         internal static CRect* StarGetRect(CStar* star, CRect* rect)
         {
-            lrn(rect, rct((CItemBase*)star) - *(int*)((nint)star + 52) / 2, rcv((CItemBase*)star) - *(int*)((nint)star + 48) / 2, rct((CItemBase*)star) + *(int*)((nint)star + 52) / 2, rcv((CItemBase*)star) + *(int*)((nint)star + 48) / 2);
+            CRect_Construct(rect, CItemBase_GetCenterX((CItemBase*)star) - *(int*)((nint)star + 52) / 2, CItemBase_GetCenterY((CItemBase*)star) - *(int*)((nint)star + 48) / 2, CItemBase_GetCenterX((CItemBase*)star) + *(int*)((nint)star + 52) / 2, CItemBase_GetCenterY((CItemBase*)star) + *(int*)((nint)star + 48) / 2);
             CRect* result = rect;
             return result;
         }
@@ -627,8 +627,8 @@ using System;
         /// </summary>
         internal static void StarSerialize(CStar* star, CArchive* ar)
         {
-            rdj((CLineBase*)star, ar);
-            rhb((CRidge*)((nint)star + 56), ar);
+            CLineBase_Serialize((CLineBase*)star, ar);
+            CRidge_Serialize((CRidge*)((nint)star + 56), ar);
             if (maz(ar) != 0)
             {
                 slg(slg(ar, *(int*)((nint)star + 48)), *(int*)((nint)star + 52));
@@ -736,7 +736,7 @@ using System;
 
         internal static CArchive* ReadObject(CArchive* ar, CTruncatEllipse** pOb)
         {
-            *(int*)pOb = sdn(ar, quw());
+            *(int*)pOb = sdn(ar, CTruncatEllipse_GetThisClass());
             return ar;
         }
 
@@ -816,7 +816,7 @@ using System;
                 if (path != null)
                 {
                     // The flag 1 asks the path's destructor to free its memory as well.
-                    nbm(path, 1u);
+                    GraphicsPath_ScalarDeletingDestructor(path, 1u);
                 }
             }
             PathArrayRemoveAll(paths);
@@ -857,7 +857,7 @@ using System;
 
         internal static CSize* CharacterGetCharSize(CCharacterBase* character, CSize* size)
         {
-            lya(size, *(int*)((nint)character + 96), *(int*)((nint)character + 92));
+            CSize_Construct(size, *(int*)((nint)character + 96), *(int*)((nint)character + 92));
             CSize* result = size;
             return result;
         }
@@ -954,13 +954,13 @@ using System;
         /// </summary>
         internal static void CharacterSetCutCharInfo(CCharacterBase* character, CWord* pWord, int index, CCharInfo* oCharInfo)
         {
-            CCharacterBase.CharStyle charStyle = ozj(character);
+            CCharacterBase.CharStyle charStyle = CCharacterBase_GetCharStyle(character);
             CObArray* charInfos = (CObArray*)((nint)character + 136);
             if (ozk(character) == CCharacterBase.LanguageStyle.Connected
                 && (charStyle == CCharacterBase.CharStyle.Word || charStyle == CCharacterBase.CharStyle.WordVertical))
             {
                 CCharInfo* first = (CCharInfo*)ppr(charInfos, *(int*)pWord);
-                qyz(oCharInfo, first);
+                CCharInfo_Assign(oCharInfo, first);
                 CCharInfo* current = (CCharInfo*)ppr(charInfos, *(int*)pWord + index);
                 *(ushort*)((nint)oCharInfo + 32) = *(ushort*)((nint)current + 32);
                 *(int*)((nint)oCharInfo + 28) = *(int*)((nint)current + 28);
@@ -968,7 +968,7 @@ using System;
             else
             {
                 CCharInfo* current = (CCharInfo*)ppr(charInfos, *(int*)pWord + index);
-                qyz(oCharInfo, current);
+                CCharInfo_Assign(oCharInfo, current);
             }
         }
 
@@ -1050,7 +1050,7 @@ using System;
 
         internal static void WordArrayRemoveAll(qx* array)
         {
-            qyb(array, 0, -1);
+            WordArray_SetSize(array, 0, -1);
         }
 
         internal static CWord** WordArrayElementAt(qx* array, int nIndex)
@@ -1088,7 +1088,7 @@ using System;
         internal static int WordArrayAdd(qx* array, CWord* newElement)
         {
             int index = *(int*)((nint)array + 8);
-            qyc(array, index, newElement);
+            WordArray_SetAtGrow(array, index, newElement);
             int result = index;
             return result;
         }
@@ -1107,9 +1107,9 @@ using System;
             else
             {
                 uint count = sdu(ar);
-                qyb(array, (int)count, -1);
+                WordArray_SetSize(array, (int)count, -1);
             }
-            qyd(ar, *(int*)((nint)array + 4), *(int*)((nint)array + 8));
+            SerializeWordElements(ar, *(int*)((nint)array + 4), *(int*)((nint)array + 8));
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ public unsafe class BarTests
         CWnd_CreateStub((CWnd*)o, cls, 0x50000000, (CWnd*)parent, id0);
         var b = New<_TBBUTTON>(20 * n);
         for (int i = 0; i < n; i++) b[i] = new() { idCommand = id0 + i, iString = i, fsState = 4 };
-        nyn((CToolBarCtrl*)o, n, b);
+        CToolBarCtrl_AddButtons((CToolBarCtrl*)o, n, b);
         return o;
     }
 
@@ -23,8 +23,8 @@ public unsafe class BarTests
     static CMenuBar* NewMenuBar(CWnd* frame)
     {
         var bar = (CMenuBar*)Bar(NewObject(CMenuBar_GetThisClass()), frame, 3, 100);
-        nyu(*(CMenu**)((byte*)bar + 120) = New<CMenu>(), 128);
-        nyo((CToolBarCtrl*)bar, ArenaString("&A\0&B\0&C\0"));
+        CMenu_LoadMenu(*(CMenu**)((byte*)bar + 120) = New<CMenu>(), 128);
+        CToolBarCtrl_AddStrings((CToolBarCtrl*)bar, ArenaString("&A\0&B\0&C\0"));
         Host.Set(bar, 0x88, 3);
         return bar;
     }
@@ -37,14 +37,14 @@ public unsafe class BarTests
         var frame = Host.Spy();
         var bar = NewMenuBar(frame);
         SetFocus(H(frame));
-        Assert.Equal(1, nxd(bar, 0)); // Alt alone
-        Assert.Equal((H(bar), 0, 1), (GetFocus(), nxy((CToolBarCtrl*)bar), I(bar, 0xa0)));
-        Assert.Equal(1, nwz(bar, (tagMSG*)Key('B')));
-        Assert.True(I(bar, 0x8c) == 1 && Pressed(bar, 101) && nwp(bar) == 0 && ebz == bar);
-        Assert.Equal(1, nwn(2, 0, Key(27)));
-        Assert.True(!Pressed(bar, 101) && nwp(bar) == 1 && ebz == null);
-        nwz(bar, (tagMSG*)Key(27));
-        Assert.Equal((H(frame), -1, 0), (GetFocus(), nxy((CToolBarCtrl*)bar), I(bar, 0xa0)));
+        Assert.Equal(1, CMenuBar_ToggleKeyboardMode(bar, 0)); // Alt alone
+        Assert.Equal((H(bar), 0, 1), (GetFocus(), CToolBarCtrl_GetHotItem((CToolBarCtrl*)bar), I(bar, 0xa0)));
+        Assert.Equal(1, CMenuBar_PreTranslateMessage(bar, (tagMSG*)Key('B')));
+        Assert.True(I(bar, 0x8c) == 1 && Pressed(bar, 101) && CMenuBar_IsNotOwnPopup(bar) == 0 && ebz == bar);
+        Assert.Equal(1, CMenuBar_MsgFilterHook(2, 0, Key(27)));
+        Assert.True(!Pressed(bar, 101) && CMenuBar_IsNotOwnPopup(bar) == 1 && ebz == null);
+        CMenuBar_PreTranslateMessage(bar, (tagMSG*)Key(27));
+        Assert.Equal((H(frame), -1, 0), (GetFocus(), CToolBarCtrl_GetHotItem((CToolBarCtrl*)bar), I(bar, 0xa0)));
         var d = New<tagDRAWITEMSTRUCT>(64);
         *d = new() { itemID = 1, itemState = 1, hDC = (int)(nint)CreateCompatibleDC(null), rcItem = new() { right = 90, bottom = 20 } };
         for (int flat = 1; flat >= 0; flat--) { Host.Set(bar, 0xf0, flat); SendMessage(H(bar), 0x2B, 0, d); }
@@ -56,9 +56,9 @@ public unsafe class BarTests
     public void MenuBarArrowsWrapAround()
     {
         var bar = NewMenuBar(Host.Spy());
-        nwm(bar, 2, default);
-        nwn(2, 0, Key(39)); Assert.True(I(bar, 0x8c) == 0 && Pressed(bar, 100) && !Pressed(bar, 102));
-        nwn(2, 0, Key(37)); Assert.True(I(bar, 0x8c) == 2 && Pressed(bar, 102) && !Pressed(bar, 100));
+        CMenuBar_TrackPopup(bar, 2, default);
+        CMenuBar_MsgFilterHook(2, 0, Key(39)); Assert.True(I(bar, 0x8c) == 0 && Pressed(bar, 100) && !Pressed(bar, 102));
+        CMenuBar_MsgFilterHook(2, 0, Key(37)); Assert.True(I(bar, 0x8c) == 2 && Pressed(bar, 102) && !Pressed(bar, 100));
     }
 
     [Fact]
@@ -73,10 +73,10 @@ public unsafe class BarTests
             SendMessage(H(rb), 0x40A, (uint)i, bi);
         }
         var ctl = nvm((CReBar*)rb);
-        Assert.Equal((45u, 24u), (nvd(ctl), nvc(ctl, 3)));
-        nup(rb, 0); Assert.True(nuo(rb) == 0 && nvd(ctl) == 24 && !WndIsVisible(kid[1]));
-        nur(rb, 0); Assert.True(nuq(rb) == 0 && nvd(ctl) == 0 && !WndIsVisible(kid[4]));
-        nup(rb, 1); Assert.True(nuo(rb) == 1 && nvd(ctl) == 21 && WndIsVisible(kid[0]));
+        Assert.Equal((45u, 24u), (CReBarCtrl_GetBarHeight(ctl), CReBarCtrl_GetRowHeight(ctl, 3)));
+        CMyReBar_ShowBands01(rb, 0); Assert.True(CMyReBar_GetBands01Shown(rb) == 0 && CReBarCtrl_GetBarHeight(ctl) == 24 && !WndIsVisible(kid[1]));
+        CMyReBar_ShowBands234(rb, 0); Assert.True(CMyReBar_GetBands234Shown(rb) == 0 && CReBarCtrl_GetBarHeight(ctl) == 0 && !WndIsVisible(kid[4]));
+        CMyReBar_ShowBands01(rb, 1); Assert.True(CMyReBar_GetBands01Shown(rb) == 1 && CReBarCtrl_GetBarHeight(ctl) == 21 && WndIsVisible(kid[0]));
     }
 
     [Fact]
@@ -88,23 +88,23 @@ public unsafe class BarTests
         var combo = (CComboBox*)Bar((byte*)tb2 + 228, tb2, 0, 0xC13, "ComboBox");
         var tb3 = (CToolBarCtrl*)Bar((byte*)rb + 1616, rb, 2, 200);
         var tab = (CTabCtrl*)Bar((byte*)tb3 + 220, tb3, 0, 0, "SysTabControl32");
-        for (int i = 0; i < 3; i++) oaw(combo, ArenaString("-"));
-        oaz(combo, 2);
-        nuy(rb); Assert.True(oar(tb2) == 0 && Host.Got(frame, 0x111, 0x90C13, H(combo)));
-        obz(tab, 0, New<tagTCITEMW>(32)); obz(tab, 1, New<tagTCITEMW>(32));
-        nul(rb, 1); Assert.Equal(1, nun(rb));
-        nul(rb, 2); Assert.Equal(-1, nun(rb));
-        nyf(tb3, 1); Assert.Equal(201, I(tb3, 348)); // TBN_HOTITEMCHANGE reflected from the rebar
+        for (int i = 0; i < 3; i++) CComboBox_AddString(combo, ArenaString("-"));
+        CComboBox_SetCurSel(combo, 2);
+        CMyReBar_ResetLineStyle(rb); Assert.True(CMyToolBar2_GetLineStyle(tb2) == 0 && Host.Got(frame, 0x111, 0x90C13, H(combo)));
+        CTabCtrl_InsertItem(tab, 0, New<tagTCITEMW>(32)); CTabCtrl_InsertItem(tab, 1, New<tagTCITEMW>(32));
+        CMyReBar_SetTabCurSel(rb, 1); Assert.Equal(1, CMyReBar_GetTabCurSel(rb));
+        CMyReBar_SetTabCurSel(rb, 2); Assert.Equal(-1, CMyReBar_GetTabCurSel(rb));
+        CToolBarCtrl_SetHotItem(tb3, 1); Assert.Equal(201, I(tb3, 348)); // TBN_HOTITEMCHANGE reflected from the rebar
     }
 
     [Fact]
     public void MenuControl()
     {
         Host.View(out _, out var frame);
-        var child = H(rwn(frame, 0));
+        var child = H(CMDIFrameWnd_MDIGetActive(frame, 0));
         var tbm = Host.Make<CMyToolBarInMenu>(CMyToolBarInMenu_GetThisClass(), "ToolbarWindow32", (CWnd*)frame);
         var mc = *(CMenuControl**)((byte*)tbm + 228);
-        oca(mc, 1); // shown, as for a maximised child
+        MenuControl_Show(mc, 1); // shown, as for a maximised child
         MoveWindow(H(tbm), 0, 0, 200, 24, 0); // buttons at x 134, 156, 178, 20 wide
         Assert.True(MenuControl_TrackHotButton(mc, P(160, 10)) == 1 && I(mc, 4) == 1 && GetCapture() == H(tbm));
         Assert.True(MenuControl_TrackHotButton(mc, P(100, 10)) == 0 && I(mc, 4) == -1 && GetCapture() == 0);
@@ -149,7 +149,7 @@ public unsafe class BarTests
         JiHeBar_SetListStyle(bar, (CImgListBase.LIST)1);
         Assert.Equal((1, 1, 0), (I(bar, 744), I(bar, 564 + 124), I(lar, 140)));
         var mb = (byte*)NewObject(CMenuBar_GetThisClass());
-        Assert.True(nwi((CMenuBar*)mb, 300) == 1 && ImageList_GetImageCount((int)(nint)nvu((CAlphaImageList*)(mb + 0xb4), 2)) == 1);
+        Assert.True(CMenuBar_LoadImageList((CMenuBar*)mb, 300) == 1 && ImageList_GetImageCount((int)(nint)CAlphaImageList_GetImageList((CAlphaImageList*)(mb + 0xb4), 2)) == 1);
     }
 
     static int Wheel(void* l, int d)
@@ -205,7 +205,7 @@ public unsafe class BarTests
         Assert.True(Button_GetCheck(chk) == 1 && Host.Got(dlg, 0x111, 320, 0));
         Button_SetCheck(chk, 2); Assert.Equal(0, Button_GetCheck(chk)); // only 1 counts as checked
         var cb = Host.Make<CPropStyleComBox>(CPropStyleComBox_GetThisClass(), "ComboBox", dlg);
-        for (int i = 0; i < 3; i++) oaw((CComboBox*)cb, ArenaString("-"));
+        for (int i = 0; i < 3; i++) CComboBox_AddString((CComboBox*)cb, ArenaString("-"));
         Assert.Equal(1, CPropStyleComBox_SetCurSel(cb, 1));
         SendMessage(H(cb), 0x14F, 1, 0);
         Assert.True(CPropStyleComBox_SetCurSel(cb, 2) == -1 && oba((CComboBox*)cb) == 1); // dropped down

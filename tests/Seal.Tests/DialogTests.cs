@@ -53,46 +53,46 @@ public unsafe class DialogTests
     {
         var v = Host.View(out var doc, out _);
         var hb = &doc->m_actSeal;
-        var star = Item(M.qth(), hb);
+        var star = Item(M.CStar_GetThisClass(), hb);
         void Can(CRuntimeClass* page, CRuntimeClass* item, string pages)
         {
             var p = M.NewObject(page);
-            M.mhz(v, null, (CItemBase*)Item(item, hb));
+            M.CNetSeal3View_SetActZi(v, null, (CItemBase*)Item(item, hb));
             Assert.Equal(pages, $"{CanShow(p, v, 1)}{CanShow(p, v, 2)}");
-            M.mhz(v, null, (CItemBase*)star);
+            M.CNetSeal3View_SetActZi(v, null, (CItemBase*)star);
             Assert.Equal("00", $"{CanShow(p, v, 1)}{CanShow(p, v, 2)}");
         }
-        Can(M.CDrawModeDlg_GetThisClass(), M.qgf(), "10");
-        Can(M.CExtendStyleDlg_GetThisClass(), M.qgf(), "10");
-        Can(M.CExtendStyleDlg_GetThisClass(), M.qit(), "10");
+        Can(M.CDrawModeDlg_GetThisClass(), M.CArc_GetThisClass(), "10");
+        Can(M.CExtendStyleDlg_GetThisClass(), M.CArc_GetThisClass(), "10");
+        Can(M.CExtendStyleDlg_GetThisClass(), M.CCenterRoundWire_GetThisClass(), "10");
         Can(M.CExtendStyleDlg_GetThisClass(), M.qug(), "01");
         Can(M.CGrapColorDlg_GetThisClass(), M.qnu(), "11");
         Can(M.CNodePosDlg_GetThisClass(), M.CBezier_GetThisClass(), "10");
         Can(M.CNodePosDlg_GetThisClass(), M.CBezierCharacter_GetThisClass(), "01");
-        Can(M.COtherSizeCut_GetThisClass(), M.qjp(), "01");
-        Can(M.COtherSizeCycle_GetThisClass(), M.qry(), "01");
+        Can(M.COtherSizeCut_GetThisClass(), M.CCutRectangle_GetThisClass(), "01");
+        Can(M.COtherSizeCycle_GetThisClass(), M.CRoundRectangle_GetThisClass(), "01");
         Can(M.COtherSizePoint_GetThisClass(), M.qpn(), "01");
-        Can(M.COtherSizeTruncat_GetThisClass(), M.quw(), "01");
-        Can(M.CSizeColorDlg_GetThisClass(), M.qit(), "10");
-        Can(M.CZiSizeDlg_GetThisClass(), M.qlg(), "11");
+        Can(M.COtherSizeTruncat_GetThisClass(), M.CTruncatEllipse_GetThisClass(), "01");
+        Can(M.CSizeColorDlg_GetThisClass(), M.CCenterRoundWire_GetThisClass(), "10");
+        Can(M.CZiSizeDlg_GetThisClass(), M.CHoriVertText_GetThisClass(), "11");
         Can(M.CZiSizeDlg_GetThisClass(), M.qrc(), "10");
 
         var zi = M.NewObject(M.CZiSizeDlg_GetThisClass());
-        M.mhz(v, null, (CItemBase*)Item(M.qlg(), hb));
+        M.CNetSeal3View_SetActZi(v, null, (CItemBase*)Item(M.CHoriVertText_GetThisClass(), hb));
         M.CHuaBu_SetWeiTiao(hb, 1); // fine-tuning the canvas hides the size and node pages
         Assert.Equal(0, CanShow(zi, v, 1));
         M.CHuaBu_SetWeiTiao(hb, 0);
         Assert.Equal(0, CanShow(M.NewObject(M.CAnhorDlg_GetThisClass()), null, 1));
 
         // the seal pages: one selected seal and no item; CSeal2 only for the canvas; several: the combined page
-        M.mhz(v, null, null);
+        M.CNetSeal3View_SetActZi(v, null, null);
         var seal = M.CSeal_GetThisClass(); var seal2 = M.CSeal2_GetThisClass(); var zuhe = M.CZuHeSealDlg_GetThisClass();
         v->m_pActSeal = (CSealBase*)hb;
-        M.pse(&v->m_actSeal, (CObject*)hb);
+        M.CSelectedObj_SetObject(&v->m_actSeal, (CObject*)hb);
         Assert.Equal("110", $"{CanShow(M.NewObject(seal), v, 1)}{CanShow(M.NewObject(seal2), v, 1)}{CanShow(M.NewObject(zuhe), v, 1)}");
         v->m_pActSeal = (CSealBase*)M.NewObject(M.CFilm_GetThisClass());
         Assert.Equal("100", $"{CanShow(M.NewObject(seal), v, 1)}{CanShow(M.NewObject(seal2), v, 1)}{CanShow(M.NewObject(zuhe), v, 1)}");
-        M.CObList_AddTail(M.mbr(&v->m_actSeal), star);
+        M.CObList_AddTail(M.CSelectedObj_GetList(&v->m_actSeal), star);
         Assert.Equal("001", $"{CanShow(M.NewObject(seal), v, 1)}{CanShow(M.NewObject(seal2), v, 1)}{CanShow(M.NewObject(zuhe), v, 1)}");
     }
 
@@ -103,7 +103,7 @@ public unsafe class DialogTests
         var v = Host.View(out var doc, out _);
         var hb = &doc->m_actSeal;
         v->m_pActSeal = (CSealBase*)hb;
-        M.pse(&v->m_actSeal, (CObject*)hb);
+        M.CSelectedObj_SetObject(&v->m_actSeal, (CObject*)hb);
         var seal = Dlg<CSeal>(M.CSeal_GetThisClass(), f);
         var ew = Dlg<CEnableWeiTiaoDlg>(M.CEnableWeiTiaoDlg_GetThisClass(), f);
         CanShow(seal, v, 1);
@@ -112,19 +112,19 @@ public unsafe class DialogTests
         M.SendMessage(chk, 0xF5, 0u, 0);
         var pm = Host.Make<CProperMainDlg>(M.CProperMainDlg_GetThisClass(), "Dialog", f);
         Host.Set(pm, 216, (int)(nint)v); Host.Set(pm, 220, 1); Host.Set(pm, 224, 1); Host.Set(pm, 228, (int)(nint)ew);
-        M.ovj(pm); // shows the page and updates it
+        M.CProperMainDlg_UpdatePages(pm); // shows the page and updates it
         Assert.Equal("11", $"{M.CHuaBu_IsWeiTiao(hb)}{Host.Int(ew, 320 + 116)}");
         M.SendMessage(chk, 0xF5, 0u, 0);
         Assert.Equal(0, M.CHuaBu_IsWeiTiao(hb));
 
         var line = Item(M.CBezier_GetThisClass(), hb);
-        M.pse(&v->m_actSeal, line); M.mhz(v, null, (CItemBase*)line);
+        M.CSelectedObj_SetObject(&v->m_actSeal, line); M.CNetSeal3View_SetActZi(v, null, (CItemBase*)line);
         var np = Dlg<CNodePosDlg>(M.CNodePosDlg_GetThisClass(), f);
         CanShow(np, v, 1);
         M.SendMessage(Host.Int(np, 32), 0x111, 1u << 16 | 1007, Ctl(np, 1220)); // CBN_SELCHANGE
         Assert.Equal("40,3", $"{v->m_menuItem},{v->m_nWindowState}");
 
-        M.mhz(v, null, (CItemBase*)Item(M.qlg(), hb));
+        M.CNetSeal3View_SetActZi(v, null, (CItemBase*)Item(M.CHoriVertText_GetThisClass(), hb));
         var pb = Dlg<CWenZiPaiBanDlg>(M.CWenZiPaiBanDlg_GetThisClass(), f);
         CanShow(pb, v, 1);
         int b = Ctl(pb, 0xb34);
@@ -142,9 +142,9 @@ public unsafe class DialogTests
 
         Host.Set(pm, 220, 2); Host.Set(pm, 224, 2);
         Host.Set(pm, 228, (int)(nint)np); Host.Set(pm, 232, (int)(nint)pb); Host.Set(pm, 0xd4, 1);
-        Assert.Equal(1, M.ovk(pm, 0u, 0));
+        Assert.Equal(1, M.CProperMainDlg_OnRefreshPages(pm, 0u, 0));
         Assert.Equal("False,True", $"{M.WndIsVisible(Host.Int(np, 32))},{M.WndIsVisible(Host.Int(pb, 32))}");
-        Assert.Equal(0, M.ovk(pm, 0u, 0)); // nothing pending
+        Assert.Equal(0, M.CProperMainDlg_OnRefreshPages(pm, 0u, 0)); // nothing pending
     }
 
     [Fact]
@@ -196,7 +196,7 @@ public unsafe class DialogTests
         var ui = Dlg<CUserInfoDlg>(M.CUserInfoDlg_GetThisClass(), f);
         Assert.Equal(2, Bound(ui));
         fixed (char* s = "Zhang") M.SetWindowTextW(M.GetDlgItem(Host.Int(ui, 32), 1022), s);
-        M.sid((CWnd*)ui, 1);
+        M.CWnd_UpdateData((CWnd*)ui, 1);
         Assert.Equal("Zhang", M.CStringGet((ATL.cj*)((byte*)ui + 176)));
         M.rxo((CWnd*)ui, 0);
         M.CUserInfoDlg_ShowDialog(ui);

@@ -10,18 +10,18 @@ public unsafe class GeometryTests
         var s = (CSegment*)ArenaAlloc(48);
         *(int*)s = type;
         for (int i = 0; i < xy.Length; i++) ((float*)((byte*)s + 4))[i] = xy[i];
-        *(double*)((byte*)s + 40) = rgd(s);
+        *(double*)((byte*)s + 40) = CSegment_CalcLength(s);
         return s;
     }
 
     static CRoutePath* Route(params float[] p) // lines through the points
     {
         var r = (CRoutePath*)ArenaAlloc(32);
-        for (int i = 2; i < p.Length; i += 2) rhg((ak*)r, Seg(0, p[i - 2], p[i - 1], p[i], p[i + 1]));
+        for (int i = 2; i < p.Length; i += 2) SegmentArray_Add((ak*)r, Seg(0, p[i - 2], p[i - 1], p[i], p[i + 1]));
         return r;
     }
 
-    static CDC* Dc() { var dc = (CDC*)ArenaAlloc(16); ryt(dc, CreateCompatibleDC(null)); return dc; }
+    static CDC* Dc() { var dc = (CDC*)ArenaAlloc(16); CDC_Attach(dc, CreateCompatibleDC(null)); return dc; }
 
     static void Glyphs(void* ch, int n) // glyph records at +136, the code at +32
     {
@@ -29,7 +29,7 @@ public unsafe class GeometryTests
         {
             var g = (byte*)ArenaAlloc(36);
             *(int*)(g + 20) = 10 + i; *(int*)(g + 28) = 20 + i; *(char*)(g + 32) = (char)('A' + i);
-            rhm((ak*)((byte*)ch + 136), i, (CSegment*)g);
+            SegmentArray_SetAtGrow((ak*)((byte*)ch + 136), i, (CSegment*)g);
         }
     }
 
@@ -37,23 +37,23 @@ public unsafe class GeometryTests
     public void RouteWalksItsSegments()
     {
         var r = Route(0, 0, 30, 40, 30, 90);
-        Assert.Equal(100, rgl(r), 9);
-        Assert.Equal(Math.Atan2(40, 30), rgn(r, 50), 9); // the end of a segment stays in it
-        Assert.Equal(0, rgn(r, 101));
+        Assert.Equal(100, RoutePathGetLength(r), 9);
+        Assert.Equal(Math.Atan2(40, 30), RoutePathGetAngleAtDistance(r, 50), 9); // the end of a segment stays in it
+        Assert.Equal(0, RoutePathGetAngleAtDistance(r, 101));
         PointF p;
-        rgo(r, 20); rgp(r, 40);
-        rgr(r, &p);
-        Assert.True(Math.Abs(p.X - 30) < 1e-4 && Math.Abs(p.Y - 50) <= 1); // rgg's tolerance is 1 unit
-        Assert.Equal(Math.PI / 2, rgq(r), 9);
-        Assert.Equal(1, rgs(r));
-        rgp(r, 40);
-        Assert.Equal(0, rgs(r));
+        RoutePathSetPos(r, 20); RoutePathOffsetPos(r, 40);
+        RoutePathGetCurPoint(r, &p);
+        Assert.True(Math.Abs(p.X - 30) < 1e-4 && Math.Abs(p.Y - 50) <= 1); // CSegment_GetParamAtDistance's tolerance is 1 unit
+        Assert.Equal(Math.PI / 2, RoutePathGetCurAngle(r), 9);
+        Assert.Equal(1, RoutePathIsPosBeforeEnd(r));
+        RoutePathOffsetPos(r, 40);
+        Assert.Equal(0, RoutePathIsPosBeforeEnd(r));
     }
 
     [Fact]
     public void SegmentLengthLineExactBezierToPolyline()
     {
-        Assert.Equal(50.0, rgd(Seg(0, 0, 0, 30, 40)));
+        Assert.Equal(50.0, CSegment_CalcLength(Seg(0, 0, 0, 30, 40)));
         const int N = 1 << 20;
         double sum = 0, px = 0, py = 0;
         for (int i = 1; i <= N; i++)
@@ -63,7 +63,7 @@ public unsafe class GeometryTests
             sum += Math.Sqrt((x - px) * (x - px) + (y - py) * (y - py));
             px = x; py = y;
         }
-        Assert.InRange(rgd(Seg(1, 0, 0, 100, 200, 300, -100, 400, 100)) - sum, -1e-6, 1e-6);
+        Assert.InRange(CSegment_CalcLength(Seg(1, 0, 0, 100, 200, 300, -100, 400, 100)) - sum, -1e-6, 1e-6);
     }
 
     static (float, float) Ang(CRingText* t, int style, int ruled)
@@ -88,7 +88,7 @@ public unsafe class GeometryTests
         Glyphs(t, 2);
         var w = WordInit((CWord*)ArenaAlloc(8), 0, 1);
         var ff = (FontFamily*)ArenaAlloc(8);
-        fixed (char* n = "DejaVu Sans") nti(ff, n, null);
+        fixed (char* n = "DejaVu Sans") FontFamily_ConstructFromName(ff, n, null);
         var r = Route(0, 0, 20, 0, 20, 100);
         Host.Set(t, 208, 0);
         var pts = Host.Points(RingTextLoadBmpRing(t, w, null, null, r, ff));
@@ -97,7 +97,7 @@ public unsafe class GeometryTests
         Assert.Contains(pts, q => q.Y > 2);
         Assert.Equal(40, *(double*)((byte*)r + 24));
         Host.Set(t, 208, 1);
-        rgo(r, 0);
+        RoutePathSetPos(r, 0);
         pts = Host.Points(RingTextLoadBmpRing(t, w, null, null, r, ff));
         Assert.All(pts, q => Assert.True(q.X > 0 && q.X < 20 && q.Y > 0 && q.Y < 21)); // hanging: inside the turn
     }
@@ -106,7 +106,7 @@ public unsafe class GeometryTests
     public void CharactersCutGlyphsAndWords()
     {
         var cv = (CHuaBu*)NewObject(CHuaBu_GetThisClass());
-        var ch = (CCharacterBase*)NewObject(qlg());
+        var ch = (CCharacterBase*)NewObject(CHoriVertText_GetThisClass());
         Host.Set(ch, 4, (int)cv);
         Host.Cache(cv);
         CharacterSetBoldLevel(ch, 0);
@@ -115,7 +115,7 @@ public unsafe class GeometryTests
         Assert.Equal((2, 0), (CharacterGetBoldLevel(ch), Host.Int(cv, 32)));
         CharacterSetHollow(ch, 1); Assert.Equal(1, CharacterGetHollow(ch));
         var lines = (CStringArray*)ArenaAlloc(20);
-        fixed (char* x = "ab", y = "cd") { mmo(lines, x); mmo(lines, y); }
+        fixed (char* x = "ab", y = "cd") { StringArray_Add(lines, x); StringArray_Add(lines, y); }
         CharacterSetStrArr(ch, lines);
         Assert.Equal((2, 2, "cd"), (StringArray_GetSize(lines), StringArray_GetSize((CStringArray*)((byte*)ch + 68)), CStringGet(StringArray_GetAt((CStringArray*)((byte*)ch + 68), 1))));
 
@@ -154,20 +154,20 @@ public unsafe class GeometryTests
     public void StringUIntAndPtrArrays()
     {
         var sa = (CStringArray*)ArenaAlloc(20);
-        fixed (char* x = "ab", y = "cd") Assert.Equal((0, 1), (mmo(sa, x), mmo(sa, y)));
+        fixed (char* x = "ab", y = "cd") Assert.Equal((0, 1), (StringArray_Add(sa, x), StringArray_Add(sa, y)));
         Assert.Equal(("ab", "cd"), (CStringGet(StringArray_GetAt(sa, 0)), CStringGet(StringArray_Item(sa, 1))));
         Assert.Throws<CInvalidArgException>(() => { StringArray_ElementAt(sa, 2); });
         StringArray_RemoveAll(sa);
         Assert.Equal(0, StringArray_GetSize(sa));
         var ua = (CUIntArray*)ArenaAlloc(20);
-        Assert.Equal((0, 1), (nym(ua, 7), nym(ua, 9)));
-        Assert.Equal((2, 9u), (nxs(ua), *nxr(ua, 1)));
-        nyt(ua);
-        Assert.Equal(0, nxs(ua));
+        Assert.Equal((0, 1), (CUIntArray_Add(ua, 7), CUIntArray_Add(ua, 9)));
+        Assert.Equal((2, 9u), (CUIntArray_GetSize(ua), *CUIntArray_OperatorIndex(ua, 1)));
+        CUIntArray_RemoveAll(ua);
+        Assert.Equal(0, CUIntArray_GetSize(ua));
         var pa = (CPtrArray*)ArenaAlloc(20);
-        Assert.Equal((0, 1), (nsd(pa, sa), nsd(pa, ua)));
+        Assert.Equal((0, 1), (CPtrArray_Add(pa, sa), CPtrArray_Add(pa, ua)));
         Assert.Equal((int)ua, *(int*)(pa->m_pData + 4));
-        nsf(pa);
+        CPtrArray_RemoveAll(pa);
         Assert.Equal(0, pa->m_nSize);
     }
 
@@ -177,20 +177,20 @@ public unsafe class GeometryTests
         var a = (an*)ArenaAlloc(20);
         rez(a, 3, 10);
         Assert.Equal((3, 10), (Host.Int(a, 8), Host.Int(a, 12))); // the first allocation reserves the step
-        slu(a, 2)->x = 5; slu(a, 0)->y = 42;
+        PointArray_Item(a, 2)->x = 5; PointArray_Item(a, 0)->y = 42;
         rez(a, 1, -1); rez(a, 3, -1);
-        Assert.Equal((0, 10), (slu(a, 2)->x, Host.Int(a, 12))); // slots exposed again are zeroed
+        Assert.Equal((0, 10), (PointArray_Item(a, 2)->x, Host.Int(a, 12))); // slots exposed again are zeroed
         rez(a, 11, 0);
         Assert.Equal(14, Host.Int(a, 12)); // step 0: count / 8, at least 4
         rez(a, 100, -1);
         Assert.Equal(100, Host.Int(a, 12));
         rez(a, 101, -1);
-        Assert.Equal((112, 42), (Host.Int(a, 12), rfa(a, 0)->y));
+        Assert.Equal((112, 42), (Host.Int(a, 12), PointArray_ElementAt(a, 0)->y));
         Assert.Throws<CInvalidArgException>(() => rez(a, -1, -1));
         Assert.Throws<CInvalidArgException>(() => rez(a, int.MaxValue / 8 + 1, -1));
-        Assert.Throws<CInvalidArgException>(() => { rfa(a, 101); });
+        Assert.Throws<CInvalidArgException>(() => { PointArray_ElementAt(a, 101); });
         Assert.Equal((101, 112), (Host.Int(a, 8), Host.Int(a, 12)));
-        rjo(a);
+        PointArray_RemoveAll(a);
         Assert.Equal((0, 0, 0), (Host.Int(a, 4), Host.Int(a, 8), Host.Int(a, 12)));
     }
 
@@ -201,18 +201,18 @@ public unsafe class GeometryTests
         var dc = Dc();
         var it = NewObject(qnu());
         var a = (CItemAnchor*)NewObject(CItemAnchor_GetThisClass());
-        rka(a);
+        CItemAnchor_Reset(a);
         Host.Set(a, 108, 1);
         CPoint c;
         CSize sz;
-        rkd(a, (CItemBase*)it, *lvk(&c, 100, 60), dc);
-        Assert.Equal(1, rkg(a));
-        rkn(a, dc, *lya(&sz, 30, 10));
+        CItemAnchor_AttachItem(a, (CItemBase*)it, *lvk(&c, 100, 60), dc);
+        Assert.Equal(1, CItemAnchor_IsImageItem(a));
+        CItemAnchor_SetCharSize(a, dc, *CSize_Construct(&sz, 30, 10));
         var log = string.Join(" ", DcLog(dc->m_hDC));
         Assert.Contains("FrameRect(100,60,100,60,", log);
         Assert.Contains("FillRect(96,56,104,64,", log); // the centre anchor, 8 units wide
         Assert.Contains("FrameRect(85,55,115,65,", log); // the character size about the centre
-        rko(a, sz, v);
+        CItemAnchor_SetItemSize(a, sz, v);
         Assert.Equal((10, 30), (Host.Int(it, 40), Host.Int(it, 44)));
     }
 
@@ -221,16 +221,16 @@ public unsafe class GeometryTests
     {
         var a = (CCharSizeAnchor*)NewObject(CCharSizeAnchor_GetThisClass());
         CRect rc, d; CPoint q;
-        rjs(a, *lrn(&rc, 0, 0, 100, 50), Dc(), 0xFF, 0xFF00, 6);
+        CCharSizeAnchor_DrawRect(a, *CRect_Construct(&rc, 0, 0, 100, 50), Dc(), 0xFF, 0xFF00, 6);
         int[] x = { 0, 50, 100, 100, 100, 50, 0, 0 }, y = { 0, 0, 0, 25, 50, 50, 50, 25 }, hit = new int[8];
-        for (int i = 0; i < 8; i++) hit[i] = rju(a, *lvk(&q, x[i] + 2, y[i] - 2));
+        for (int i = 0; i < 8; i++) hit[i] = CCharSizeAnchor_HitTest(a, *lvk(&q, x[i] + 2, y[i] - 2));
         Assert.Equal(new[] { 1, 0, 2, 3, 4, 0, 5, 6 }, hit); // no handles at the middles of top and bottom
-        Assert.Equal(0, rju(a, *lvk(&q, 50, 20)));
-        rju(a, *lvk(&q, 100, 50));
-        rjv(a, &d, *lvk(&q, 120, 70));
+        Assert.Equal(0, CCharSizeAnchor_HitTest(a, *lvk(&q, 50, 20)));
+        CCharSizeAnchor_HitTest(a, *lvk(&q, 100, 50));
+        CCharSizeAnchor_GetDragRect(a, &d, *lvk(&q, 120, 70));
         Assert.Equal((0, 0, 120, 70), (d.left, d.top, d.right, d.bottom));
-        rju(a, *lvk(&q, 0, 25));
-        rjv(a, &d, *lvk(&q, -10, 99));
+        CCharSizeAnchor_HitTest(a, *lvk(&q, 0, 25));
+        CCharSizeAnchor_GetDragRect(a, &d, *lvk(&q, -10, 99));
         Assert.Equal((-10, 0, 100, 50), (d.left, d.top, d.right, d.bottom));
     }
 }

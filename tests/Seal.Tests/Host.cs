@@ -54,7 +54,7 @@ static unsafe class Host
 
     public static bool Got(CWnd* spy, uint m, uint w, int l) => Sent.Contains((spy->m_hWnd, m, w, l));
 
-    /// <summary>Gives a seal a cached drawing object (+28, a CGdiObject); a resync (rih) drops it.</summary>
+    /// <summary>Gives a seal a cached drawing object (+28, a CGdiObject); a resync (CSealBase_SynchSealBaseObject) drops it.</summary>
     public static void Cache(void* seal) => Set(seal, 32, (int)(nint)Module1.CreateSolidBrush(0));
 
     /// <summary>A new empty GDI+ path in the arena.</summary>

@@ -73,7 +73,7 @@ public unsafe class ItemTests
     static void SetPoints(an* a, params int[] xy)
     {
         rez(a, xy.Length / 2, -1);
-        for (int i = 0; i < xy.Length / 2; i++) lvk(slu(a, i), xy[2 * i], xy[2 * i + 1]);
+        for (int i = 0; i < xy.Length / 2; i++) lvk(PointArray_Item(a, i), xy[2 * i], xy[2 * i + 1]);
     }
 
     [Fact]
@@ -100,7 +100,7 @@ public unsafe class ItemTests
         Assert.Equal(Status.Ok, GraphicsPath_Widen(path, &pen, null, 0.25f));
         Assert.Equal((3f, -3f), (Host.Points(path).Max(q => q.Y), Host.Points(path).Min(q => q.Y)));
 
-        var sp = (CSealLineBase*)NewObject(qsn());
+        var sp = (CSealLineBase*)NewObject(CSpline_GetThisClass());
         SetPoints((an*)((byte*)sp + 56), 0, 0, 40, 0, 40, 30);
         SplineCurve((CSpline*)sp, path = Host.Path());
         p = Host.Points(path);

@@ -9,19 +9,22 @@ public unsafe class SealTests
     [Fact]
     public void TextZonesCopyOut()
     {
-        moo();
-        foreach (var g in "moi,moj,mok,mol mpa,mpb,mpc,mpd mpo,mpp,mpq,mpr mqc,mqd,mqe,mqf mqq,mqr,mqs,mqt mre,mrf,mrg,mrh mrs,mrt,mru,mrv msh,msi,msj,msk msv mtg mug,muh,mui,muj muu mvf,mvg,mvh,mvi mvt,mvu,mvv,mvw mwh,mwi".Split(' '))
-            for (int k = 0; k < g.Split(',').Length; k++)
-            {
-                var m = typeof(Module1).GetMethod(g.Split(',')[k], BindingFlags.Static | BindingFlags.NonPublic);
-                var t = m.GetParameters()[0].ParameterType;
-                var s = (byte*)NewObject((CRuntimeClass*)ClassesByName[t.GetElementType().Name]);
-                for (int i = 4; i < 48 + 64 * (k + 1); i++) s[i] = (byte)(i * 7 + 3);
-                var w = (byte*)ArenaAlloc(64);
-                var want = new Span<byte>(s + 48 + 64 * k, 64).ToArray();
-                Assert.Equal(1, m.Invoke(null, new[] { Pointer.Box(s, t), Pointer.Box(w, typeof(CWenZi*)) }));
-                Assert.Equal(want, new Span<byte>(w, 64).ToArray());
-            }
+        CEllipseSeal_GetThisClass();
+        int zones = 0;
+        foreach (var m in typeof(Module1).GetMethods(BindingFlags.Static | BindingFlags.NonPublic))
+        {
+            if (!m.Name.Contains("_GetWenZi")) continue;
+            int k = m.Name[^1] - '1';
+            var t = m.GetParameters()[0].ParameterType;
+            var s = (byte*)NewObject((CRuntimeClass*)ClassesByName[t.GetElementType().Name]);
+            for (int i = 4; i < 48 + 64 * (k + 1); i++) s[i] = (byte)(i * 7 + 3);
+            var w = (byte*)ArenaAlloc(64);
+            var want = new Span<byte>(s + 48 + 64 * k, 64).ToArray();
+            Assert.Equal(1, m.Invoke(null, new[] { Pointer.Box(s, t), Pointer.Box(w, typeof(CWenZi*)) }));
+            Assert.Equal(want, new Span<byte>(w, 64).ToArray());
+            zones++;
+        }
+        Assert.Equal(49, zones);
     }
 
     static void* Pat(void* o, int to)
@@ -47,10 +50,10 @@ public unsafe class SealTests
         for (int i = 0; i < o.Length; i++)
             if (st) CArchive_WriteObject(ar, (CObject*)o[i]);
             else o[i] = (nint)CArchive_ReadObject(ar, ClassOf((void*)o[i]));
-        rhi((ak*)a[0], ar);
+        SegmentArray_Serialize((ak*)a[0], ar);
         WordArraySerialize((qx*)a[1], ar);
         PathArraySerialize((am*)a[2], ar);
-        rfc(ar, (CPoint*)a[3], 3);
+        SerializePointElements(ar, (CPoint*)a[3], 3);
         if (st) rdg(ar, (tagRECT*)a[4]); else mor(ar, (tagRECT*)a[4]);
     }
 
@@ -66,17 +69,17 @@ public unsafe class SealTests
     [Fact]
     public void DocumentSavesAndReloads()
     {
-        var canvas = New(qmb(), 40);
+        var canvas = New(CHuaBu_GetThisClass(), 40);
         var bits = (uint*)ArenaAlloc(24);
         for (int i = 0; i < 6; i++) bits[i] = 0xFF000000u + (uint)i * 0x10203;
         int img; GdipCreateBitmapFromScan0(2, 3, 8, 0x26200A, (byte*)bits, &img);
         var bmp = ArenaAlloc(8); Host.Set(bmp, 4, img);
         var o = new List<nint>();
-        foreach (var rc in new[] { moo(), mpg(), mpu(), mqi(), mqw(), mrk(), mry(),
-            msn(), msy(), mtj(), mtw(), mum(), mux(), mvl(), mvz(),
+        foreach (var rc in new[] { CEllipseSeal_GetThisClass(), CEllipseXSeal_GetThisClass(), CEllipseZLSeal_GetThisClass(), CEllipseZLSeal1_GetThisClass(), CFaPZYSeal_GetThisClass(), CFCWSeal_GetThisClass(), CFZhuanlunSeal1_GetThisClass(),
+            CFZhuanlunSeal2_GetThisClass(), CHengLiangZiFSeal_GetThisClass(), CHuanPWenZiSeal_GetThisClass(), CHuXSeal_GetThisClass(), CJuXinXSeal_GetThisClass(), CLiangZiSeal_GetThisClass(), CLingXXSeal_GetThisClass(), CLinXingSeal_GetThisClass(),
             CQieJXSeal_GetThisClass() })
             o.Add((nint)New(rc, 60));
-        foreach (var rc in new[] { qnu(), qnu(), qpn(), qry(), qth(), quw(), qjp(), qlg() })
+        foreach (var rc in new[] { qnu(), qnu(), qpn(), CRoundRectangle_GetThisClass(), CStar_GetThisClass(), CTruncatEllipse_GetThisClass(), CCutRectangle_GetThisClass(), CHoriVertText_GetThisClass() })
         {
             var it = New(rc, rc->m_nObjectSize);
             Host.Set(it, 4, (int)canvas);
@@ -85,7 +88,7 @@ public unsafe class SealTests
         Host.Set((void*)o[16], 36, (int)bmp); Host.Set((void*)o[17], 36, 0); // a bitmap and none
         var strs = (CStringArray*)(o[23] + 68);
         *strs = default;
-        sci(strs, 0, ArenaString("印章")); sci(strs, 1, ArenaString("ab"));
+        StringArray_SetAtGrow(strs, 0, ArenaString("印章")); StringArray_SetAtGrow(strs, 1, ArenaString("ab"));
         var map = New(CMapImage_GetThisClass(), 20); Host.Set(map, 8, (int)bmp);
         o.Add((nint)map);
         var a = new[] { (nint)Arr(3, 7), (nint)Arr(2, 9), (nint)Arr(2, 5), (nint)Pat(ArenaAlloc(24), 24), (nint)Pat(ArenaAlloc(16), 16) };
@@ -98,52 +101,52 @@ public unsafe class SealTests
         Assert.Equal(saved, Save(back, b)); // every stored field came back to its place
         Assert.Equal(Host.Int((void*)back[16], 4), Host.Int((void*)back[23], 4)); // one canvas
         Assert.Equal(0, Host.Int((void*)back[17], 36));
-        Assert.Equal("ab", new string(rxc((ATL.cv*)StringArray_GetAt((CStringArray*)(back[23] + 68), 1))));
+        Assert.Equal("ab", new string(CSimpleStringT_GetString((ATL.cv*)StringArray_GetAt((CStringArray*)(back[23] + 68), 1))));
     }
 
     [Fact]
     public void ArchiveErrorsAndOldVersion()
     {
-        var s = (CSealBase*)New(moo(), 48);
+        var s = (CSealBase*)New(CEllipseSeal_GetThisClass(), 48);
         var ar = ArchiveOpen(null, true);
         ArchiveSetObjectSchema(ar, 0);
-        rii(s, ar); // version 0: rect and lock only
+        CSealBase_Serialize(s, ar); // version 0: rect and lock only
         CArchive_WriteObject(ar, (CObject*)s);
         var bytes = ArchiveClose(ar);
         var ld = ArchiveOpen(bytes);
-        var t = (CSealBase*)NewObject(moo());
+        var t = (CSealBase*)NewObject(CEllipseSeal_GetThisClass());
         ArchiveSetObjectSchema(ld, 0);
-        rii(t, ld);
+        CSealBase_Serialize(t, ld);
         Assert.Equal((Host.Int(s, 24), Host.Int(s, 36), -1, -1), (Host.Int(t, 24), Host.Int(t, 36), Host.Int(t, 4), Host.Int(t, 8)));
         ArchiveSetObjectSchema(ld, 2);
-        Assert.Equal(7, Assert.Throws<CArchiveException>(() => rii(t, ld)).m_cause);
+        Assert.Equal(7, Assert.Throws<CArchiveException>(() => CSealBase_Serialize(t, ld)).m_cause);
         Assert.Equal(6, Assert.Throws<CArchiveException>(() => CArchive_ReadObject(ld, qnu())).m_cause);
         ld = ArchiveOpen(bytes[20..^4]);
-        Assert.Equal(3, Assert.Throws<CArchiveException>(() => CArchive_ReadObject(ld, moo())).m_cause);
-        Assert.Throws<CInvalidArgException>(() => rfc(ld, null, 1));
+        Assert.Equal(3, Assert.Throws<CArchiveException>(() => CArchive_ReadObject(ld, CEllipseSeal_GetThisClass())).m_cause);
+        Assert.Throws<CInvalidArgException>(() => SerializePointElements(ld, null, 1));
     }
 
     [Fact]
     public void SealBaseState()
     {
-        var s = (CSealBase*)NewObject(mtj());
-        rib(s, -1); ric(s, 2);
-        Assert.Equal((1, 1), (rhz(s), ria(s)));
-        rib(s, 0); Assert.Equal((0, 1), (rhz(s), ria(s)));
-        rib(s, -1); ric(s, -1); Assert.Equal((0, 0), (rhz(s), ria(s)));
+        var s = (CSealBase*)NewObject(CHuanPWenZiSeal_GetThisClass());
+        CSealBase_SetFirstIndex(s, -1); CSealBase_SetSecondIndex(s, 2);
+        Assert.Equal((1, 1), (CSealBase_HasSecondIndexOnly(s), CSealBase_HasAnyIndex(s)));
+        CSealBase_SetFirstIndex(s, 0); Assert.Equal((0, 1), (CSealBase_HasSecondIndexOnly(s), CSealBase_HasAnyIndex(s)));
+        CSealBase_SetFirstIndex(s, -1); CSealBase_SetSecondIndex(s, -1); Assert.Equal((0, 0), (CSealBase_HasSecondIndexOnly(s), CSealBase_HasAnyIndex(s)));
         CRect_SetRect((CRect*)((byte*)s + 12), 0, 0, 5, -5);
-        CPoint c; rif(s, &c); Assert.Equal((2, -2), (c.x, c.y));
-        ril(s, 1); Assert.Equal(1, rik(s));
-        ((CSealBaseO*)s)->m_view = 7; Assert.Equal(7u, moh((CSealBaseO*)s));
-        var l = (CSealLineBase*)NewObject(qsn());
+        CPoint c; CSealBase_GetCenterPoint(s, &c); Assert.Equal((2, -2), (c.x, c.y));
+        CSealBase_SetLocked(s, 1); Assert.Equal(1, CSealBase_IsLocked(s));
+        ((CSealBaseO*)s)->m_view = 7; Assert.Equal(7u, CSealBaseO_GetView((CSealBaseO*)s));
+        var l = (CSealLineBase*)NewObject(CSpline_GetThisClass());
         Host.Set(l, 4, (int)s);
         scx((CGdiObject*)((byte*)s + 28), CreateSolidBrush(0));
         rez((an*)((byte*)l + 56), 3, -1);
-        riy(l, 2); riy(l, 3); // past the last point: kept
-        Assert.Equal((2, 3), (rix(l), rjg(l)));
+        CSealLineBase_SetCurIndex(l, 2); CSealLineBase_SetCurIndex(l, 3); // past the last point: kept
+        Assert.Equal((2, 3), (CSealLineBase_GetCurIndex(l), rjg(l)));
         GdipCreatePath(default, (byte*)l + 76);
         GdipAddPathLineI(Host.Int(l, 76), 0, 0, 5, 5);
-        rjl(l);
+        CSealLineBase_ResetPath(l);
         int n; GdipGetPointCount(Host.Int(l, 76), &n);
         Assert.Equal((0, 0), (n, Host.Int(s, 32))); // path emptied, the seal's cached drawing dropped
     }
