@@ -354,7 +354,7 @@ internal partial class Module1
         return ImageList_Remove(*(int*)((nint)imageList + 4), nImage);
     }
 
-    internal static unsafe ATL.cj* StringArray_ElementAt(CStringArray* array, int nIndex)
+    internal static unsafe ATL.CStringT* StringArray_ElementAt(CStringArray* array, int nIndex)
     {
         // Throws for any index outside 0..size-1. Elements are 4-byte string slots.
         if (nIndex < 0 || nIndex >= *(int*)((nint)array + 8))
@@ -362,21 +362,21 @@ internal partial class Module1
             AfxThrowInvalidArgException();
         }
         // Returns the address of the slot, so callers can assign through it.
-        return (ATL.cj*)(nint)(*(int*)((nint)array + 4) + nIndex * 4);
+        return (ATL.CStringT*)(nint)(*(int*)((nint)array + 4) + nIndex * 4);
     }
 
-    internal static unsafe ATL.cj* StringArray_Item(CStringArray* array, int nIndex)
+    internal static unsafe ATL.CStringT* StringArray_Item(CStringArray* array, int nIndex)
     {
         return StringArray_ElementAt(array, nIndex);
     }
 
-    internal static unsafe ATL.cj* StringArray_GetAt(CStringArray* array, int nIndex)
+    internal static unsafe ATL.CStringT* StringArray_GetAt(CStringArray* array, int nIndex)
     {
         if (nIndex < 0 || nIndex >= *(int*)((nint)array + 8))
         {
             AfxThrowInvalidArgException();
         }
-        return (ATL.cj*)(nint)(*(int*)((nint)array + 4) + nIndex * 4);
+        return (ATL.CStringT*)(nint)(*(int*)((nint)array + 4) + nIndex * 4);
     }
 
     internal static unsafe byte Color_GetBlue(Gdiplus.Color* color)
@@ -910,9 +910,9 @@ internal partial class Module1
         return CEditBoxdlg_GetThisMessageMap();
     }
 
-    internal static unsafe bool String_Equals(ATL.cj* str1, ATL.cj* str2)
+    internal static unsafe bool String_Equals(ATL.CStringT* str1, ATL.CStringT* str2)
     {
-        return CString_OperatorEquals(str1, CSimpleStringT_GetString((ATL.cv*)str2)) != 0;
+        return CString_OperatorEquals(str1, CSimpleStringT_GetString((ATL.CSimpleStringT*)str2)) != 0;
     }
 
     internal static unsafe int GetObject(void* h, int c, void* pv)

@@ -164,8 +164,8 @@ internal partial class Module1 {
     }
     internal static unsafe void CUserInfoDlg_DoDataExchange(CUserInfoDlg* a, CDataExchange* pDX) {
         lrf((CWnd*)a, pDX);
-        DDX_Text(pDX, 1022, (ATL.cj*)((nint)a + 176));
-        DDX_Text(pDX, 1023, (ATL.cj*)((nint)a + 180));
+        DDX_Text(pDX, 1022, (ATL.CStringT*)((nint)a + 176));
+        DDX_Text(pDX, 1023, (ATL.CStringT*)((nint)a + 180));
         DDX_Control(pDX, 1024, (CWnd*)((nint)a + 184));
         DDX_Control(pDX, 1025, (CWnd*)((nint)a + 300));
     }

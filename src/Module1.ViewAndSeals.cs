@@ -20,7 +20,7 @@ unsafe partial class Module1
     /// Destructor helper: bit 0 of A_0 says whether the memory is freed as well; the pointer is
     /// returned even after delete and must not be used in that case.
     /// </summary>
-    internal static void* CString_DeletingDestruct(ATL.cj* a, uint A_0)
+    internal static void* CString_DeletingDestruct(ATL.CStringT* a, uint A_0)
     {
         CString_Destruct(a);
         if ((A_0 & 1) != 0)

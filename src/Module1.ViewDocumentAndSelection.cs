@@ -260,7 +260,7 @@ unsafe partial class Module1
             slg(ar, n);
             for (int i = 0; i < n; i++)
             {
-                char* s = CSimpleStringT_GetString((ATL.cv*)StringArray_GetAt(strs, i));
+                char* s = CSimpleStringT_GetString((ATL.CSimpleStringT*)StringArray_GetAt(strs, i));
                 int len = 0;
                 while (s[len] != 0) len++;
                 slg(ar, len);

@@ -34,9 +34,9 @@ internal struct CObList { [FieldOffset(4)] public int m_pNodeHead; [FieldOffset(
 
 namespace ATL
 {
-    // CStringW: one 4-byte slot holding an arena UTF-16 NUL-terminated buffer (0 = empty string).
-    internal struct cj { public int m_pszData; }
-    internal struct cv { public int m_pszData; } // its CSimpleStringT base: the same slot
+    // CStringT (CStringW): one 4-byte slot holding an arena UTF-16 NUL-terminated buffer (0 = empty string).
+    internal struct CStringT { public int m_pszData; }
+    internal struct CSimpleStringT { public int m_pszData; } // its CSimpleStringT base: the same slot
 }
 
 /// <summary>MFC CException; AfxThrow* throw its subclasses for real.</summary>
@@ -610,23 +610,23 @@ internal unsafe partial class Module1
         *(int*)((nint)a + 8) = size - nCount;
     }
 
-    // ---- ATL CString (ATL.cj) and CStringArray ----
+    // ---- ATL CString (ATL.CStringT) and CStringArray ----
     static char* emptyString;
-    internal static string CStringGet(ATL.cj* s) => s->m_pszData == 0 ? "" : new string((char*)(nint)s->m_pszData);
-    internal static void CStringSet(ATL.cj* s, string v)
+    internal static string CStringGet(ATL.CStringT* s) => s->m_pszData == 0 ? "" : new string((char*)(nint)s->m_pszData);
+    internal static void CStringSet(ATL.CStringT* s, string v)
     {
         CString_Destruct(s);
         if (v.Length != 0) s->m_pszData = (int)ArenaString(v);
     }
-    internal static void CString_Destruct(ATL.cj* s) // ~CString
+    internal static void CString_Destruct(ATL.CStringT* s) // ~CString
     {
         rws(s->m_pszData);
         s->m_pszData = 0;
     }
-    internal static char* CSimpleStringT_GetString(ATL.cv* s) => s->m_pszData != 0 ? (char*)(nint)s->m_pszData // operator PCXSTR
+    internal static char* CSimpleStringT_GetString(ATL.CSimpleStringT* s) => s->m_pszData != 0 ? (char*)(nint)s->m_pszData // operator PCXSTR
         : emptyString != null ? emptyString : (emptyString = ArenaString(""));
     // operator==(const CStringT&, PCXSTR): 1 when equal (String_Equals tests it != 0)
-    internal static int CString_OperatorEquals(ATL.cj* s, char* psz) => CStringGet(s) == new string(psz) ? 1 : 0;
+    internal static int CString_OperatorEquals(ATL.CStringT* s, char* psz) => CStringGet(s) == new string(psz) ? 1 : 0;
 
     internal static void StringArray_SetSize(CStringArray* a, int nNewSize, int nGrowBy) // SetSize: dropped strings are freed
     {

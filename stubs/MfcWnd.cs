@@ -218,7 +218,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>DDX_Text for a CString: the child's text to the string (saving) or back.</summary>
-    internal static void DDX_Text(CDataExchange* pDX, int nIDC, ATL.cj* value)
+    internal static void DDX_Text(CDataExchange* pDX, int nIDC, ATL.CStringT* value)
     {
         int h = DlgChild(pDX->m_pDlgWnd, nIDC, null);
         if (pDX->m_bSaveAndValidate != 0)
@@ -228,7 +228,7 @@ internal unsafe partial class Module1
             GetWindowTextW(h, buf, n + 1);
             CStringSet(value, new string(buf));
         }
-        else SetWindowTextW(h, CSimpleStringT_GetString((ATL.cv*)value));
+        else SetWindowTextW(h, CSimpleStringT_GetString((ATL.CSimpleStringT*)value));
     }
 
     // ---- views, documents, frames ----

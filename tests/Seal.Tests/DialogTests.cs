@@ -197,7 +197,7 @@ public unsafe class DialogTests
         Assert.Equal(2, Bound(ui));
         fixed (char* s = "Zhang") M.SetWindowTextW(M.GetDlgItem(Host.Int(ui, 32), 1022), s);
         M.CWnd_UpdateData((CWnd*)ui, 1);
-        Assert.Equal("Zhang", M.CStringGet((ATL.cj*)((byte*)ui + 176)));
+        Assert.Equal("Zhang", M.CStringGet((ATL.CStringT*)((byte*)ui + 176)));
         M.rxo((CWnd*)ui, 0);
         M.CUserInfoDlg_ShowDialog(ui);
         Assert.True(M.WndIsVisible(Host.Int(ui, 32)));

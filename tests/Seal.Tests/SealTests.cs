@@ -101,7 +101,7 @@ public unsafe class SealTests
         Assert.Equal(saved, Save(back, b)); // every stored field came back to its place
         Assert.Equal(Host.Int((void*)back[16], 4), Host.Int((void*)back[23], 4)); // one canvas
         Assert.Equal(0, Host.Int((void*)back[17], 36));
-        Assert.Equal("ab", new string(CSimpleStringT_GetString((ATL.cv*)StringArray_GetAt((CStringArray*)(back[23] + 68), 1))));
+        Assert.Equal("ab", new string(CSimpleStringT_GetString((ATL.CSimpleStringT*)StringArray_GetAt((CStringArray*)(back[23] + 68), 1))));
     }
 
     [Fact]
