@@ -899,7 +899,7 @@ using System;
         internal static int nyh(CToolBarCtrl* a, int nID, int bPress)
         {
             int result;
-            // TB_CHECKBUTTON; only the low 16 bits of the flag are sent.
+            // TB_PRESSBUTTON; only the low 16 bits of the flag are sent.
             result = SendMessage(*(int*)((long)a + 32), 0x403, (uint)(nID), (UInt16)(bPress & 0xffff));
             return result;
         }
